@@ -1,0 +1,17 @@
+namespace Acme.Protoes
+{
+    [global::System.Serializable, global::ProtoBuf.ProtoContract(Name=@"CS_CardCase_GetCaseList")]
+    public partial class CS_CardCase_GetCaseList : global::ProtoBuf.IExtensible
+    {
+        #region IExtensible
+
+        /// <summary>
+        /// Keeps unknown wire fields; this request declares no members.
+        /// </summary>
+        private global::ProtoBuf.IExtension extensionObject;
+
+        global::ProtoBuf.IExtension global::ProtoBuf.IExtensible.GetExtensionObject(bool createIfMissing)
+        { return global::ProtoBuf.Extensible.GetExtensionObject(ref extensionObject, createIfMissing); }
+        #endregion
+    }
+}

@@ -1,0 +1,27 @@
+namespace Acme.Protoes
+{
+    [global::System.Serializable, global::ProtoBuf.ProtoContract(Name=@"CS_Card_DecompCard")]
+    public partial class CS_Card_DecompCard : global::ProtoBuf.IExtensible
+    {
+        #region IExtensible
+
+        /// <summary>
+        /// Holds wire fields this contract does not declare.
+        /// </summary>
+        private global::ProtoBuf.IExtension extensionObject;
+
+        global::ProtoBuf.IExtension global::ProtoBuf.IExtensible.GetExtensionObject(bool createIfMissing)
+        { return global::ProtoBuf.Extensible.GetExtensionObject(ref extensionObject, createIfMissing); }
+        #endregion
+        /// <summary>
+        /// Required 64-bit field 1; sent even at zero, and decoding fails without it.
+        /// </summary>
+        private long _CardEid;
+        [global::ProtoBuf.ProtoMember(1, IsRequired = true, Name=@"CardEid", DataFormat = global::ProtoBuf.DataFormat.TwosComplement)]
+        public long CardEid
+        {
+            get { return _CardEid; }
+            set { _CardEid = value; }
+        }
+    }
+}

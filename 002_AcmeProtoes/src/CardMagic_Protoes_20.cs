@@ -1,0 +1,100 @@
+using System;
+using global::ProtoBuf;
+
+namespace Acme.Protoes
+{
+  /// <summary>
+  /// Empty request for lottery state; serializes to zero bytes but still needs its own contract
+  /// name for dispatch.
+  /// </summary>
+  [global::System.Serializable, global::ProtoBuf.ProtoContract(Name=@"CS_CardLottery_GetData")]
+  public class CS_CardLottery_GetData : global::ProtoBuf.IExtensible
+  {
+    private IExtension extensionObject;
+
+    public CS_CardLottery_GetData(){}
+    
+    IExtension global::ProtoBuf.IExtensible.GetExtensionObject(bool createIfMissing)
+    { return global::ProtoBuf.Extensible.GetExtensionObject(ref extensionObject, createIfMissing); }
+  }
+  
+  /// <summary>
+  /// Reply with the next free-draw time for each lottery kind.
+  /// </summary>
+  [global::System.Serializable, global::ProtoBuf.ProtoContract(Name=@"SC_CardLottery_GetData")]
+  public class SC_CardLottery_GetData : global::ProtoBuf.IExtensible
+  {
+    private long _NextFreeTime_Lottery_Low;
+    private long _NextFreeTime_Lottery_High;
+    private IExtension extensionObject;
+
+    public SC_CardLottery_GetData(){}
+    
+    /// <summary>
+    /// 64-bit time value; keep it as long so it is not truncated.
+    /// </summary>
+    [global::ProtoBuf.ProtoMemberAttribute(1, IsRequired = true, Name=@"NextFreeTime_Lottery_Low", DataFormat = global::ProtoBuf.DataFormat.TwosComplement)]
+    public long NextFreeTime_Lottery_Low
+    {
+      get { return _NextFreeTime_Lottery_Low; }
+      set { _NextFreeTime_Lottery_Low = value; }
+    }
+    [global::ProtoBuf.ProtoMemberAttribute(2, IsRequired = true, Name=@"NextFreeTime_Lottery_High", DataFormat = global::ProtoBuf.DataFormat.TwosComplement)]
+    public long NextFreeTime_Lottery_High
+    {
+      get { return _NextFreeTime_Lottery_High; }
+      set { _NextFreeTime_Lottery_High = value; }
+    }
+    
+    IExtension global::ProtoBuf.IExtensible.GetExtensionObject(bool createIfMissing)
+    { return global::ProtoBuf.Extensible.GetExtensionObject(ref extensionObject, createIfMissing); }
+  }
+  
+  /// <summary>
+  /// Single draw in the low lottery; the request has no fields.
+  /// </summary>
+  [global::System.Serializable, global::ProtoBuf.ProtoContract(Name=@"CS_CardLottery_Lottery_Low")]
+  public class CS_CardLottery_Lottery_Low : global::ProtoBuf.IExtensible
+  {
+    private IExtension extensionObject;
+
+    public CS_CardLottery_Lottery_Low(){}
+    
+    IExtension global::ProtoBuf.IExtensible.GetExtensionObject(bool createIfMissing)
+    { return global::ProtoBuf.Extensible.GetExtensionObject(ref extensionObject, createIfMissing); }
+  }
+  
+  /// <summary>
+  /// Reply to a single low draw carrying one card fragment.
+  /// </summary>
+  [global::System.Serializable, global::ProtoBuf.ProtoContract(Name=@"SC_CardLottery_Lottery_Low")]
+  public class SC_CardLottery_Lottery_Low : global::ProtoBuf.IExtensible
+  {
+    private int _ErrCode;
+    private Acme.Protoes.TC _CardFrag;
+    private IExtension extensionObject;
+
+    public SC_CardLottery_Lottery_Low(){}
+    
+    [global::ProtoBuf.ProtoMemberAttribute(1, IsRequired = true, Name=@"ErrCode", DataFormat = global::ProtoBuf.DataFormat.TwosComplement)]
+    public int ErrCode
+    {
+      get { return _ErrCode; }
+      set { _ErrCode = value; }
+    }
+    /// <summary>
+    /// Required message field; protobuf-net fails to serialize if it is null, even when ErrCode
+    /// reports failure.
+    /// </summary>
+    [global::ProtoBuf.ProtoMemberAttribute(2, IsRequired = true, Name=@"CardFrag", DataFormat = global::ProtoBuf.DataFormat.Default)]
+    public Acme.Protoes.TC CardFrag
+    {
+      get { return _CardFrag; }
+      set { _CardFrag = value; }
+    }
+    
+    IExtension global::ProtoBuf.IExtensible.GetExtensionObject(bool createIfMissing)
+    { return global::ProtoBuf.Extensible.GetExtensionObject(ref extensionObject, createIfMissing); }
+  }
+  
+}

@@ -1,0 +1,11 @@
+using UnityEngine;
+using Acme.Configs.CardMagic;
+using Acme.Protoes;
+using TalreRia;
+
+/// <summary>
+/// No members of its own. All behaviour comes from RankElemViewBaseScript.
+/// </summary>
+public class BattleWinCntRankElemViewScript : RankElemViewBaseScript
+{
+}

@@ -1,0 +1,12 @@
+using UnityEngine;
+
+public class CFX_AutodestructWhenNoChildren : MonoBehaviour
+{
+    void Update()
+    {
+        // Checked every frame. An object that starts with no children is destroyed on its first
+        // Update.
+        if (transform.GetChildCount() == 0)
+            Destroy(gameObject);
+    }
+}

@@ -1,0 +1,6 @@
+using TalreRia;
+using UnityEngine;
+
+
+public class Eff_JingHuaScript : RectTransformBaseScript {
+}

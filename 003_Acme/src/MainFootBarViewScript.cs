@@ -1,0 +1,7 @@
+using UnityEngine;
+
+/// <summary>
+/// Footer tab group that uses the TabGroupScript behaviour as is.
+/// </summary>
+public class MainFootBarViewScript : TabGroupScript {
+}

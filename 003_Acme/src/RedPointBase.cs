@@ -1,0 +1,9 @@
+using UnityEngine;
+
+public class RedPointBase : TalreRia.CtlCompBaseScript
+{
+    protected  virtual void RefreshUI()
+    {
+        
+    }
+}

@@ -1,0 +1,10 @@
+using UnityEngine;
+using Acme.Svc;
+using Acme.Server.Common.Singleton;
+using UnityEngine.UI;
+
+/// <summary>
+/// Rune tab with no behaviour of its own beyond the base class.
+/// </summary>
+public class SubTab4RuneScript :TalreRia.CtlCompBaseScript {
+}

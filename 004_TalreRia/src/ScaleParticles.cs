@@ -1,0 +1,58 @@
+using UnityEngine;
+using System.Collections.Generic;
+ 
+public class ScaleParticles : MonoBehaviour
+{
+    public float ScaleSize = 1.0f; 
+    List<float> initialSizes = new List<float>();
+   
+    private void Awake()
+    {
+       
+ 
+        // gets all particle components in the entirety of this object
+        ParticleSystem[] particleSystems = gameObject.GetComponentsInChildren<ParticleSystem>();
+        // Values are stored flat: one start size per system, followed by length and velocity scale
+        // only when a renderer exists. Start reads them back in this same order.
+        foreach (ParticleSystem system in particleSystems)
+        {
+            // assigning an initial size, can be useful to scale partciles on the fly multiple times 
+            initialSizes.Add(system.startSize);
+ 
+            // also searching for a ParticleSystemRenderer, where lengthScale and velocityScale are being relevant
+            ParticleSystemRenderer renderer = system.GetComponent<ParticleSystemRenderer>();
+            if (renderer)
+            {
+                initialSizes.Add(renderer.lengthScale);
+                initialSizes.Add(renderer.velocityScale);
+            }
+        }
+    }
+    // or anywhere else
+    private void Start()
+    {
+        // scales the particle system object up
+        gameObject.transform.localScale = Vector3.one * ScaleSize;
+ 
+        // The read order must match Awake exactly; if children change between Awake and Start, the
+        // indices shift or run past the end.
+        int count = 0;
+        // scales the size of the particle system accordingly
+        ParticleSystem[] particleSystems = gameObject.GetComponentsInChildren<ParticleSystem>();
+        foreach (ParticleSystem system in particleSystems)
+        {
+            // The multiplier is the magnitude of the scale vector, not ScaleSize itself. A
+            // ScaleSize of 1 gives about 1.732 (the square root of 3), so sizes still grow at
+            // scale 1.
+            system.startSize = initialSizes[count++] * gameObject.transform.localScale.magnitude;
+ 
+            ParticleSystemRenderer renderer = system.GetComponent<ParticleSystemRenderer>();
+            if (renderer)
+            {
+                // also scales the according parameters of ParticleSystemRenderer if found any
+                renderer.lengthScale = initialSizes[count++] * gameObject.transform.localScale.magnitude;
+                renderer.velocityScale = initialSizes[count++] * gameObject.transform.localScale.magnitude;
+            }
+        }
+    }
+}
