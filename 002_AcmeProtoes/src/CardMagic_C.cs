@@ -83,7 +83,13 @@ namespace Acme.Protoes
     [global::ProtoBuf.ProtoEnumAttribute(Name=@"ERankType_PlayerLevel", Value=6)]
     ERankType_PlayerLevel = 6,
     [global::ProtoBuf.ProtoEnumAttribute(Name=@"ERankType_BattleWinCntOfYestoday", Value=7)]
-    ERankType_BattleWinCntOfYestoday = 7
+    ERankType_BattleWinCntOfYestoday = 7,
+    [global::ProtoBuf.ProtoEnumAttribute(Name=@"ERankType_Like", Value=8)]
+    ERankType_Like = 8,
+    [global::ProtoBuf.ProtoEnumAttribute(Name=@"ERankType_Strength", Value=9)]
+    ERankType_Strength = 9,
+    [global::ProtoBuf.ProtoEnumAttribute(Name=@"ERankType_MaxKill", Value=10)]
+    ERankType_MaxKill = 10
   }
 
   /// <summary>
@@ -137,7 +143,9 @@ namespace Acme.Protoes
     [global::ProtoBuf.ProtoEnumAttribute(Name=@"JJ_Fighting", Value=11)]
     JJ_Fighting = 11,
     [global::ProtoBuf.ProtoEnumAttribute(Name=@"JJ_Out", Value=21)]
-    JJ_Out = 21
+    JJ_Out = 21,
+    [global::ProtoBuf.ProtoEnumAttribute(Name=@"JJ_Victory", Value=22)]
+    JJ_Victory = 22
   }
 
   /// <summary>

@@ -1,0 +1,25 @@
+namespace Acme.Protoes
+{
+    [global::System.Serializable, global::ProtoBuf.ProtoContract(Name=@"SC_Activity_Checkin")]
+    public class SC_Activity_Checkin : global::ProtoBuf.IExtensible
+    {
+        
+        private int _ErrCode;
+        [global::ProtoBuf.ProtoMember(1, IsRequired = true, Name=@"ErrCode", DataFormat = global::ProtoBuf.DataFormat.TwosComplement)]
+        public int ErrCode
+        {
+            get { return _ErrCode; }
+            set { _ErrCode = value; }
+        }
+        private readonly global::System.Collections.Generic.List<Acme.Protoes.TC> _Awards = new global::System.Collections.Generic.List<Acme.Protoes.TC>();
+        [global::ProtoBuf.ProtoMember(2, Name=@"Awards", DataFormat = global::ProtoBuf.DataFormat.Default)]
+        public global::System.Collections.Generic.List<Acme.Protoes.TC> Awards
+        {
+            get { return _Awards; }
+        }
+        private global::ProtoBuf.IExtension extensionObject;
+        global::ProtoBuf.IExtension global::ProtoBuf.IExtensible.GetExtensionObject(bool createIfMissing)
+        { return global::ProtoBuf.Extensible.GetExtensionObject(ref extensionObject, createIfMissing); }
+    }
+    
+}
