@@ -10,6 +10,465 @@ namespace Acme.Client
     /// </summary>
     public sealed partial class PbSerializer : TypeModel
     {
+        private static void Write(Acme.Protoes.G_Fight_CardData a, ProtoWriter b)
+        {
+            SubItemToken token;
+            Type type = a.GetType();
+            if (type != typeof(Acme.Protoes.G_Fight_CardData))
+            {
+                TypeModel.ThrowUnexpectedSubtype(typeof(Acme.Protoes.G_Fight_CardData), type);
+            }
+            int autoId = a.AutoId;
+            ProtoWriter.WriteFieldHeader(1, WireType.Variant, b);
+            ProtoWriter.WriteInt32(autoId, b);
+            int tid = a.Tid;
+            ProtoWriter.WriteFieldHeader(2, WireType.Variant, b);
+            ProtoWriter.WriteInt32(tid, b);
+            int lv = a.Lv;
+            ProtoWriter.WriteFieldHeader(3, WireType.Variant, b);
+            ProtoWriter.WriteInt32(lv, b);
+            System.Collections.Generic.List<Acme.Protoes.G_CabaData> cabaDataList = a.CabaDataList;
+            if (cabaDataList != null)
+            {
+                System.Collections.Generic.List<Acme.Protoes.G_CabaData> list2 = cabaDataList;
+                foreach (Acme.Protoes.G_CabaData data2 in list2)
+                {
+                    ProtoWriter.WriteFieldHeader(4, WireType.String, b);
+                    token = ProtoWriter.StartSubItem(data2, b);
+                    Write(data2, b);
+                    ProtoWriter.EndSubItem(token, b);
+                }
+            }
+            ProtoWriter.AppendExtensionData(a, b);
+        }
+
+        private static Acme.Protoes.G_Fight_CardData Read(Acme.Protoes.G_Fight_CardData a, ProtoReader b)
+        {
+            int num;
+            while ((num = b.ReadFieldHeader()) > 0)
+            {
+                int num2;
+                SubItemToken token;
+                Acme.Protoes.G_Fight_CardData obj3;
+                switch (num)
+                {
+                    case 1:
+                        if (object.ReferenceEquals(a, null))
+                        {
+                            obj3 = new Acme.Protoes.G_Fight_CardData();
+                            ProtoReader.NoteObject(obj3, b);
+                            a = obj3;
+                        }
+                        num2 = b.ReadInt32();
+                        a.AutoId = num2;
+                        break;
+
+                    case 2:
+                        if (object.ReferenceEquals(a, null))
+                        {
+                            obj3 = new Acme.Protoes.G_Fight_CardData();
+                            ProtoReader.NoteObject(obj3, b);
+                            a = obj3;
+                        }
+                        num2 = b.ReadInt32();
+                        a.Tid = num2;
+                        break;
+
+                    case 3:
+                        if (object.ReferenceEquals(a, null))
+                        {
+                            obj3 = new Acme.Protoes.G_Fight_CardData();
+                            ProtoReader.NoteObject(obj3, b);
+                            a = obj3;
+                        }
+                        num2 = b.ReadInt32();
+                        a.Lv = num2;
+                        break;
+
+                    case 4:
+                        {
+                            if (object.ReferenceEquals(a, null))
+                            {
+                                obj3 = new Acme.Protoes.G_Fight_CardData();
+                                ProtoReader.NoteObject(obj3, b);
+                                a = obj3;
+                            }
+                            System.Collections.Generic.List<Acme.Protoes.G_CabaData> cabaDataList = a.CabaDataList;
+                            if (cabaDataList == null)
+                            {
+                                cabaDataList = new System.Collections.Generic.List<Acme.Protoes.G_CabaData>();
+                            }
+                            num2 = b.FieldNumber;
+                            do
+                            {
+                                System.Collections.Generic.List<Acme.Protoes.G_CabaData> list3 = cabaDataList;
+                                token = ProtoReader.StartSubItem(b);
+                                Acme.Protoes.G_CabaData data3 = Read((Acme.Protoes.G_CabaData)null, b);
+                                ProtoReader.EndSubItem(token, b);
+                                list3.Add(data3);
+                            }
+                            while (b.TryReadFieldHeader(num2));
+                            break;
+                        }
+
+                    default:
+                        if (object.ReferenceEquals(a, null))
+                        {
+                            obj3 = new Acme.Protoes.G_Fight_CardData();
+                            ProtoReader.NoteObject(obj3, b);
+                            a = obj3;
+                        }
+                        b.AppendExtensionData(a);
+                        break;
+                }
+            }
+            if (object.ReferenceEquals(a, null))
+            {
+                Acme.Protoes.G_Fight_CardData obj4 = new Acme.Protoes.G_Fight_CardData();
+                ProtoReader.NoteObject(obj4, b);
+                a = obj4;
+            }
+            return a;
+        }
+
+        private static void Write(Acme.Protoes.G_Fight_ChaData a, ProtoWriter b)
+        {
+            SubItemToken token;
+            Type type = a.GetType();
+            if (type != typeof(Acme.Protoes.G_Fight_ChaData))
+            {
+                TypeModel.ThrowUnexpectedSubtype(typeof(Acme.Protoes.G_Fight_ChaData), type);
+            }
+            int chaId = a.ChaId;
+            ProtoWriter.WriteFieldHeader(1, WireType.Variant, b);
+            ProtoWriter.WriteInt32(chaId, b);
+            int chaPos = a.ChaPos;
+            ProtoWriter.WriteFieldHeader(3, WireType.Variant, b);
+            ProtoWriter.WriteInt32(chaPos, b);
+            int hp = a.Hp;
+            ProtoWriter.WriteFieldHeader(11, WireType.Variant, b);
+            ProtoWriter.WriteInt32(hp, b);
+            int maxHp = a.MaxHp;
+            ProtoWriter.WriteFieldHeader(12, WireType.Variant, b);
+            ProtoWriter.WriteInt32(maxHp, b);
+            int bornTime = a.BornTime;
+            ProtoWriter.WriteFieldHeader(13, WireType.Variant, b);
+            ProtoWriter.WriteInt32(bornTime, b);
+            bool isBorn = a.IsBorn;
+            ProtoWriter.WriteFieldHeader(14, WireType.Variant, b);
+            ProtoWriter.WriteBoolean(isBorn, b);
+            int sacrificeTime = a.SacrificeTime;
+            ProtoWriter.WriteFieldHeader(15, WireType.Variant, b);
+            ProtoWriter.WriteInt32(sacrificeTime, b);
+            System.Collections.Generic.List<Acme.Protoes.G_Fight_CabalaData> cabalaDataList = a.CabalaDataList;
+            if (cabalaDataList != null)
+            {
+                System.Collections.Generic.List<Acme.Protoes.G_Fight_CabalaData> list2 = cabalaDataList;
+                foreach (Acme.Protoes.G_Fight_CabalaData data2 in list2)
+                {
+                    ProtoWriter.WriteFieldHeader(21, WireType.String, b);
+                    token = ProtoWriter.StartSubItem(data2, b);
+                    Write(data2, b);
+                    ProtoWriter.EndSubItem(token, b);
+                }
+            }
+            Acme.Protoes.Fight_ChaTransferData transferData = a.TransferData;
+            if (!object.ReferenceEquals(transferData, null))
+            {
+                ProtoWriter.WriteFieldHeader(22, WireType.String, b);
+                token = ProtoWriter.StartSubItem(transferData, b);
+                Write(transferData, b);
+                ProtoWriter.EndSubItem(token, b);
+            }
+            ProtoWriter.AppendExtensionData(a, b);
+        }
+
+        private static Acme.Protoes.G_Fight_ChaData Read(Acme.Protoes.G_Fight_ChaData a, ProtoReader b)
+        {
+            int num;
+            while ((num = b.ReadFieldHeader()) > 0)
+            {
+                int num2;
+                SubItemToken token;
+                Acme.Protoes.G_Fight_ChaData obj3;
+                switch (num)
+                {
+                    case 1:
+                        if (object.ReferenceEquals(a, null))
+                        {
+                            obj3 = new Acme.Protoes.G_Fight_ChaData();
+                            ProtoReader.NoteObject(obj3, b);
+                            a = obj3;
+                        }
+                        num2 = b.ReadInt32();
+                        a.ChaId = num2;
+                        break;
+
+                    case 3:
+                        if (object.ReferenceEquals(a, null))
+                        {
+                            obj3 = new Acme.Protoes.G_Fight_ChaData();
+                            ProtoReader.NoteObject(obj3, b);
+                            a = obj3;
+                        }
+                        num2 = b.ReadInt32();
+                        a.ChaPos = num2;
+                        break;
+
+                    case 11:
+                        if (object.ReferenceEquals(a, null))
+                        {
+                            obj3 = new Acme.Protoes.G_Fight_ChaData();
+                            ProtoReader.NoteObject(obj3, b);
+                            a = obj3;
+                        }
+                        num2 = b.ReadInt32();
+                        a.Hp = num2;
+                        break;
+
+                    case 12:
+                        if (object.ReferenceEquals(a, null))
+                        {
+                            obj3 = new Acme.Protoes.G_Fight_ChaData();
+                            ProtoReader.NoteObject(obj3, b);
+                            a = obj3;
+                        }
+                        num2 = b.ReadInt32();
+                        a.MaxHp = num2;
+                        break;
+
+                    case 13:
+                        if (object.ReferenceEquals(a, null))
+                        {
+                            obj3 = new Acme.Protoes.G_Fight_ChaData();
+                            ProtoReader.NoteObject(obj3, b);
+                            a = obj3;
+                        }
+                        num2 = b.ReadInt32();
+                        a.BornTime = num2;
+                        break;
+
+                    case 14:
+                        if (object.ReferenceEquals(a, null))
+                        {
+                            obj3 = new Acme.Protoes.G_Fight_ChaData();
+                            ProtoReader.NoteObject(obj3, b);
+                            a = obj3;
+                        }
+                        a.IsBorn = b.ReadBoolean();
+                        break;
+
+                    case 15:
+                        if (object.ReferenceEquals(a, null))
+                        {
+                            obj3 = new Acme.Protoes.G_Fight_ChaData();
+                            ProtoReader.NoteObject(obj3, b);
+                            a = obj3;
+                        }
+                        num2 = b.ReadInt32();
+                        a.SacrificeTime = num2;
+                        break;
+
+                    case 21:
+                        {
+                            if (object.ReferenceEquals(a, null))
+                            {
+                                obj3 = new Acme.Protoes.G_Fight_ChaData();
+                                ProtoReader.NoteObject(obj3, b);
+                                a = obj3;
+                            }
+                            System.Collections.Generic.List<Acme.Protoes.G_Fight_CabalaData> cabalaDataList = a.CabalaDataList;
+                            if (cabalaDataList == null)
+                            {
+                                cabalaDataList = new System.Collections.Generic.List<Acme.Protoes.G_Fight_CabalaData>();
+                            }
+                            num2 = b.FieldNumber;
+                            do
+                            {
+                                System.Collections.Generic.List<Acme.Protoes.G_Fight_CabalaData> list3 = cabalaDataList;
+                                token = ProtoReader.StartSubItem(b);
+                                Acme.Protoes.G_Fight_CabalaData data3 = Read((Acme.Protoes.G_Fight_CabalaData)null, b);
+                                ProtoReader.EndSubItem(token, b);
+                                list3.Add(data3);
+                            }
+                            while (b.TryReadFieldHeader(num2));
+                            break;
+                        }
+
+                    case 22:
+                        {
+                            if (object.ReferenceEquals(a, null))
+                            {
+                                obj3 = new Acme.Protoes.G_Fight_ChaData();
+                                ProtoReader.NoteObject(obj3, b);
+                                a = obj3;
+                            }
+                            Acme.Protoes.Fight_ChaTransferData transferData = a.TransferData;
+                            token = ProtoReader.StartSubItem(b);
+                            Acme.Protoes.Fight_ChaTransferData transferData2 = Read(transferData, b);
+                            ProtoReader.EndSubItem(token, b);
+                            if (transferData2 != null)
+                            {
+                                a.TransferData = transferData2;
+                            }
+                            break;
+                        }
+
+                    default:
+                        if (object.ReferenceEquals(a, null))
+                        {
+                            obj3 = new Acme.Protoes.G_Fight_ChaData();
+                            ProtoReader.NoteObject(obj3, b);
+                            a = obj3;
+                        }
+                        b.AppendExtensionData(a);
+                        break;
+                }
+            }
+            if (object.ReferenceEquals(a, null))
+            {
+                Acme.Protoes.G_Fight_ChaData obj4 = new Acme.Protoes.G_Fight_ChaData();
+                ProtoReader.NoteObject(obj4, b);
+                a = obj4;
+            }
+            return a;
+        }
+
+        private static void Write(Acme.Protoes.G_Fight_FeeData a, ProtoWriter b)
+        {
+            Type type = a.GetType();
+            if (type != typeof(Acme.Protoes.G_Fight_FeeData))
+            {
+                TypeModel.ThrowUnexpectedSubtype(typeof(Acme.Protoes.G_Fight_FeeData), type);
+            }
+            float feeVal = a.FeeVal;
+            ProtoWriter.WriteFieldHeader(2, WireType.Fixed32, b);
+            ProtoWriter.WriteSingle(feeVal, b);
+            long lastCalcFeeTime = a.LastCalcFeeTime;
+            ProtoWriter.WriteFieldHeader(3, WireType.Variant, b);
+            ProtoWriter.WriteInt64(lastCalcFeeTime, b);
+            ProtoWriter.AppendExtensionData(a, b);
+        }
+
+        private static Acme.Protoes.G_Fight_FeeData Read(Acme.Protoes.G_Fight_FeeData a, ProtoReader b)
+        {
+            int num;
+            while ((num = b.ReadFieldHeader()) > 0)
+            {
+                Acme.Protoes.G_Fight_FeeData obj3;
+                switch (num)
+                {
+                    case 2:
+                        if (object.ReferenceEquals(a, null))
+                        {
+                            obj3 = new Acme.Protoes.G_Fight_FeeData();
+                            ProtoReader.NoteObject(obj3, b);
+                            a = obj3;
+                        }
+                        a.FeeVal = b.ReadSingle();
+                        break;
+
+                    case 3:
+                        if (object.ReferenceEquals(a, null))
+                        {
+                            obj3 = new Acme.Protoes.G_Fight_FeeData();
+                            ProtoReader.NoteObject(obj3, b);
+                            a = obj3;
+                        }
+                        a.LastCalcFeeTime = b.ReadInt64();
+                        break;
+
+                    default:
+                        if (object.ReferenceEquals(a, null))
+                        {
+                            obj3 = new Acme.Protoes.G_Fight_FeeData();
+                            ProtoReader.NoteObject(obj3, b);
+                            a = obj3;
+                        }
+                        b.AppendExtensionData(a);
+                        break;
+                }
+            }
+            if (object.ReferenceEquals(a, null))
+            {
+                Acme.Protoes.G_Fight_FeeData obj4 = new Acme.Protoes.G_Fight_FeeData();
+                ProtoReader.NoteObject(obj4, b);
+                a = obj4;
+            }
+            return a;
+        }
+
+        private static void Write(Acme.Protoes.G_Fight_GameData a, ProtoWriter b)
+        {
+            Type type = a.GetType();
+            if (type != typeof(Acme.Protoes.G_Fight_GameData))
+            {
+                TypeModel.ThrowUnexpectedSubtype(typeof(Acme.Protoes.G_Fight_GameData), type);
+            }
+            string id = a.Id;
+            if (id != null)
+            {
+                ProtoWriter.WriteFieldHeader(1, WireType.String, b);
+                ProtoWriter.WriteString(id, b);
+            }
+            Acme.Protoes.G_Fight_ManagedRandom randomData = a.RandomData;
+            if (!object.ReferenceEquals(randomData, null))
+            {
+                ProtoWriter.WriteFieldHeader(2, WireType.String, b);
+                SubItemToken token = ProtoWriter.StartSubItem(randomData, b);
+                Write(randomData, b);
+                ProtoWriter.EndSubItem(token, b);
+            }
+            int gSpeedTime = a.GSpeedTime;
+            ProtoWriter.WriteFieldHeader(3, WireType.Variant, b);
+            ProtoWriter.WriteInt32(gSpeedTime, b);
+            int startTime = a.StartTime;
+            ProtoWriter.WriteFieldHeader(4, WireType.Variant, b);
+            ProtoWriter.WriteInt32(startTime, b);
+            int maxGSpeedTime = a.MaxGSpeedTime;
+            ProtoWriter.WriteFieldHeader(5, WireType.Variant, b);
+            ProtoWriter.WriteInt32(maxGSpeedTime, b);
+            bool isCfmStarted = a.IsCfmStarted;
+            ProtoWriter.WriteFieldHeader(6, WireType.Variant, b);
+            ProtoWriter.WriteBoolean(isCfmStarted, b);
+            Acme.Protoes.Lobby_LobbyPattern lobbyPattern = a.LobbyPattern;
+            ProtoWriter.WriteFieldHeader(7, WireType.Variant, b);
+            switch (lobbyPattern)
+            {
+                case Acme.Protoes.Lobby_LobbyPattern.Arena:
+                    ProtoWriter.WriteInt32(1, b);
+                    break;
+                case Acme.Protoes.Lobby_LobbyPattern.Tower:
+                    ProtoWriter.WriteInt32(2, b);
+                    break;
+                case Acme.Protoes.Lobby_LobbyPattern.FriendPK:
+                    ProtoWriter.WriteInt32(3, b);
+                    break;
+                case Acme.Protoes.Lobby_LobbyPattern.JSBattle:
+                    ProtoWriter.WriteInt32(5, b);
+                    break;
+                case Acme.Protoes.Lobby_LobbyPattern.KK:
+                    ProtoWriter.WriteInt32(6, b);
+                    break;
+                case Acme.Protoes.Lobby_LobbyPattern.JJ:
+                    ProtoWriter.WriteInt32(11, b);
+                    break;
+                case Acme.Protoes.Lobby_LobbyPattern.Hook:
+                    ProtoWriter.WriteInt32(12, b);
+                    break;
+                case Acme.Protoes.Lobby_LobbyPattern.EvE:
+                    ProtoWriter.WriteInt32(13, b);
+                    break;
+                case Acme.Protoes.Lobby_LobbyPattern.YuanZheng:
+                    ProtoWriter.WriteInt32(14, b);
+                    break;
+                default:
+                    ProtoWriter.ThrowEnumException(b, lobbyPattern);
+                    break;
+            }
+            ProtoWriter.AppendExtensionData(a, b);
+        }
+
         /// <summary>
         /// Reads the specified g fight game data.
         /// </summary>
@@ -145,39 +604,39 @@ namespace Acme.Client
                             // Lobby_LobbyPattern, or newly added values will be rejected.
                             if (num6 == 1)
                             {
-                                objA = Acme.Protoes.Lobby_LobbyPattern.LOBBY_COMMON;
+                                objA = Acme.Protoes.Lobby_LobbyPattern.Arena;
                             }
                             else if (num6 == 2)
                             {
-                                objA = Acme.Protoes.Lobby_LobbyPattern.LOBBY_BATTLE;
+                                objA = Acme.Protoes.Lobby_LobbyPattern.Tower;
                             }
                             else if (num6 == 3)
                             {
-                                objA = Acme.Protoes.Lobby_LobbyPattern.LOBBY_MATCH;
+                                objA = Acme.Protoes.Lobby_LobbyPattern.FriendPK;
                             }
                             else if (num6 == 5)
                             {
-                                objA = Acme.Protoes.Lobby_LobbyPattern.LOBBY_PHG;
+                                objA = Acme.Protoes.Lobby_LobbyPattern.JSBattle;
                             }
                             else if (num6 == 6)
                             {
-                                objA = Acme.Protoes.Lobby_LobbyPattern.LOBBY_WRESTLE;
+                                objA = Acme.Protoes.Lobby_LobbyPattern.KK;
                             }
                             else if (num6 == 11)
                             {
-                                objA = Acme.Protoes.Lobby_LobbyPattern.LOBBY_BAT_TOWER;
+                                objA = Acme.Protoes.Lobby_LobbyPattern.JJ;
                             }
                             else if (num6 == 12)
                             {
-                                objA = Acme.Protoes.Lobby_LobbyPattern.LOBBY_BAT_ROYAL;
+                                objA = Acme.Protoes.Lobby_LobbyPattern.Hook;
                             }
                             else if (num6 == 13)
                             {
-                                objA = Acme.Protoes.Lobby_LobbyPattern.LOBBY_PROPTRIAL;
+                                objA = Acme.Protoes.Lobby_LobbyPattern.EvE;
                             }
                             else if (num6 == 14)
                             {
-                                objA = Acme.Protoes.Lobby_LobbyPattern.LOBBY_ACT_GIFT;
+                                objA = Acme.Protoes.Lobby_LobbyPattern.YuanZheng;
                             }
                             else
                             {
@@ -233,13 +692,13 @@ namespace Acme.Client
             // Int32 values are always written, even when zero, so a reader always sees all three
             // fields. A negative value costs 10 bytes as a varint. For example, -1 takes 10 bytes,
             // while 300 takes 2 (0xAC 0x02).
-            ProtoWriter.WriteFieldHeader(1, WireType.Varint, b);
+            ProtoWriter.WriteFieldHeader(1, WireType.Variant, b);
             ProtoWriter.WriteInt32(rndIdx, b);
             int num2 = a.SampleCnt;
-            ProtoWriter.WriteFieldHeader(2, WireType.Varint, b);
+            ProtoWriter.WriteFieldHeader(2, WireType.Variant, b);
             ProtoWriter.WriteInt32(num2, b);
             int num3 = a.RdSeed;
-            ProtoWriter.WriteFieldHeader(3, WireType.Varint, b);
+            ProtoWriter.WriteFieldHeader(3, WireType.Variant, b);
             ProtoWriter.WriteInt32(num3, b);
             // Unknown fields kept from an earlier read are appended after the known ones, so data
             // passed through this object is not lost.
@@ -336,21 +795,21 @@ namespace Acme.Client
                 TypeModel.ThrowUnexpectedSubtype(typeof(Acme.Protoes.G_Fight_RuneData), type);
             }
             int cabaId = a.CabaId;
-            ProtoWriter.WriteFieldHeader(1, WireType.Varint, b);
+            ProtoWriter.WriteFieldHeader(1, WireType.Variant, b);
             ProtoWriter.WriteInt32(cabaId, b);
             int tid = a.Tid;
-            ProtoWriter.WriteFieldHeader(2, WireType.Varint, b);
+            ProtoWriter.WriteFieldHeader(2, WireType.Variant, b);
             ProtoWriter.WriteInt32(tid, b);
             int lv = a.Lv;
-            ProtoWriter.WriteFieldHeader(3, WireType.Varint, b);
+            ProtoWriter.WriteFieldHeader(3, WireType.Variant, b);
             ProtoWriter.WriteInt32(lv, b);
             int activeTime = a.ActiveTime;
             // Field numbers jump from 3 to 5. Number 4 is not written here, and on read it falls
             // to the default case as extension data.
-            ProtoWriter.WriteFieldHeader(5, WireType.Varint, b);
+            ProtoWriter.WriteFieldHeader(5, WireType.Variant, b);
             ProtoWriter.WriteInt32(activeTime, b);
             int num4 = a.ToCDTime;
-            ProtoWriter.WriteFieldHeader(6, WireType.Varint, b);
+            ProtoWriter.WriteFieldHeader(6, WireType.Variant, b);
             ProtoWriter.WriteInt32(num4, b);
             ProtoWriter.AppendExtensionData(a, b);
         }
@@ -474,10 +933,10 @@ namespace Acme.Client
                 TypeModel.ThrowUnexpectedSubtype(typeof(Acme.Protoes.G_Fight_SeaterData), type);
             }
             int seaterId = a.SeaterId;
-            ProtoWriter.WriteFieldHeader(1, WireType.Varint, b);
+            ProtoWriter.WriteFieldHeader(1, WireType.Variant, b);
             ProtoWriter.WriteInt32(seaterId, b);
             int num2 = a.AILv;
-            ProtoWriter.WriteFieldHeader(2, WireType.Varint, b);
+            ProtoWriter.WriteFieldHeader(2, WireType.Variant, b);
             ProtoWriter.WriteInt32(num2, b);
             Acme.Protoes.G_PlayerData playerData = a.PlayerData;
             // A null PlayerData writes nothing for field 3, and a reader then keeps whatever
@@ -638,10 +1097,10 @@ namespace Acme.Client
             int netStatus = a.NetStatus;
             // Field 3 is not written by this method. NetStatus and HaveTransferedCnt are always
             // written, even when zero.
-            ProtoWriter.WriteFieldHeader(4, WireType.Varint, b);
+            ProtoWriter.WriteFieldHeader(4, WireType.Variant, b);
             ProtoWriter.WriteInt32(netStatus, b);
             int haveTransferedCnt = a.HaveTransferedCnt;
-            ProtoWriter.WriteFieldHeader(5, WireType.Varint, b);
+            ProtoWriter.WriteFieldHeader(5, WireType.Variant, b);
             ProtoWriter.WriteInt32(haveTransferedCnt, b);
             // Repeated messages are written as one field 11 entry per item, in list order. A null
             // list writes nothing, and so does an empty one. The header for field 11 is (11 << 3)
@@ -666,7 +1125,7 @@ namespace Acme.Client
                 // (byte 96). Readers below accept both this form and the packed form.
                 foreach (int num3 in list3)
                 {
-                    ProtoWriter.WriteFieldHeader(12, WireType.Varint, b);
+                    ProtoWriter.WriteFieldHeader(12, WireType.Variant, b);
                     ProtoWriter.WriteInt32(num3, b);
                 }
             }
@@ -836,7 +1295,7 @@ namespace Acme.Client
                             if (b.WireType == WireType.String)
                             {
                                 SubItemToken token2 = ProtoReader.StartSubItem(b);
-                                while (ProtoReader.HasSubValue(WireType.Varint, b))
+                                while (ProtoReader.HasSubValue(WireType.Variant, b))
                                 {
                                     curCardAutoIdList.Add(b.ReadInt32());
                                 }
@@ -952,7 +1411,7 @@ namespace Acme.Client
                 ProtoWriter.WriteString(playerId, b);
             }
             int headId = a.HeadId;
-            ProtoWriter.WriteFieldHeader(3, WireType.Varint, b);
+            ProtoWriter.WriteFieldHeader(3, WireType.Variant, b);
             ProtoWriter.WriteInt32(headId, b);
             string nickName = a.NickName;
             if (nickName != null)
@@ -961,14 +1420,14 @@ namespace Acme.Client
                 ProtoWriter.WriteString(nickName, b);
             }
             int playerLv = a.PlayerLv;
-            ProtoWriter.WriteFieldHeader(5, WireType.Varint, b);
+            ProtoWriter.WriteFieldHeader(5, WireType.Variant, b);
             ProtoWriter.WriteInt32(playerLv, b);
             bool isRobot = a.IsRobot;
-            ProtoWriter.WriteFieldHeader(6, WireType.Varint, b);
+            ProtoWriter.WriteFieldHeader(6, WireType.Variant, b);
             // The bool goes on the wire as a varint of 0 or 1 and is always written.
             ProtoWriter.WriteBoolean(isRobot, b);
             int kingLevel = a.KingLevel;
-            ProtoWriter.WriteFieldHeader(7, WireType.Varint, b);
+            ProtoWriter.WriteFieldHeader(7, WireType.Variant, b);
             ProtoWriter.WriteInt32(kingLevel, b);
             // Preserved unknown fields go last, after all known fields.
             ProtoWriter.AppendExtensionData(a, b);

@@ -9,8 +9,8 @@ namespace Acme.Client
     {
         #region ProtoBuf.Serializers.EnumSerializer<Acme.Protoes.Friend_FriendGroup>
         /// <summary>
-        /// Members are written as explicit wire numbers, FRIEND as 1 and BLACK as 2, so that the
-        /// encoding stays fixed if the enum's underlying values are renumbered. A value outside
+        /// Members are written as explicit wire numbers, Applying as 1 and Approved as 2, so that
+        /// the encoding stays fixed if the enum's underlying values are renumbered. A value outside
         /// these two throws after the header has already been written, which leaves the writer
         /// part-way through the field.
         /// </summary>
@@ -21,8 +21,8 @@ namespace Acme.Client
             ProtoWriter.WriteFieldHeader(1, WireType.Variant, writer);
             switch(value)
             {
-            case Acme.Protoes.Friend_FriendGroup.FRIEND_FRIEND_GROUP_FRIEND: ProtoWriter.WriteInt32(1, writer); break;
-            case Acme.Protoes.Friend_FriendGroup.FRIEND_FRIEND_GROUP_BLACK: ProtoWriter.WriteInt32(2, writer); break;
+            case Acme.Protoes.Friend_FriendGroup.Applying: ProtoWriter.WriteInt32(1, writer); break;
+            case Acme.Protoes.Friend_FriendGroup.Approved: ProtoWriter.WriteInt32(2, writer); break;
             default: ProtoWriter.ThrowEnumException(writer, value); break;
             }
         }
@@ -40,8 +40,8 @@ namespace Acme.Client
             int raw=reader.ReadInt32();
             switch (raw)
             {
-            case 1: result = Acme.Protoes.Friend_FriendGroup.FRIEND_FRIEND_GROUP_FRIEND; break;
-            case 2: result = Acme.Protoes.Friend_FriendGroup.FRIEND_FRIEND_GROUP_BLACK; break;
+            case 1: result = Acme.Protoes.Friend_FriendGroup.Applying; break;
+            case 2: result = Acme.Protoes.Friend_FriendGroup.Approved; break;
             default: reader.ThrowEnumException(typeof(Acme.Protoes.Friend_FriendGroup), raw); break;
             }
             return result;
@@ -62,31 +62,37 @@ namespace Acme.Client
                     // The message object is created lazily on the first field and then reused.
                     // NoteObject registers it with the reader before its fields are filled in.
                     if (obj == null) { Acme.Protoes.FC_Fight_UseRune created = new Acme.Protoes.FC_Fight_UseRune(); ProtoReader.NoteObject(created, reader); obj = created; }
+                    reader.Hint(WireType.SignedVariant);
                     value = reader.ReadInt32();
                     obj.ErrCode = value;
                     break;
                 case 2:
                     if (obj == null) { Acme.Protoes.FC_Fight_UseRune created = new Acme.Protoes.FC_Fight_UseRune(); ProtoReader.NoteObject(created, reader); obj = created; }
+                    reader.Hint(WireType.SignedVariant);
                     value = reader.ReadInt32();
                     obj.SeaterId = value;
                     break;
                 case 3:
                     if (obj == null) { Acme.Protoes.FC_Fight_UseRune created = new Acme.Protoes.FC_Fight_UseRune(); ProtoReader.NoteObject(created, reader); obj = created; }
+                    reader.Hint(WireType.SignedVariant);
                     value = reader.ReadInt32();
                     obj.CabaId = value;
                     break;
                 case 4:
                     if (obj == null) { Acme.Protoes.FC_Fight_UseRune created = new Acme.Protoes.FC_Fight_UseRune(); ProtoReader.NoteObject(created, reader); obj = created; }
+                    reader.Hint(WireType.SignedVariant);
                     value = reader.ReadInt32();
                     obj.TarChaId = value;
                     break;
                 case 5:
                     if (obj == null) { Acme.Protoes.FC_Fight_UseRune created = new Acme.Protoes.FC_Fight_UseRune(); ProtoReader.NoteObject(created, reader); obj = created; }
+                    reader.Hint(WireType.SignedVariant);
                     value = reader.ReadInt32();
                     obj.ActiveTime = value;
                     break;
                 case 6:
                     if (obj == null) { Acme.Protoes.FC_Fight_UseRune created = new Acme.Protoes.FC_Fight_UseRune(); ProtoReader.NoteObject(created, reader); obj = created; }
+                    reader.Hint(WireType.SignedVariant);
                     value = reader.ReadInt32();
                     obj.ToCDTime = value;
                     break;
@@ -177,13 +183,13 @@ namespace Acme.Client
             }
             Acme.Protoes.Friend_FriendGroup friendGroup=obj.FriendGroup;
             // The group is always written, even when it holds the enum's default. A default that
-            // is not FRIEND or BLACK throws here, so a friend entry cannot be serialized until a
-            // valid group has been set.
+            // is not Applying or Approved throws here, so a friend entry cannot be serialized until
+            // a valid group has been set.
             ProtoWriter.WriteFieldHeader(2, WireType.Variant,writer);
             switch(friendGroup)
             {
-            case Acme.Protoes.Friend_FriendGroup.FRIEND_FRIEND_GROUP_FRIEND: ProtoWriter.WriteInt32(1, writer); break;
-            case Acme.Protoes.Friend_FriendGroup.FRIEND_FRIEND_GROUP_BLACK: ProtoWriter.WriteInt32(2, writer); break;
+            case Acme.Protoes.Friend_FriendGroup.Applying: ProtoWriter.WriteInt32(1, writer); break;
+            case Acme.Protoes.Friend_FriendGroup.Approved: ProtoWriter.WriteInt32(2, writer); break;
             default: ProtoWriter.ThrowEnumException(writer, friendGroup); break;
             }
             ProtoWriter.AppendExtensionData(obj, writer);
@@ -222,8 +228,8 @@ namespace Acme.Client
                     int raw=reader.ReadInt32();
                     switch (raw)
                     {
-                    case 1: group = Acme.Protoes.Friend_FriendGroup.FRIEND_FRIEND_GROUP_FRIEND; break;
-                    case 2: group = Acme.Protoes.Friend_FriendGroup.FRIEND_FRIEND_GROUP_BLACK; break;
+                    case 1: group = Acme.Protoes.Friend_FriendGroup.Applying; break;
+                    case 2: group = Acme.Protoes.Friend_FriendGroup.Approved; break;
                     // Unknown group numbers throw rather than falling back to a default, so a
                     // newer peer that sends an extra group value makes the whole message fail to
                     // decode.
@@ -589,6 +595,143 @@ namespace Acme.Client
                 }
             }
             if (obj == null) { Acme.Protoes.G_CaseRuneData created = new Acme.Protoes.G_CaseRuneData(); ProtoReader.NoteObject(created, reader); obj = created; }
+            return obj;
+        }
+        #endregion
+        #region ProtoBuf.Serializers.ClassSerializer<Acme.Protoes.Player_PlayerData>
+        private static void Write(Acme.Protoes.Player_PlayerData obj, ProtoWriter writer)
+        {
+            if (obj.GetType()!=typeof(Acme.Protoes.Player_PlayerData)) { TypeModel.ThrowUnexpectedSubtype(typeof(Acme.Protoes.Player_PlayerData), obj.GetType()); }
+            string playerId=obj.PlayerId;
+            if (playerId!=null)
+            {
+                ProtoWriter.WriteFieldHeader(2, WireType.String,writer);
+                ProtoWriter.WriteString(playerId, writer);
+            }
+            int headId=obj.HeadId;
+            ProtoWriter.WriteFieldHeader(3, WireType.Variant,writer);
+            ProtoWriter.WriteInt32(headId, writer);
+            string nickName=obj.NickName;
+            if (nickName!=null)
+            {
+                ProtoWriter.WriteFieldHeader(4, WireType.String,writer);
+                ProtoWriter.WriteString(nickName, writer);
+            }
+            int playerLv=obj.PlayerLv;
+            ProtoWriter.WriteFieldHeader(5, WireType.Variant,writer);
+            ProtoWriter.WriteInt32(playerLv, writer);
+            int cup=obj.Cup;
+            ProtoWriter.WriteFieldHeader(6, WireType.Variant,writer);
+            ProtoWriter.WriteInt32(cup, writer);
+            bool isLocked=obj.IsLocked;
+            ProtoWriter.WriteFieldHeader(8, WireType.Variant,writer);
+            ProtoWriter.WriteBoolean(isLocked, writer);
+            Acme.Protoes.PlayerStatus playerStatus=obj.PlayerStatus;
+            ProtoWriter.WriteFieldHeader(9, WireType.Variant,writer);
+            switch(playerStatus)
+            {
+            case Acme.Protoes.PlayerStatus.Offline: ProtoWriter.WriteInt32(0, writer); break;
+            case Acme.Protoes.PlayerStatus.OutLobby: ProtoWriter.WriteInt32(10, writer); break;
+            case Acme.Protoes.PlayerStatus.InLobby: ProtoWriter.WriteInt32(20, writer); break;
+            case Acme.Protoes.PlayerStatus.Fighting: ProtoWriter.WriteInt32(30, writer); break;
+            default: ProtoWriter.ThrowEnumException(writer, playerStatus); break;
+            }
+            Acme.Protoes.G_CaseData caseData=obj.CaseData;
+            if (caseData!=null)
+            {
+                ProtoWriter.WriteFieldHeader(11, WireType.String,writer);
+                SubItemToken token = ProtoWriter.StartSubItem(caseData, writer);
+                Write(caseData, writer);
+                ProtoWriter.EndSubItem(token, writer);
+            }
+            int kingLevel=obj.KingLevel;
+            ProtoWriter.WriteFieldHeader(12, WireType.Variant,writer);
+            ProtoWriter.WriteInt32(kingLevel, writer);
+            ProtoWriter.AppendExtensionData(obj, writer);
+        }
+        #endregion
+        #region ProtoBuf.Serializers.ClassSerializer<Acme.Protoes.Player_PlayerData>
+        private static Acme.Protoes.Player_PlayerData Read(Acme.Protoes.Player_PlayerData obj, ProtoReader reader)
+        {
+            Acme.Protoes.PlayerStatus status=default(Acme.Protoes.PlayerStatus);
+            int field;
+            while ((field = reader.ReadFieldHeader())>0)
+            {
+                int value;
+                string text;
+                switch(field)
+                {
+                case 2:
+                    if (obj == null) { Acme.Protoes.Player_PlayerData created = new Acme.Protoes.Player_PlayerData(); ProtoReader.NoteObject(created, reader); obj = created; }
+                    text = reader.ReadString();
+                    if (text!=null)
+                    {
+                        obj.PlayerId=text;
+                    }
+                    break;
+                case 3:
+                    if (obj == null) { Acme.Protoes.Player_PlayerData created = new Acme.Protoes.Player_PlayerData(); ProtoReader.NoteObject(created, reader); obj = created; }
+                    value = reader.ReadInt32();
+                    obj.HeadId = value;
+                    break;
+                case 4:
+                    if (obj == null) { Acme.Protoes.Player_PlayerData created = new Acme.Protoes.Player_PlayerData(); ProtoReader.NoteObject(created, reader); obj = created; }
+                    text = reader.ReadString();
+                    if (text!=null)
+                    {
+                        obj.NickName=text;
+                    }
+                    break;
+                case 5:
+                    if (obj == null) { Acme.Protoes.Player_PlayerData created = new Acme.Protoes.Player_PlayerData(); ProtoReader.NoteObject(created, reader); obj = created; }
+                    value = reader.ReadInt32();
+                    obj.PlayerLv = value;
+                    break;
+                case 6:
+                    if (obj == null) { Acme.Protoes.Player_PlayerData created = new Acme.Protoes.Player_PlayerData(); ProtoReader.NoteObject(created, reader); obj = created; }
+                    value = reader.ReadInt32();
+                    obj.Cup = value;
+                    break;
+                case 8:
+                    if (obj == null) { Acme.Protoes.Player_PlayerData created = new Acme.Protoes.Player_PlayerData(); ProtoReader.NoteObject(created, reader); obj = created; }
+                    obj.IsLocked = reader.ReadBoolean();
+                    break;
+                case 9:
+                    if (obj == null) { Acme.Protoes.Player_PlayerData created = new Acme.Protoes.Player_PlayerData(); ProtoReader.NoteObject(created, reader); obj = created; }
+                    value = reader.ReadInt32();
+                    switch (value)
+                    {
+                    case 0: status = Acme.Protoes.PlayerStatus.Offline; break;
+                    case 10: status = Acme.Protoes.PlayerStatus.OutLobby; break;
+                    case 20: status = Acme.Protoes.PlayerStatus.InLobby; break;
+                    case 30: status = Acme.Protoes.PlayerStatus.Fighting; break;
+                    default: reader.ThrowEnumException(typeof(Acme.Protoes.PlayerStatus), value); break;
+                    }
+                    obj.PlayerStatus=status;
+                    break;
+                case 11:
+                    if (obj == null) { Acme.Protoes.Player_PlayerData created = new Acme.Protoes.Player_PlayerData(); ProtoReader.NoteObject(created, reader); obj = created; }
+                    Acme.Protoes.G_CaseData current=obj.CaseData;
+                    SubItemToken token = ProtoReader.StartSubItem(reader);
+                    Acme.Protoes.G_CaseData read=Read(current,reader);
+                    ProtoReader.EndSubItem(token,reader);
+                    if (read!=null)
+                    {
+                        obj.CaseData=read;
+                    }
+                    break;
+                case 12:
+                    if (obj == null) { Acme.Protoes.Player_PlayerData created = new Acme.Protoes.Player_PlayerData(); ProtoReader.NoteObject(created, reader); obj = created; }
+                    value = reader.ReadInt32();
+                    obj.KingLevel = value;
+                    break;
+                default:
+                    if (obj == null) { Acme.Protoes.Player_PlayerData created = new Acme.Protoes.Player_PlayerData(); ProtoReader.NoteObject(created, reader); obj = created; }
+                    reader.AppendExtensionData(obj);
+                    break;
+                }
+            }
+            if (obj == null) { Acme.Protoes.Player_PlayerData created = new Acme.Protoes.Player_PlayerData(); ProtoReader.NoteObject(created, reader); obj = created; }
             return obj;
         }
         #endregion

@@ -499,6 +499,43 @@ namespace Acme.Client
             if(obj == null) { var tmp = new global::Acme.Protoes.CS_KK_KKRegister(); global::ProtoBuf.ProtoReader.NoteObject(tmp, reader); obj = tmp; }
             return obj;
         }
+        private static void Write(global::Acme.Protoes.EC obj, global::ProtoBuf.ProtoWriter writer)
+        {
+            if(((object)(global::Acme.Protoes.EC)obj).GetType() != typeof(global::Acme.Protoes.EC)) { global::ProtoBuf.Meta.TypeModel.ThrowUnexpectedSubtype(typeof(global::Acme.Protoes.EC), ((object)(global::Acme.Protoes.EC)obj).GetType()); }
+            global::System.Int64 __typedValue2 = obj.Eid;
+            global::ProtoBuf.ProtoWriter.WriteFieldHeader(1, global::ProtoBuf.WireType.Variant, writer);
+            global::ProtoBuf.ProtoWriter.WriteInt64(__typedValue2, writer);
+            global::System.Int32 __typedValue3 = obj.Cnt;
+            global::ProtoBuf.ProtoWriter.WriteFieldHeader(2, global::ProtoBuf.WireType.Variant, writer);
+            global::ProtoBuf.ProtoWriter.WriteInt32(__typedValue3, writer);
+            global::ProtoBuf.ProtoWriter.AppendExtensionData((global::ProtoBuf.IExtensible)obj, writer);
+        }
+        private static global::Acme.Protoes.EC Read(global::Acme.Protoes.EC obj, global::ProtoBuf.ProtoReader reader)
+        {
+            int field;
+            while((field = reader.ReadFieldHeader()) > 0)
+            {
+                switch (field)
+                {
+                    case 1:
+                        if(obj == null) { var tmp = new global::Acme.Protoes.EC(); global::ProtoBuf.ProtoReader.NoteObject(tmp, reader); obj = tmp; }
+                        global::System.Int64 __typedValue2 = reader.ReadInt64();
+                        obj.Eid = __typedValue2;
+                        break;
+                    case 2:
+                        if(obj == null) { var tmp = new global::Acme.Protoes.EC(); global::ProtoBuf.ProtoReader.NoteObject(tmp, reader); obj = tmp; }
+                        global::System.Int32 __typedValue3 = reader.ReadInt32();
+                        obj.Cnt = __typedValue3;
+                        break;
+                    default:
+                        if(obj == null) { var tmp = new global::Acme.Protoes.EC(); global::ProtoBuf.ProtoReader.NoteObject(tmp, reader); obj = tmp; }
+                        reader.AppendExtensionData((global::ProtoBuf.IExtensible)obj);
+                        break;
+                }
+            }
+            if(obj == null) { var tmp = new global::Acme.Protoes.EC(); global::ProtoBuf.ProtoReader.NoteObject(tmp, reader); obj = tmp; }
+            return obj;
+        }
     }
 }
 #pragma warning restore CS1591, CS0612, CS3021, IDE1006

@@ -338,49 +338,49 @@ namespace Acme.Client
             // aborted and not completed.
             switch (lobbyPattern)
             {
-                case Lobby_LobbyPattern.Lobby_GrabChallenge:
+                case Lobby_LobbyPattern.Arena:
                     {
-                        ProtoBuf.ProtoWriter.WriteInt32((int) Lobby_LobbyPattern.Lobby_GrabChallenge, writer);
+                        ProtoBuf.ProtoWriter.WriteInt32((int) Lobby_LobbyPattern.Arena, writer);
                         break;
                     }
-                case Lobby_LobbyPattern.Lobby_DragonChallenge:
+                case Lobby_LobbyPattern.Tower:
                     {
-                        ProtoBuf.ProtoWriter.WriteInt32((int) Lobby_LobbyPattern.Lobby_DragonChallenge, writer);
+                        ProtoBuf.ProtoWriter.WriteInt32((int) Lobby_LobbyPattern.Tower, writer);
                         break;
                     }
-                case Lobby_LobbyPattern.Lobby_ActicityPk:
+                case Lobby_LobbyPattern.FriendPK:
                     {
-                        ProtoBuf.ProtoWriter.WriteInt32((int) Lobby_LobbyPattern.Lobby_ActicityPk, writer);
+                        ProtoBuf.ProtoWriter.WriteInt32((int) Lobby_LobbyPattern.FriendPK, writer);
                         break;
                     }
-                case Lobby_LobbyPattern.Lobby_DejiPk:
+                case Lobby_LobbyPattern.JSBattle:
                     {
-                        ProtoBuf.ProtoWriter.WriteInt32((int) Lobby_LobbyPattern.Lobby_DejiPk, writer);
+                        ProtoBuf.ProtoWriter.WriteInt32((int) Lobby_LobbyPattern.JSBattle, writer);
                         break;
                     }
-                case Lobby_LobbyPattern.Lobby_TowerPk:
+                case Lobby_LobbyPattern.KK:
                     {
-                        ProtoBuf.ProtoWriter.WriteInt32((int) Lobby_LobbyPattern.Lobby_TowerPk, writer);
+                        ProtoBuf.ProtoWriter.WriteInt32((int) Lobby_LobbyPattern.KK, writer);
                         break;
                     }
-                case Lobby_LobbyPattern.Lobby_Arena:
+                case Lobby_LobbyPattern.JJ:
                     {
-                        ProtoBuf.ProtoWriter.WriteInt32((int) Lobby_LobbyPattern.Lobby_Arena, writer);
+                        ProtoBuf.ProtoWriter.WriteInt32((int) Lobby_LobbyPattern.JJ, writer);
                         break;
                     }
-                case Lobby_LobbyPattern.Lobby_RobPkPve:
+                case Lobby_LobbyPattern.Hook:
                     {
-                        ProtoBuf.ProtoWriter.WriteInt32((int) Lobby_LobbyPattern.Lobby_RobPkPve, writer);
+                        ProtoBuf.ProtoWriter.WriteInt32((int) Lobby_LobbyPattern.Hook, writer);
                         break;
                     }
-                case Lobby_LobbyPattern.Lobby_RobPkPvp:
+                case Lobby_LobbyPattern.EvE:
                     {
-                        ProtoBuf.ProtoWriter.WriteInt32((int) Lobby_LobbyPattern.Lobby_RobPkPvp, writer);
+                        ProtoBuf.ProtoWriter.WriteInt32((int) Lobby_LobbyPattern.EvE, writer);
                         break;
                     }
-                case Lobby_LobbyPattern.Lobby_HbossPk:
+                case Lobby_LobbyPattern.YuanZheng:
                     {
-                        ProtoBuf.ProtoWriter.WriteInt32((int) Lobby_LobbyPattern.Lobby_HbossPk, writer);
+                        ProtoBuf.ProtoWriter.WriteInt32((int) Lobby_LobbyPattern.YuanZheng, writer);
                         break;
                     }
                 default:
@@ -441,47 +441,47 @@ namespace Acme.Client
                             {
                                 case 1:
                                     {
-                                        lobbyPattern = Lobby_LobbyPattern.Lobby_GrabChallenge;
+                                        lobbyPattern = Lobby_LobbyPattern.Arena;
                                         break;
                                     }
                                 case 2:
                                     {
-                                        lobbyPattern = Lobby_LobbyPattern.Lobby_DragonChallenge;
+                                        lobbyPattern = Lobby_LobbyPattern.Tower;
                                         break;
                                     }
                                 case 3:
                                     {
-                                        lobbyPattern = Lobby_LobbyPattern.Lobby_ActicityPk;
+                                        lobbyPattern = Lobby_LobbyPattern.FriendPK;
                                         break;
                                     }
                                 case 5:
                                     {
-                                        lobbyPattern = Lobby_LobbyPattern.Lobby_DejiPk;
+                                        lobbyPattern = Lobby_LobbyPattern.JSBattle;
                                         break;
                                     }
                                 case 6:
                                     {
-                                        lobbyPattern = Lobby_LobbyPattern.Lobby_TowerPk;
+                                        lobbyPattern = Lobby_LobbyPattern.KK;
                                         break;
                                     }
                                 case 11:
                                     {
-                                        lobbyPattern = Lobby_LobbyPattern.Lobby_Arena;
+                                        lobbyPattern = Lobby_LobbyPattern.JJ;
                                         break;
                                     }
                                 case 12:
                                     {
-                                        lobbyPattern = Lobby_LobbyPattern.Lobby_RobPkPve;
+                                        lobbyPattern = Lobby_LobbyPattern.Hook;
                                         break;
                                     }
                                 case 13:
                                     {
-                                        lobbyPattern = Lobby_LobbyPattern.Lobby_RobPkPvp;
+                                        lobbyPattern = Lobby_LobbyPattern.EvE;
                                         break;
                                     }
                                 case 14:
                                     {
-                                        lobbyPattern = Lobby_LobbyPattern.Lobby_HbossPk;
+                                        lobbyPattern = Lobby_LobbyPattern.YuanZheng;
                                         break;
                                     }
                                 default:
@@ -876,6 +876,184 @@ namespace Acme.Client
             if (value == null)
             {
                 value = new Acme.Protoes.G_Fight_CabalaData();
+                ProtoBuf.ProtoReader.NoteObject(value, reader);
+            }
+            return value;
+        }
+
+        private static void Write(Acme.Protoes.G_Fight_CabaValOrgExObj value, ProtoBuf.ProtoWriter writer)
+        {
+            if (value.GetType() != typeof(Acme.Protoes.G_Fight_CabaValOrgExObj))
+            {
+                ProtoBuf.Meta.TypeModel.ThrowUnexpectedSubtype(typeof(Acme.Protoes.G_Fight_CabaValOrgExObj), value.GetType());
+            }
+            string paraName = value.ParaName;
+            if (paraName != null)
+            {
+                ProtoBuf.ProtoWriter.WriteFieldHeader(1, ProtoBuf.WireType.String, writer);
+                ProtoBuf.ProtoWriter.WriteString(paraName, writer);
+            }
+            float orgVal = value.OrgVal;
+            ProtoBuf.ProtoWriter.WriteFieldHeader(2, ProtoBuf.WireType.Fixed32, writer);
+            ProtoBuf.ProtoWriter.WriteSingle(orgVal, writer);
+            List<Acme.Protoes.G_Fight_CabaValOrgExObj.ExpiredVal> expiredValList = value.ExpiredValList;
+            if (expiredValList != null)
+            {
+                List<Acme.Protoes.G_Fight_CabaValOrgExObj.ExpiredVal> expiredVals = expiredValList;
+                foreach (Acme.Protoes.G_Fight_CabaValOrgExObj.ExpiredVal element in expiredVals)
+                {
+                    ProtoBuf.ProtoWriter.WriteFieldHeader(3, ProtoBuf.WireType.String, writer);
+                    ProtoBuf.SubItemToken token = ProtoBuf.ProtoWriter.StartSubItem(element, writer);
+                    Write(element, writer);
+                    ProtoBuf.ProtoWriter.EndSubItem(token, writer);
+                }
+            }
+            ProtoBuf.ProtoWriter.AppendExtensionData(value, writer);
+        }
+
+        private static Acme.Protoes.G_Fight_CabaValOrgExObj Read(Acme.Protoes.G_Fight_CabaValOrgExObj value, ProtoBuf.ProtoReader reader)
+        {
+            int fieldNumber;
+            while ((fieldNumber = reader.ReadFieldHeader()) > 0)
+            {
+                switch (fieldNumber)
+                {
+                    case 1:
+                        {
+                            if (value == null)
+                            {
+                                value = new Acme.Protoes.G_Fight_CabaValOrgExObj();
+                                ProtoBuf.ProtoReader.NoteObject(value, reader);
+                            }
+                            string text = reader.ReadString();
+                            if (text != null)
+                            {
+                                value.ParaName = text;
+                            }
+                            break;
+                        }
+                    case 2:
+                        {
+                            if (value == null)
+                            {
+                                value = new Acme.Protoes.G_Fight_CabaValOrgExObj();
+                                ProtoBuf.ProtoReader.NoteObject(value, reader);
+                            }
+                            float number = reader.ReadSingle();
+                            value.OrgVal = number;
+                            break;
+                        }
+                    case 3:
+                        {
+                            if (value == null)
+                            {
+                                value = new Acme.Protoes.G_Fight_CabaValOrgExObj();
+                                ProtoBuf.ProtoReader.NoteObject(value, reader);
+                            }
+                            List<Acme.Protoes.G_Fight_CabaValOrgExObj.ExpiredVal> expiredValList = value.ExpiredValList;
+                            if (expiredValList == null)
+                            {
+                                expiredValList = new List<Acme.Protoes.G_Fight_CabaValOrgExObj.ExpiredVal>();
+                            }
+                            int field = reader.FieldNumber;
+                            do
+                            {
+                                List<Acme.Protoes.G_Fight_CabaValOrgExObj.ExpiredVal> target = expiredValList;
+                                ProtoBuf.SubItemToken token = ProtoBuf.ProtoReader.StartSubItem(reader);
+                                Acme.Protoes.G_Fight_CabaValOrgExObj.ExpiredVal item = Read((Acme.Protoes.G_Fight_CabaValOrgExObj.ExpiredVal) null, reader);
+                                ProtoBuf.ProtoReader.EndSubItem(token, reader);
+                                target.Add(item);
+                            }
+                            while (reader.TryReadFieldHeader(field));
+                            break;
+                        }
+                    default:
+                        {
+                            if (value == null)
+                            {
+                                value = new Acme.Protoes.G_Fight_CabaValOrgExObj();
+                                ProtoBuf.ProtoReader.NoteObject(value, reader);
+                            }
+                            reader.AppendExtensionData(value);
+                            break;
+                        }
+                }
+            }
+
+            if (value == null)
+            {
+                value = new Acme.Protoes.G_Fight_CabaValOrgExObj();
+                ProtoBuf.ProtoReader.NoteObject(value, reader);
+            }
+            return value;
+        }
+
+        private static void Write(Acme.Protoes.G_Fight_CabaValOrgExObj.ExpiredVal value, ProtoBuf.ProtoWriter writer)
+        {
+            if (value.GetType() != typeof(Acme.Protoes.G_Fight_CabaValOrgExObj.ExpiredVal))
+            {
+                ProtoBuf.Meta.TypeModel.ThrowUnexpectedSubtype(typeof(Acme.Protoes.G_Fight_CabaValOrgExObj.ExpiredVal), value.GetType());
+            }
+            string src = value.Src;
+            if (src != null)
+            {
+                ProtoBuf.ProtoWriter.WriteFieldHeader(1, ProtoBuf.WireType.String, writer);
+                ProtoBuf.ProtoWriter.WriteString(src, writer);
+            }
+            float val = value.Val;
+            ProtoBuf.ProtoWriter.WriteFieldHeader(2, ProtoBuf.WireType.Fixed32, writer);
+            ProtoBuf.ProtoWriter.WriteSingle(val, writer);
+            ProtoBuf.ProtoWriter.AppendExtensionData(value, writer);
+        }
+
+        private static Acme.Protoes.G_Fight_CabaValOrgExObj.ExpiredVal Read(Acme.Protoes.G_Fight_CabaValOrgExObj.ExpiredVal value, ProtoBuf.ProtoReader reader)
+        {
+            int fieldNumber;
+            while ((fieldNumber = reader.ReadFieldHeader()) > 0)
+            {
+                switch (fieldNumber)
+                {
+                    case 1:
+                        {
+                            if (value == null)
+                            {
+                                value = new Acme.Protoes.G_Fight_CabaValOrgExObj.ExpiredVal();
+                                ProtoBuf.ProtoReader.NoteObject(value, reader);
+                            }
+                            string text = reader.ReadString();
+                            if (text != null)
+                            {
+                                value.Src = text;
+                            }
+                            break;
+                        }
+                    case 2:
+                        {
+                            if (value == null)
+                            {
+                                value = new Acme.Protoes.G_Fight_CabaValOrgExObj.ExpiredVal();
+                                ProtoBuf.ProtoReader.NoteObject(value, reader);
+                            }
+                            float number = reader.ReadSingle();
+                            value.Val = number;
+                            break;
+                        }
+                    default:
+                        {
+                            if (value == null)
+                            {
+                                value = new Acme.Protoes.G_Fight_CabaValOrgExObj.ExpiredVal();
+                                ProtoBuf.ProtoReader.NoteObject(value, reader);
+                            }
+                            reader.AppendExtensionData(value);
+                            break;
+                        }
+                }
+            }
+
+            if (value == null)
+            {
+                value = new Acme.Protoes.G_Fight_CabaValOrgExObj.ExpiredVal();
                 ProtoBuf.ProtoReader.NoteObject(value, reader);
             }
             return value;

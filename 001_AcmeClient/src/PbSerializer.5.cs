@@ -102,9 +102,9 @@ default:{if(obj==null) {var tmp=new Acme.Protoes.G_TeamData();ProtoBuf.ProtoRead
                     var obj4=tmpValue3;if (obj4!=null) obj.Data=obj4;break;}
 // A broadcast with no body still decodes to an object whose Data is null, so callers must allow
 // for that.
-default:{if(obj==null) {var tmp=new Acme.Protoes.GC_Sys_BroadCastToClient();ProtoBuf.ProtoReader.NoteObject(tmp,reader);obj= tmp;}reader.AppendExtensionData(obj); break;}}} if(obj==null) {var tmp=new Acme.Protoes.GC_Sys_BroadCastToClient();ProtoBuf.ProtoReader.NoteObject(tmp,reader);obj= tmp;}return obj;}static void Write(Acme.Protoes.GC_Sys_ReadyToDisconnectClient obj, ProtoBuf.ProtoWriter writer){if(obj.GetType()!=typeof(Acme.Protoes.GC_Sys_ReadyToDisconnectClient)) {ProtoBuf.Meta.TypeModel.ThrowUnexpectedSubtype(typeof(Acme.Protoes.GC_Sys_ReadyToDisconnectClient),obj.GetType());}int tmpValue13=obj.DisconnectReason// int32 DisconnectReason = 1;
-;ProtoBuf.ProtoWriter.WriteFieldHeader(1,ProtoBuf.WireType.Variant,writer);  ProtoBuf.ProtoWriter.WriteInt32(tmpValue13,writer);ProtoBuf.ProtoWriter.AppendExtensionData(obj,writer);}static Acme.Protoes.GC_Sys_ReadyToDisconnectClient Read(Acme.Protoes.GC_Sys_ReadyToDisconnectClient obj, ProtoBuf.ProtoReader reader){int num; while((num=reader.ReadFieldHeader())>0){switch(num){case 1 // int32 DisconnectReason = 1;
-:{if(obj==null) {var tmp=new Acme.Protoes.GC_Sys_ReadyToDisconnectClient();ProtoBuf.ProtoReader.NoteObject(tmp,reader);obj= tmp;}var tmpValue3=reader.ReadInt32()// 断开原因
+default:{if(obj==null) {var tmp=new Acme.Protoes.GC_Sys_BroadCastToClient();ProtoBuf.ProtoReader.NoteObject(tmp,reader);obj= tmp;}reader.AppendExtensionData(obj); break;}}} if(obj==null) {var tmp=new Acme.Protoes.GC_Sys_BroadCastToClient();ProtoBuf.ProtoReader.NoteObject(tmp,reader);obj= tmp;}return obj;}static void Write(Acme.Protoes.GC_Sys_ReadyToDisconnectClient obj, ProtoBuf.ProtoWriter writer){if(obj.GetType()!=typeof(Acme.Protoes.GC_Sys_ReadyToDisconnectClient)) {ProtoBuf.Meta.TypeModel.ThrowUnexpectedSubtype(typeof(Acme.Protoes.GC_Sys_ReadyToDisconnectClient),obj.GetType());}int tmpValue13=obj.DisconnectReason// sint32 DisconnectReason = 1;
+;ProtoBuf.ProtoWriter.WriteFieldHeader(1,ProtoBuf.WireType.SignedVariant,writer);  ProtoBuf.ProtoWriter.WriteInt32(tmpValue13,writer);ProtoBuf.ProtoWriter.AppendExtensionData(obj,writer);}static Acme.Protoes.GC_Sys_ReadyToDisconnectClient Read(Acme.Protoes.GC_Sys_ReadyToDisconnectClient obj, ProtoBuf.ProtoReader reader){int num; while((num=reader.ReadFieldHeader())>0){switch(num){case 1 // sint32 DisconnectReason = 1;
+:{if(obj==null) {var tmp=new Acme.Protoes.GC_Sys_ReadyToDisconnectClient();ProtoBuf.ProtoReader.NoteObject(tmp,reader);obj= tmp;}reader.Hint(ProtoBuf.WireType.SignedVariant);var tmpValue3=reader.ReadInt32()// 断开原因
 ;obj.DisconnectReason = tmpValue3;break;}
 // DisconnectReason is always written, including 0. An empty message reads back as reason 0 as
 // well, so 0 cannot signal that no reason was given.
@@ -143,29 +143,29 @@ case 12 // repeated TC DropItems = 12;
 // ItemSrcType goes on the wire as field 1 with fixed codes 0, 1, 2, 3, 7, 10 and 11, and the gaps
 // are deliberate. A member added to the enum without a case here reaches ThrowEnumException, so
 // adding a source type needs a new case in both this writer and the reader below.
-default:{if(obj==null) {var tmp=new Acme.Protoes.Hook_HookData();ProtoBuf.ProtoReader.NoteObject(tmp,reader);obj= tmp;}reader.AppendExtensionData(obj); break;}}} if(obj==null) {var tmp=new Acme.Protoes.Hook_HookData();ProtoBuf.ProtoReader.NoteObject(tmp,reader);obj= tmp;}return obj;}static void Write(Acme.Protoes.ItemSrcType obj, ProtoBuf.ProtoWriter writer){ProtoBuf.ProtoWriter.WriteFieldHeader(1,ProtoBuf.WireType.Variant,writer);switch(obj){case Acme.Protoes.ItemSrcType.ItemSrcType_GmAdd:ProtoBuf.ProtoWriter.WriteInt32((int)0,writer);break;
+default:{if(obj==null) {var tmp=new Acme.Protoes.Hook_HookData();ProtoBuf.ProtoReader.NoteObject(tmp,reader);obj= tmp;}reader.AppendExtensionData(obj); break;}}} if(obj==null) {var tmp=new Acme.Protoes.Hook_HookData();ProtoBuf.ProtoReader.NoteObject(tmp,reader);obj= tmp;}return obj;}static void Write(Acme.Protoes.ItemSrcType obj, ProtoBuf.ProtoWriter writer){ProtoBuf.ProtoWriter.WriteFieldHeader(1,ProtoBuf.WireType.Variant,writer);switch(obj){case Acme.Protoes.ItemSrcType.None:ProtoBuf.ProtoWriter.WriteInt32((int)0,writer);break;
 // Code 1 on the wire. It must match case 1 in the reader.
-case Acme.Protoes.ItemSrcType.ItemSrcType_CountryOfficial:ProtoBuf.ProtoWriter.WriteInt32((int)1,writer);break;
-case Acme.Protoes.ItemSrcType.ItemSrcType_Mail:ProtoBuf.ProtoWriter.WriteInt32((int)2,writer);break;
-case Acme.Protoes.ItemSrcType.ItemSrcType_Plunder:ProtoBuf.ProtoWriter.WriteInt32((int)3,writer);break;
+case Acme.Protoes.ItemSrcType.Test:ProtoBuf.ProtoWriter.WriteInt32((int)1,writer);break;
+case Acme.Protoes.ItemSrcType.OpenBox:ProtoBuf.ProtoWriter.WriteInt32((int)2,writer);break;
+case Acme.Protoes.ItemSrcType.Carbon:ProtoBuf.ProtoWriter.WriteInt32((int)3,writer);break;
 // Code 7 follows 3 directly, so reordering these cases is harmless, but renumbering any code
 // breaks compatibility with the other side.
-case Acme.Protoes.ItemSrcType.ItemSrcType_ByExchanged:ProtoBuf.ProtoWriter.WriteInt32((int)7,writer);break;
-// Code 10 marks items gained from idle play and pairs with case 10 in the reader.
-case Acme.Protoes.ItemSrcType.ItemSrcType_Hook:ProtoBuf.ProtoWriter.WriteInt32((int)10,writer);break;
+case Acme.Protoes.ItemSrcType.Player:ProtoBuf.ProtoWriter.WriteInt32((int)7,writer);break;
+// Code 10 pairs with case 10 in the reader.
+case Acme.Protoes.ItemSrcType.Mail:ProtoBuf.ProtoWriter.WriteInt32((int)10,writer);break;
 // Code 11 pairs with case 11 in the reader.
-case Acme.Protoes.ItemSrcType.ItemSrcType_MonsterWave:ProtoBuf.ProtoWriter.WriteInt32((int)11,writer);break;
+case Acme.Protoes.ItemSrcType.Buy:ProtoBuf.ProtoWriter.WriteInt32((int)11,writer);break;
 // Any code outside the mapped set throws instead of producing an undefined enum value. A peer that
 // sends 4, for example, fails the whole message rather than decoding it as a default.
-default:ProtoBuf.ProtoWriter.ThrowEnumException(writer,obj);break;}}static Acme.Protoes.ItemSrcType Read(Acme.Protoes.ItemSrcType obj, ProtoBuf.ProtoReader reader){Acme.Protoes.ItemSrcType result = default(Acme.Protoes.ItemSrcType);int value=reader.ReadInt32();switch(value){case 0:result = (Acme.Protoes.ItemSrcType)Acme.Protoes.ItemSrcType.ItemSrcType_GmAdd;break;
-case 1:result = (Acme.Protoes.ItemSrcType)Acme.Protoes.ItemSrcType.ItemSrcType_CountryOfficial;break;
-case 2:result = (Acme.Protoes.ItemSrcType)Acme.Protoes.ItemSrcType.ItemSrcType_Mail;break;
-case 3:result = (Acme.Protoes.ItemSrcType)Acme.Protoes.ItemSrcType.ItemSrcType_Plunder;break;
-// Must match the 7 written for ItemSrcType_ByExchanged above, or values will not survive a round
+default:ProtoBuf.ProtoWriter.ThrowEnumException(writer,obj);break;}}static Acme.Protoes.ItemSrcType Read(Acme.Protoes.ItemSrcType obj, ProtoBuf.ProtoReader reader){Acme.Protoes.ItemSrcType result = default(Acme.Protoes.ItemSrcType);int value=reader.ReadInt32();switch(value){case 0:result = (Acme.Protoes.ItemSrcType)Acme.Protoes.ItemSrcType.None;break;
+case 1:result = (Acme.Protoes.ItemSrcType)Acme.Protoes.ItemSrcType.Test;break;
+case 2:result = (Acme.Protoes.ItemSrcType)Acme.Protoes.ItemSrcType.OpenBox;break;
+case 3:result = (Acme.Protoes.ItemSrcType)Acme.Protoes.ItemSrcType.Carbon;break;
+// Must match the 7 written for ItemSrcType.Player above, or values will not survive a round
 // trip.
-case 7:result = (Acme.Protoes.ItemSrcType)Acme.Protoes.ItemSrcType.ItemSrcType_ByExchanged;break;
-case 10:result = (Acme.Protoes.ItemSrcType)Acme.Protoes.ItemSrcType.ItemSrcType_Hook;break;
-case 11:result = (Acme.Protoes.ItemSrcType)Acme.Protoes.ItemSrcType.ItemSrcType_MonsterWave;break;
+case 7:result = (Acme.Protoes.ItemSrcType)Acme.Protoes.ItemSrcType.Player;break;
+case 10:result = (Acme.Protoes.ItemSrcType)Acme.Protoes.ItemSrcType.Mail;break;
+case 11:result = (Acme.Protoes.ItemSrcType)Acme.Protoes.ItemSrcType.Buy;break;
 // Result stays default only if the throw above returns, and the switch ensures every mapped code
 // is set explicitly.
 default:reader.ThrowEnumException(typeof(Acme.Protoes.ItemSrcType),value);break;}return (Acme.Protoes.ItemSrcType)result;}}}

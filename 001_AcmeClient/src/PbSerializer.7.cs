@@ -130,19 +130,19 @@ namespace Acme.Client {
       return obj;
     }
     /// <summary>
-    /// The channel travels as a varint with fixed numbers: Private = 1, Conferc = 2, System = 3.
-    /// Any other enum value, including an undefined cast, throws instead of writing a number the
-    /// peer cannot map.
+    /// The channel travels as a varint with fixed numbers: Channel_Personal = 1, Channel_Global =
+    /// 2, Channel_Conference = 3. Any other enum value, including an undefined cast, throws instead
+    /// of writing a number the peer cannot map.
     /// </summary>
     private static void Write(Acme.Protoes.ShortMsg_Channel value, ProtoBuf.ProtoWriter writer) {
       ProtoBuf.ProtoWriter.WriteFieldHeader(1, WireType.Variant, writer);
-      if (value == Acme.Protoes.ShortMsg_Channel.Private) {
+      if (value == Acme.Protoes.ShortMsg_Channel.Channel_Personal) {
         ProtoBuf.ProtoWriter.WriteInt32(1, writer);
       } else {
-      if (value == Acme.Protoes.ShortMsg_Channel.Conferc) {
+      if (value == Acme.Protoes.ShortMsg_Channel.Channel_Global) {
         ProtoBuf.ProtoWriter.WriteInt32(2, writer);
       } else {
-      if (value == Acme.Protoes.ShortMsg_Channel.System) {
+      if (value == Acme.Protoes.ShortMsg_Channel.Channel_Conference) {
         ProtoBuf.ProtoWriter.WriteInt32(3, writer);
       } else {
       ProtoBuf.ProtoWriter.ThrowEnumException(writer, value);
@@ -156,13 +156,13 @@ namespace Acme.Client {
       Acme.Protoes.ShortMsg_Channel result = default(Acme.Protoes.ShortMsg_Channel);
       int raw = reader.ReadInt32();
       if (raw == 1) {
-        result = Acme.Protoes.ShortMsg_Channel.Private;
+        result = Acme.Protoes.ShortMsg_Channel.Channel_Personal;
       } else {
       if (raw == 2) {
-        result = Acme.Protoes.ShortMsg_Channel.Conferc;
+        result = Acme.Protoes.ShortMsg_Channel.Channel_Global;
       } else {
       if (raw == 3) {
-        result = Acme.Protoes.ShortMsg_Channel.System;
+        result = Acme.Protoes.ShortMsg_Channel.Channel_Conference;
       } else {
       reader.ThrowEnumException(typeof(Acme.Protoes.ShortMsg_Channel), raw);
       }}}
@@ -224,13 +224,13 @@ namespace Acme.Client {
       // step if a channel is added.
       Acme.Protoes.ShortMsg_Channel Channel = obj.Channel;
       ProtoBuf.ProtoWriter.WriteFieldHeader(2, WireType.Variant, writer);
-      if ((Channel == Acme.Protoes.ShortMsg_Channel.Private)) {
+      if ((Channel == Acme.Protoes.ShortMsg_Channel.Channel_Personal)) {
         ProtoBuf.ProtoWriter.WriteInt32(1, writer);
       } else {
-      if ((Channel == Acme.Protoes.ShortMsg_Channel.Conferc)) {
+      if ((Channel == Acme.Protoes.ShortMsg_Channel.Channel_Global)) {
         ProtoBuf.ProtoWriter.WriteInt32(2, writer);
       } else {
-      if ((Channel == Acme.Protoes.ShortMsg_Channel.System)) {
+      if ((Channel == Acme.Protoes.ShortMsg_Channel.Channel_Conference)) {
         ProtoBuf.ProtoWriter.WriteInt32(3, writer);
       } else {
       ProtoBuf.ProtoWriter.ThrowEnumException(writer, Channel);
@@ -301,13 +301,13 @@ namespace Acme.Client {
             if ((obj == null)) { obj = new Acme.Protoes.ShortMsg_ShortMsgData(); ProtoBuf.ProtoReader.NoteObject(obj, reader); }
             int rawChannel = reader.ReadInt32();
             if (rawChannel == 1) {
-              channel = Acme.Protoes.ShortMsg_Channel.Private;
+              channel = Acme.Protoes.ShortMsg_Channel.Channel_Personal;
             } else {
             if (rawChannel == 2) {
-              channel = Acme.Protoes.ShortMsg_Channel.Conferc;
+              channel = Acme.Protoes.ShortMsg_Channel.Channel_Global;
             } else {
             if (rawChannel == 3) {
-              channel = Acme.Protoes.ShortMsg_Channel.System;
+              channel = Acme.Protoes.ShortMsg_Channel.Channel_Conference;
             } else {
             reader.ThrowEnumException(typeof(Acme.Protoes.ShortMsg_Channel), rawChannel);
             }}}
@@ -545,6 +545,217 @@ namespace Acme.Client {
         }
       }
       ProtoBuf.ProtoWriter.AppendExtensionData(obj, writer);
+    }
+    private static void Write(Acme.Protoes.Ana_Summoner obj, ProtoBuf.ProtoWriter writer) {
+      if (((object)obj.GetType() != (object)typeof(Acme.Protoes.Ana_Summoner))) ProtoBuf.Meta.TypeModel.ThrowUnexpectedSubtype(typeof(Acme.Protoes.Ana_Summoner), obj.GetType());
+      List<Acme.Protoes.Ana_Summoner.AnaElem_UsedCard> AnaData_UseMonsterCard = obj.AnaData_UseMonsterCard;
+      if (AnaData_UseMonsterCard != null) {
+        foreach(Acme.Protoes.Ana_Summoner.AnaElem_UsedCard item in AnaData_UseMonsterCard) {
+          ProtoBuf.ProtoWriter.WriteFieldHeader(4, WireType.String, writer);
+          ProtoBuf.SubItemToken token = ProtoBuf.ProtoWriter.StartSubItem(item, writer);
+          Write(item, writer);
+          ProtoBuf.ProtoWriter.EndSubItem(token, writer);
+        }
+      }
+      List<long> DiedEidList = obj.DiedEidList;
+      if (DiedEidList != null) {
+        foreach(long item in DiedEidList) {
+          ProtoBuf.ProtoWriter.WriteFieldHeader(5, WireType.Variant, writer);
+          ProtoBuf.ProtoWriter.WriteInt64(item, writer);
+        }
+      }
+      ProtoBuf.ProtoWriter.AppendExtensionData(obj, writer);
+    }
+    private static Acme.Protoes.Ana_Summoner Read(Acme.Protoes.Ana_Summoner obj, ProtoBuf.ProtoReader reader) {
+      int field;
+      while ((field = reader.ReadFieldHeader()) > 0) {
+        int num;
+        switch (field)
+        {
+        default:
+          if ((obj == null)) { obj = new Acme.Protoes.Ana_Summoner(); ProtoBuf.ProtoReader.NoteObject(obj, reader); }
+          reader.AppendExtensionData(obj);
+          continue;
+        case 4:
+          {
+            if ((obj == null)) { obj = new Acme.Protoes.Ana_Summoner(); ProtoBuf.ProtoReader.NoteObject(obj, reader); }
+            List<Acme.Protoes.Ana_Summoner.AnaElem_UsedCard> AnaData_UseMonsterCard = obj.AnaData_UseMonsterCard ?? new List<Acme.Protoes.Ana_Summoner.AnaElem_UsedCard>();
+            num = reader.FieldNumber;
+            do {
+              List<Acme.Protoes.Ana_Summoner.AnaElem_UsedCard> target = AnaData_UseMonsterCard;
+              ProtoBuf.SubItemToken token = ProtoBuf.ProtoReader.StartSubItem(reader);
+              Acme.Protoes.Ana_Summoner.AnaElem_UsedCard item = Read(default(Acme.Protoes.Ana_Summoner.AnaElem_UsedCard), reader);
+              ProtoBuf.ProtoReader.EndSubItem(token, reader);
+              target.Add(item);
+            }
+            while (reader.TryReadFieldHeader(num));
+            continue;
+          }
+        case 5:
+          {
+            if ((obj == null)) { obj = new Acme.Protoes.Ana_Summoner(); ProtoBuf.ProtoReader.NoteObject(obj, reader); }
+            List<long> DiedEidList = obj.DiedEidList ?? new List<long>();
+            if ((reader.WireType == WireType.String)) {
+              ProtoBuf.SubItemToken token = ProtoBuf.ProtoReader.StartSubItem(reader);
+              while (ProtoBuf.ProtoReader.HasSubValue(WireType.Variant, reader)) DiedEidList.Add(reader.ReadInt64());
+              ProtoBuf.ProtoReader.EndSubItem(token, reader);
+              continue;
+            }
+            num = reader.FieldNumber;
+            do {
+              DiedEidList.Add(reader.ReadInt64());
+            }
+            while (reader.TryReadFieldHeader(num));
+            continue;
+          }
+        }
+      }
+      if ((obj == null)) { obj = new Acme.Protoes.Ana_Summoner(); ProtoBuf.ProtoReader.NoteObject(obj, reader); }
+      return obj;
+    }
+    private static void Write(Acme.Protoes.Ana_Summoner.AnaElem_UsedCard obj, ProtoBuf.ProtoWriter writer) {
+      if (((object)obj.GetType() != (object)typeof(Acme.Protoes.Ana_Summoner.AnaElem_UsedCard))) ProtoBuf.Meta.TypeModel.ThrowUnexpectedSubtype(typeof(Acme.Protoes.Ana_Summoner.AnaElem_UsedCard), obj.GetType());
+      int CardId = obj.CardId;
+      ProtoBuf.ProtoWriter.WriteFieldHeader(1, WireType.Variant, writer);
+      ProtoBuf.ProtoWriter.WriteInt32(CardId, writer);
+      int CardLevel = obj.CardLevel;
+      ProtoBuf.ProtoWriter.WriteFieldHeader(2, WireType.Variant, writer);
+      ProtoBuf.ProtoWriter.WriteInt32(CardLevel, writer);
+      int Fee = obj.Fee;
+      ProtoBuf.ProtoWriter.WriteFieldHeader(3, WireType.Variant, writer);
+      ProtoBuf.ProtoWriter.WriteInt32(Fee, writer);
+      ProtoBuf.ProtoWriter.AppendExtensionData(obj, writer);
+    }
+    private static Acme.Protoes.Ana_Summoner.AnaElem_UsedCard Read(Acme.Protoes.Ana_Summoner.AnaElem_UsedCard obj, ProtoBuf.ProtoReader reader) {
+      int field;
+      while ((field = reader.ReadFieldHeader()) > 0) {
+        int num;
+        switch (field)
+        {
+        default:
+          if ((obj == null)) { obj = new Acme.Protoes.Ana_Summoner.AnaElem_UsedCard(); ProtoBuf.ProtoReader.NoteObject(obj, reader); }
+          reader.AppendExtensionData(obj);
+          continue;
+        case 1:
+          {
+            if ((obj == null)) { obj = new Acme.Protoes.Ana_Summoner.AnaElem_UsedCard(); ProtoBuf.ProtoReader.NoteObject(obj, reader); }
+            num = reader.ReadInt32();
+            obj.CardId = num;
+            continue;
+          }
+        case 2:
+          {
+            if ((obj == null)) { obj = new Acme.Protoes.Ana_Summoner.AnaElem_UsedCard(); ProtoBuf.ProtoReader.NoteObject(obj, reader); }
+            num = reader.ReadInt32();
+            obj.CardLevel = num;
+            continue;
+          }
+        case 3:
+          {
+            if ((obj == null)) { obj = new Acme.Protoes.Ana_Summoner.AnaElem_UsedCard(); ProtoBuf.ProtoReader.NoteObject(obj, reader); }
+            num = reader.ReadInt32();
+            obj.Fee = num;
+            continue;
+          }
+        }
+      }
+      if ((obj == null)) { obj = new Acme.Protoes.Ana_Summoner.AnaElem_UsedCard(); ProtoBuf.ProtoReader.NoteObject(obj, reader); }
+      return obj;
+    }
+    private static void Write(Acme.Protoes.Reason_Awards obj, ProtoBuf.ProtoWriter writer) {
+      if (((object)obj.GetType() != (object)typeof(Acme.Protoes.Reason_Awards))) ProtoBuf.Meta.TypeModel.ThrowUnexpectedSubtype(typeof(Acme.Protoes.Reason_Awards), obj.GetType());
+      string Reason = obj.Reason;
+      // Reason is optional with default "", so the default is left off the wire.
+      if (Reason != null && Reason != "") {
+        ProtoBuf.ProtoWriter.WriteFieldHeader(1, WireType.String, writer);
+        ProtoBuf.ProtoWriter.WriteString(Reason, writer);
+      }
+      List<Acme.Protoes.TC> Awards = obj.Awards;
+      if (Awards != null) {
+        foreach(Acme.Protoes.TC item in Awards) {
+          ProtoBuf.ProtoWriter.WriteFieldHeader(2, WireType.String, writer);
+          ProtoBuf.SubItemToken token = ProtoBuf.ProtoWriter.StartSubItem(item, writer);
+          Write(item, writer);
+          ProtoBuf.ProtoWriter.EndSubItem(token, writer);
+        }
+      }
+      ProtoBuf.ProtoWriter.AppendExtensionData(obj, writer);
+    }
+    private static Acme.Protoes.Reason_Awards Read(Acme.Protoes.Reason_Awards obj, ProtoBuf.ProtoReader reader) {
+      int field;
+      while ((field = reader.ReadFieldHeader()) > 0) {
+        int num;
+        switch (field)
+        {
+        default:
+          if ((obj == null)) { obj = new Acme.Protoes.Reason_Awards(); ProtoBuf.ProtoReader.NoteObject(obj, reader); }
+          reader.AppendExtensionData(obj);
+          continue;
+        case 1:
+          {
+            if ((obj == null)) { obj = new Acme.Protoes.Reason_Awards(); ProtoBuf.ProtoReader.NoteObject(obj, reader); }
+            string Reason = reader.ReadString();
+            if ((Reason != null)) obj.Reason = Reason;
+            continue;
+          }
+        case 2:
+          {
+            if ((obj == null)) { obj = new Acme.Protoes.Reason_Awards(); ProtoBuf.ProtoReader.NoteObject(obj, reader); }
+            List<Acme.Protoes.TC> Awards = obj.Awards ?? new List<Acme.Protoes.TC>();
+            num = reader.FieldNumber;
+            do {
+              List<Acme.Protoes.TC> target = Awards;
+              ProtoBuf.SubItemToken token = ProtoBuf.ProtoReader.StartSubItem(reader);
+              Acme.Protoes.TC item = Read(default(Acme.Protoes.TC), reader);
+              ProtoBuf.ProtoReader.EndSubItem(token, reader);
+              target.Add(item);
+            }
+            while (reader.TryReadFieldHeader(num));
+            continue;
+          }
+        }
+      }
+      if ((obj == null)) { obj = new Acme.Protoes.Reason_Awards(); ProtoBuf.ProtoReader.NoteObject(obj, reader); }
+      return obj;
+    }
+    private static void Write(Acme.Protoes.TC obj, ProtoBuf.ProtoWriter writer) {
+      if (((object)obj.GetType() != (object)typeof(Acme.Protoes.TC))) ProtoBuf.Meta.TypeModel.ThrowUnexpectedSubtype(typeof(Acme.Protoes.TC), obj.GetType());
+      int Tid = obj.Tid;
+      ProtoBuf.ProtoWriter.WriteFieldHeader(1, WireType.Variant, writer);
+      ProtoBuf.ProtoWriter.WriteInt32(Tid, writer);
+      int Cnt = obj.Cnt;
+      ProtoBuf.ProtoWriter.WriteFieldHeader(2, WireType.Variant, writer);
+      ProtoBuf.ProtoWriter.WriteInt32(Cnt, writer);
+      ProtoBuf.ProtoWriter.AppendExtensionData(obj, writer);
+    }
+    private static Acme.Protoes.TC Read(Acme.Protoes.TC obj, ProtoBuf.ProtoReader reader) {
+      int field;
+      while ((field = reader.ReadFieldHeader()) > 0) {
+        int num;
+        switch (field)
+        {
+        default:
+          if ((obj == null)) { obj = new Acme.Protoes.TC(); ProtoBuf.ProtoReader.NoteObject(obj, reader); }
+          reader.AppendExtensionData(obj);
+          continue;
+        case 1:
+          {
+            if ((obj == null)) { obj = new Acme.Protoes.TC(); ProtoBuf.ProtoReader.NoteObject(obj, reader); }
+            num = reader.ReadInt32();
+            obj.Tid = num;
+            continue;
+          }
+        case 2:
+          {
+            if ((obj == null)) { obj = new Acme.Protoes.TC(); ProtoBuf.ProtoReader.NoteObject(obj, reader); }
+            num = reader.ReadInt32();
+            obj.Cnt = num;
+            continue;
+          }
+        }
+      }
+      if ((obj == null)) { obj = new Acme.Protoes.TC(); ProtoBuf.ProtoReader.NoteObject(obj, reader); }
+      return obj;
     }
   }
 }

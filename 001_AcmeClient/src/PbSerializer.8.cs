@@ -7,6 +7,8 @@ namespace Acme.Client
 
     public sealed partial class PbSerializer : TypeModel
     {
+        private static readonly Dictionary<Type, int> knownTypes;
+
         /// <summary>
         /// The static constructor runs once, before the first use of PbSerializer, so the table is
         /// complete before any lookup and is not rebuilt per instance. An exception thrown here
