@@ -5,7 +5,6 @@ using UnityEngine.UI;
 using TalreRia;
 using Acme.Svc;
 using Acme.Client.Core;
-using Acme.Client.Util;
 using Acme.Server.Common;
 using Acme.Blocks.Amaze;
 
@@ -173,9 +172,9 @@ public class AmazeCellViewScript : CtlCompBaseScript
         //更新浩克位置
         hero.SetCurCellView(this);
 
-        // Only default_v snaps the hero onto this cell. For other directions the hero is not moved
-        // here.
-        if (direction == AmazeDirection.default_v)
+        // Only None (the enter on load) snaps the hero onto this cell. For other directions the hero
+        // is not moved here.
+        if (direction == AmazeDirection.None)
         {
             hero.RectTrans.position = RectTrans.position;
         }

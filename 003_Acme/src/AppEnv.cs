@@ -2,6 +2,7 @@ using System;
 using System.Collections.Generic;
 using TalreRia;
 using Acme.Svc;
+using Acme.Blocks;
 using Acme.Client.Net;
 using UnityEngine;
 using Acme.Protoes;
@@ -162,7 +163,7 @@ public class AppEnv : DontDestroyScript
         HideLoading();
         PageMgr.Instance.ClearAllPages(false);
         PlayerStatus playerStatus = PlayerSvc.Instance.Player.PlayerStatus;
-        if(playerStatus == PlayerStatus.InBattle)
+        if(playerStatus == PlayerStatus.Fighting)
         {
             PageMgr.Instance.PushPageId(typeof(DashPageScript).Name);
         }
@@ -291,7 +292,7 @@ public class AppEnv : DontDestroyScript
                 if (this.CanShowReconnectLayer)
                 {
                     this.ShowReconnectLayer();
-                    if (PlayerSvc.Instance.Player.PlayerStatus >= PlayerStatus.InBattle)
+                    if (PlayerSvc.Instance.Player.PlayerStatus >= PlayerStatus.Fighting)
                     {
                         FightSvc.Instance.Game.Sweep();
                     }
@@ -301,7 +302,7 @@ public class AppEnv : DontDestroyScript
                 if (this.CanShowReconnectLayer)
                 {
                     this.ShowReconnectLayer();
-                    if (PlayerSvc.Instance.Player.PlayerStatus >= PlayerStatus.InBattle)
+                    if (PlayerSvc.Instance.Player.PlayerStatus >= PlayerStatus.Fighting)
                     {
                         FightSvc.Instance.Game.Sweep();
                     }
@@ -311,7 +312,7 @@ public class AppEnv : DontDestroyScript
                 if (this.CanShowReconnectLayer)
                 {
                     this.ShowReconnectLayer();
-                    if (PlayerSvc.Instance.Player.PlayerStatus >= PlayerStatus.InBattle)
+                    if (PlayerSvc.Instance.Player.PlayerStatus >= PlayerStatus.Fighting)
                     {
                         FightSvc.Instance.Game.Sweep();
                     }

@@ -1,4 +1,3 @@
-using Acme.BaseCore;
 using Acme.Blocks;
 using Acme.Configs;
 using Acme.Configs.CardMagic;
@@ -9,7 +8,6 @@ using Acme.Server.Common.ScheduleTask;
 using Acme.Server.CardMagic;
 using Acme.Svc;
 using TalreRia;
-using AcmeSpark;
 using Frankfort.Threading;
 using System;
 using System.Linq;
@@ -133,7 +131,7 @@ public class ArenaBattlePageScript : PageBaseScript
         //检测卡组里卡牌数量对不对
         if (!Singleton<CardCaseSvc>.Instance.MainCase.HaveCardInCase())
         {
-            Singleton<SysEventSvc>.Instance.RaiseErrEvent(GameErr.GameErrCode.CardCase_NoCardInCase);
+            Singleton<SysEventSvc>.Instance.RaiseErrEvent(Acme.Server.CardMagic.GameErr.GameErrCode.CardCase_NoCardInCase);
             // Sends the player to the card tab so the empty deck can be filled; no match is
             // started.
             SendMessageUpwards("NavToDashTab", new DashPageScript.DashTabPara
@@ -163,7 +161,7 @@ public class ArenaBattlePageScript : PageBaseScript
         // uses the same single-player parameters.
         var para = new MatchingPageScript.Para()
         {
-            Pattern = Lobby_LobbyPattern.SinglePlayer,
+            Pattern = Lobby_LobbyPattern.Arena,
             ExtData = string.Empty
         };
 

@@ -49,7 +49,7 @@ public class ArenaListPageScript : PageBaseScript
                 ArenaLvInfo arenaLvInfo = list[i];
                 var cell = mContent.AddCtl<ArenaCellScript>();
 
-                cell.SetData(arenaLvInfo);
+                cell.SetData(arenaLvInfo, null);
 
             }
         }

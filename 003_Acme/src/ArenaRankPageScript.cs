@@ -7,7 +7,7 @@ public class ArenaRankPageScript : RankPageBaseScript
     protected override ERankType RankType
     {
         // Selects the Challenge ranking for the shared rank page base.
-        get { return ERankType.Challenge; }
+        get { return ERankType.ERankType_Cup; }
     }
 
     protected override RankElemViewBaseScript CreateRankElemView()

@@ -103,7 +103,7 @@ public class BattleFieldBaseScript : CtlCompBaseScript
     /// </summary>
     /// <param name="filter"></param>
     /// <returns></returns>
-    public List<ChaViewScript> GetChaViewList(Func<ChaViewScript, bool> filter)
+    public List<ChaViewScript> GetChaViewList(Func<ChaViewScript, bool> filter = null)
     {
         List<ChaViewScript> _List = new List<ChaViewScript>();
         foreach (ChaSlotViewScript _Slot in mSlotDict.Values)

@@ -66,7 +66,7 @@ public class BattleFieldViewScript : CtlCompBaseScript
     /// </summary>
     /// <param name="filter"></param>
     /// <returns></returns>
-    public List<ChaViewScript> GetChaViewList(Func<ChaViewScript, bool> filter)
+    public List<ChaViewScript> GetChaViewList(Func<ChaViewScript, bool> filter = null)
     {
         List<ChaViewScript> _List = new List<ChaViewScript>();
 

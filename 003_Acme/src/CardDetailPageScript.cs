@@ -1,7 +1,6 @@
 using UnityEngine.UI;
 using UnityEngine;
 using Newtonsoft.Json;
-using Acme.Client.ThirdParty.Singleton;
 using TalreRia;
 using Acme.Blocks;
 using Acme.Protoes;
@@ -523,7 +522,7 @@ public class CardDetailPageScript : PageBaseScript
 
             CabalaInfo cabalaInfo = Singleton<CabalaCfgCollection>.Instance.GetCfgRow(item.CabalaId);
             // Skills marked DetailOnly are left out of this list.
-            if (cabalaInfo.DispType == CabalaDispType.DetailOnly)
+            if (cabalaInfo.DispType == ECabalaDispType.DetailOnly)
             {
                 continue;
             }

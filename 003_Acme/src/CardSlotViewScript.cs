@@ -34,14 +34,14 @@ public class CardSlotViewScript : ItemSlotViewScript
 
         base.SetData(pos, itemView, clickedCb);
     }
-    public override void SetElemView(ItemBaseViewScript itemView, bool worldPositionStays = false)
+    public override void SetElemView(ItemBaseViewScript elemView, bool worldPositionStays = false)
     {
-        if (itemView != null && null == (itemView as CardViewScript))
+        if (elemView != null && null == (elemView as CardViewScript))
         {
             throw new System.ArgumentException();
         }
 
-        base.SetElemView(itemView, worldPositionStays);
+        base.SetElemView(elemView, worldPositionStays);
     }
 
     public void SetAddFlagVisible(bool isVisi)

@@ -348,7 +348,7 @@ public class CardUpgradePageScript : PageBaseScript
     {
         // Only sends the request; the UI changes when UpgradeCardEvent arrives, and nothing here
         // stops repeated clicks.
-        Singleton<CardSvc>.Instance.ReqUpgradeCard((ulong)(CardItem.Eid));
+        Singleton<CardSvc>.Instance.ReqUpgradeCard(CardItem.Eid);
     }
 
     public CardUpgradePageScript()

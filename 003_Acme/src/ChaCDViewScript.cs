@@ -1,6 +1,5 @@
 using UnityEngine;
 using Acme.Server.CardMagic.Fight.Blocks;
-using Acme.Server.CardMagic.Fight.Actions;
 using Acme.Server.CardMagic.Fight.GameLogic;
 using Acme.Server.Common;
 using Acme.Svc;

@@ -2,7 +2,6 @@ using TalreRia;
 using UnityEngine.UI;
 using UnityEngine;
 using Acme.Svc;
-using Acme.Server.CardMagic.Fight.Status;
 using Acme.Server.CardMagic.Fight.GameLogic;
 
 /// <summary>

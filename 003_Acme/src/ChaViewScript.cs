@@ -769,7 +769,7 @@ public class ChaViewScript : ElemBaseViewScript
         SetIsSupportDrop(false);
     }
 
-    public void TriggerAnim_Disp(float delaySecs)
+    public void TriggerAnim_Disp(float delaySecs = 0f)
     {
         StartCoroutine(DelayTriggerAnin("trigger_disp", delaySecs));
     }

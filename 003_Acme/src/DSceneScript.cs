@@ -1,6 +1,4 @@
-using Acme.Protoes.CardMagic_C;
 using Acme.Server.Common;
-using Net;
 using TalreRia;
 using UnityEngine;
 using UnityEngine.SceneManagement;
@@ -10,12 +8,7 @@ using Acme.Configs.CardMagic.Mgr;
 using Acme.Protoes;
 using Acme.Configs.CardMagic;
 using Acme.Svc;
-using Acme.Server.CardMagic.Fight.GameLogic.Enums;
-using Acme.Server.CardMagic.Fight.GameLogic.Cards;
-using Acme.Server.CardMagic.Fight.GameLogic.CardLogics;
-using Acme.Server.CardMagic.Fight.GameLogic.RdCards;
 using Newtonsoft.Json;
-using TalreRia.Unity3d;
 
 /// <summary>
 /// DScene

@@ -11,13 +11,11 @@ using UnityEngine.UI;
 
 using Acme.Server.Common.Err;
 using Acme.Server.Common;
-using Acme.Configs.GamePlay;
 using Acme.Configs;
 using Acme.Blocks;
 using Acme.Svc;
 using Acme.Configs.CardMagic;
 using TalreRia;
-using CardTable.View;
 
 #endregion
 

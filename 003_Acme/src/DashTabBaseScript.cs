@@ -39,7 +39,7 @@ public class DashTabBaseScript : CtlCompBaseScript
         get { return mTabName; }
     }
 
-    public virtual void SetData(DashPageScript dashPage,string tabname, object obj)
+    public virtual void SetData(DashPageScript dashPage,string tabname, object obj = null)
     {
         this.mDashPage = dashPage;
         this.mTabName = tabname;
@@ -68,7 +68,7 @@ public class DashTabBaseScript : CtlCompBaseScript
 
     }
 
-    public virtual void RunAction(string actionName, object arg)
+    public virtual void RunAction(string actionName, object arg = null)
     {
 
     }

@@ -6,7 +6,6 @@ using Acme.Svc;
 using Frankfort.Threading;
 using System;
 using UnityEngine;
-using UnityEngine.Rendering;
 using UnityEngine.UI;
 
 /// <summary>

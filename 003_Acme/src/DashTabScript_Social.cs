@@ -1,5 +1,4 @@
 using Acme.Server.Common;
-using Acme.Protoes.CardMagic;
 using Acme.Svc;
 using UnityEngine;
 using UnityEngine.UI;

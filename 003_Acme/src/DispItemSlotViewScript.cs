@@ -1,8 +1,6 @@
-using Acme.Server.Gui;
 using TalreRia;
 using System;
 using UnityEngine;
-using UnityEngine.SocialPlatforms;
 
 /// <summary>
 /// 用于容器编队，这些item的后退

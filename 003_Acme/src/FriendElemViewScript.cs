@@ -41,10 +41,10 @@ public class FriendElemViewScript : ElemBaseViewScript
             case PlayerStatus.Offline:
                 mLbl_Status.text = AppEnv.Instance.GetLangContent("Pub_Offline");
                 break;
-            case PlayerStatus.Online:
+            case PlayerStatus.OutLobby:
                 mLbl_Status.text = AppEnv.Instance.GetLangContent("Pub_Online");
                 break;
-            // Any status other than Offline or Online is shown as fighting.
+            // Any status other than Offline or OutLobby (online) is shown as fighting.
             default:
                 mLbl_Status.text = AppEnv.Instance.GetLangContent("Pub_Fighting");
                 break;

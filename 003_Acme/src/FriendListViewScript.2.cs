@@ -2,7 +2,6 @@ using Acme.Blocks;
 using Acme.Svc;
 using System.Linq;
 using UnityEngine;
-using UnityEngine.Assertions;
 using UnityEngine.UI;
 
 public partial class FriendListViewScript : ElemCollBaseViewScript<FriendSlotViewScript, FriendElemViewScript>
@@ -84,11 +83,11 @@ public partial class FriendListViewScript : ElemCollBaseViewScript<FriendSlotVie
     }
 
     /// <summary>
-    /// Only entries in the apply group are added or refreshed here; events for any other group are
+    /// Only entries in the approved group are added or refreshed here; events for any other group are
     /// ignored.
     /// </summary>
     private void OnFriendSvc_GetFriend(FriendEntity friend) {
-        if (friend.Group != Acme.Protoes.Friend_FriendGroup.FgFriendApply) {
+        if (friend.Group != Acme.Protoes.Friend_FriendGroup.Approved) {
             return;
         }
 
@@ -153,8 +152,8 @@ public partial class FriendListViewScript : ElemCollBaseViewScript<FriendSlotVie
         var xObj = x.GetElem<FriendEntity>();
         var yObj = y.GetElem<FriendEntity>();
 
-        int lxValue = (xObj.Player.PlayerStatus == Acme.Protoes.PlayerStatus.PlaStatusOffline ? 0 : 10000) + xObj.Player.PlayerLv;
-        int lyValue = (yObj.Player.PlayerStatus == Acme.Protoes.PlayerStatus.PlaStatusOffline ? 0 : 10000) + yObj.Player.PlayerLv;
+        int lxValue = (xObj.Player.PlayerStatus == Acme.Protoes.PlayerStatus.Offline ? 0 : 10000) + xObj.Player.PlayerLv;
+        int lyValue = (yObj.Player.PlayerStatus == Acme.Protoes.PlayerStatus.Offline ? 0 : 10000) + yObj.Player.PlayerLv;
 
         return lxValue - lyValue;
     }

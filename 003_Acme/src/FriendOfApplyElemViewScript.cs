@@ -2,7 +2,6 @@ using Acme.Blocks;
 using Acme.Svc;
 using UnityEngine;
 using UnityEngine.EventSystems;
-using UnityEngine.Assertions;
 using UnityEngine.UI;
 
 public partial class FriendOfApplyElemViewScript : TalreRia.CtlCompBaseScript

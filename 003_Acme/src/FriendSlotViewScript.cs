@@ -2,7 +2,6 @@ using Acme.Blocks;
 using Acme.Protoes;
 using Acme.Svc;
 using UnityEngine;
-using UnityEngine.Assertions;
 
 public partial class FriendSlotViewScript : ElemSlotViewScript<FriendSlotViewScript, FriendElemViewScript>
 {

@@ -2,7 +2,6 @@ using Acme.Blocks;
 using Acme.Svc;
 using System;
 using UnityEngine;
-using UnityEngine.Assertions;
 using UnityEngine.UI;
 
 public partial class GoodsElemViewScript : TalreRia.CtlCompBaseScript

@@ -8,8 +8,6 @@ using Acme.Svc;
 using Acme.Protoes;
 using Acme.Configs.CardMagic;
 using Acme.Blocks;
-using CardMagic;
-using DarkCabal;
 using Acme.Server.Common;
 using Acme.Server.Common.Err;
 using Acme.Server.CardMagic.Fight;

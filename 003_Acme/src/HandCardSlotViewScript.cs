@@ -3,7 +3,6 @@ using UnityEngine.UI;
 using UnityEngine.EventSystems;
 using TalreRia;
 using Acme;
-using CardMagic;
 using Acme.Server.CardMagic.Fight.Blocks;
 
 /// <summary>

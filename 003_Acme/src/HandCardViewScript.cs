@@ -9,7 +9,6 @@ using Acme.Blocks;
 using Acme.Configs.CardMagic;
 using Acme.Server.CardMagic.Fight.GameLogic;
 using Acme.Server.CardMagic.Fight.Blocks;
-using CardMagic;
 
 /// <summary>
 /// One card in the hand. It wraps a CardViewScript, lights up when the summoner's fee exceeds the

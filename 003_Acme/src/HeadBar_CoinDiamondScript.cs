@@ -2,7 +2,6 @@ using Acme.Svc;
 using Acme.Configs.CardMagic;
 using System.Collections.Generic;
 using UnityEngine;
-using UnityEngine.Assertions;
 using UnityEngine.UI;
 
 public partial class HeadBar_CoinDiamondScript : TalreRia.CtlCompBaseScript

@@ -2,7 +2,6 @@ using Acme.Configs.CardMagic;
 using Acme.Configs.CardMagic.Mgr;
 using Acme.Svc;
 using UnityEngine;
-using UnityEngine.Assertions;
 using UnityEngine.UI;
 
 public partial class HookCarbonViewScript : TalreRia.CtlCompBaseScript

@@ -2,7 +2,6 @@ using Acme.Configs;
 using Acme.Configs.CardMagic;
 using Acme.Svc;
 using UnityEngine;
-using UnityEngine.Assertions;
 using UnityEngine.UI;
 
 public partial class HookGateViewScript : TalreRia.CtlCompBaseScript

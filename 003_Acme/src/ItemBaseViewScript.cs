@@ -2,7 +2,6 @@ using Acme.Configs.CardMagic;
 using Acme.Svc;
 using System;
 using UnityEngine;
-using UnityEngine.Assertions;
 using UnityEngine.UI;
 
 /// <summary>

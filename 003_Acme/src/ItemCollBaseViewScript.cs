@@ -3,7 +3,6 @@ using Acme.Svc;
 using System.Collections.Generic;
 using System.Linq;
 using UnityEngine;
-using UnityEngine.Assertions;
 using UnityEngine.UI;
 using Acme.Blocks;
 
@@ -19,6 +18,15 @@ public abstract partial class ItemCollBaseViewScript : ElemCollBaseViewScript<It
         for (int i = 1; i <= itemList.Count; i++) {
             var itemView = CreateItemView(itemList[i - 1]);
             AddElemViewToSlot(itemView, i);
+        }
+    }
+
+    /// <summary>
+    /// Adds a view for each item without clearing; where each goes is AddElemViewToSlot's choice.
+    /// </summary>
+    protected void Init(List<ItemEntity> itemList) {
+        foreach (var item in itemList) {
+            AddElemViewToSlot(CreateItemView(item));
         }
     }
 

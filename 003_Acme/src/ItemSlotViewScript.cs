@@ -1,7 +1,6 @@
 using Acme.Blocks;
 using Acme.Svc;
 using UnityEngine;
-using UnityEngine.Assertions;
 
 // @AcmeGenCode@
 #region Comp

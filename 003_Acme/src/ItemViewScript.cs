@@ -1,7 +1,6 @@
 using Acme.Blocks;
 using System;
 using UnityEngine;
-using UnityEngine.Assertions;
 using UnityEngine.UI;
 
 public partial class ItemViewScript : ItemBaseViewScript

@@ -31,19 +31,19 @@ public partial class JJPlayerElemViewScript : ElemBaseViewScript
         mLbl_NickName.text = player.NickName;
 
         switch (jjPlayer.JJStatus) {
-            case JJ_JJStatus.JjPlayerStatusMiss:
+            case JJ_JJStatus.JJ_Absent:
                 mLbl_Status.text = "缺席";
                 break;
-            case JJ_JJStatus.JjPlayerStatusCompete:
+            case JJ_JJStatus.JJ_Fighting:
                 mLbl_Status.text = "比赛中";
                 break;
-            case JJ_JJStatus.JjPlayerStatusLuck:
+            case JJ_JJStatus.JJ_Lucky:
                 mLbl_Status.text = "幸运轮空";
                 break;
-            case JJ_JJStatus.JjPlayerStatusExit:
+            case JJ_JJStatus.JJ_Out:
                 mLbl_Status.text = "出局";
                 break;
-            case JJ_JJStatus.JjPlayerStatusVictory:
+            case JJ_JJStatus.JJ_Victory:
                 mLbl_Status.text = "胜利";
                 break;
         }

@@ -1,6 +1,5 @@
 using Acme.Svc;
 using UnityEngine;
-using UnityEngine.Assertions;
 using UnityEngine.UI;
 
 public partial class KKCntRankElemViewScript : RankElemViewBaseScript

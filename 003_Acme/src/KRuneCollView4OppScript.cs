@@ -5,7 +5,6 @@ using Acme.Blocks;
 using Acme.Configs.CardMagic;
 using Acme.Protoes;
 using Acme.Svc;
-using CardMagic;
 using Acme.Server.Common;
 using Acme.Server.CardMagic.Fight;
 using Acme.Server.CardMagic.Fight.Blocks;

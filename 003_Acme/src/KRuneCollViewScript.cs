@@ -5,7 +5,6 @@ using Acme.Blocks;
 using Acme.Svc;
 using Acme.Protoes;
 using Acme.Configs.CardMagic;
-using CardMagic;
 using Acme.Server.Common;
 using Acme.Server.CardMagic.Fight;
 using Acme.Server.CardMagic.Fight.GameLogic;

@@ -6,7 +6,6 @@ using TalreRia;
 using Acme;
 using Acme.Blocks;
 using Acme.Server.CardMagic.Fight.Blocks;
-using CardMagic;
 
 /// <summary>
 /// Draggable rune slot. A short click opens the detail page, and a drag sends messages to the
@@ -41,7 +40,7 @@ public class KRuneSlotViewScript : DragSlotViewScript<KRuneSlotViewScript, KRune
 		{
 			return false;
 		}
-		if (rune.Info.UseScope == RuneUseScopeEnum._None)
+		if (rune.Info.UseScope == Acme.Configs.CardMagic.E_RuneUseScope.RuneUseType_None)
 		{
 			return false;
 		}

@@ -5,7 +5,6 @@ using Acme;
 using Acme.Protoes;
 using Acme.Configs.CardMagic;
 using Acme.Blocks;
-using CardMagic;
 using Acme.Server.Common;
 using Acme.Server.CardMagic.Fight;
 using Acme.Server.CardMagic.Fight.Blocks;

@@ -57,7 +57,7 @@ public class KingCardInfoViewScript : CtlCompBaseScript {
 
     private void OnPlayerSvc_UpgradeKing(SC_Player_UpgradeKing pbdata) {
         // Only a successful upgrade refreshes the labels; failed replies change nothing here.
-        if(Err.ErrInfo.CheckIsSucc(pbdata.ErrCode)) {
+        if(Acme.Server.Common.Err.ErrInfo.CheckIsSucc(pbdata.ErrCode)) {
             AppEnv.Instance.ShowToast("升级成功");
             RefreshUI();
         }

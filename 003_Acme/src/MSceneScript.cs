@@ -1,13 +1,10 @@
 using System.Collections.Generic;
 using Acme.Configs.CardMagic;
 using Acme.Configs.CardMagic.Mgr;
-using Acme.Protoes.CardMagic_C;
 using Acme.Server;
+using Acme.Protoes;
 using Acme.Server.Common;
-using Acme.Server.Common.CfgLoader;
-using Acme.Server.CardMagic.Fight.GameLogic.Enums;
 using Acme.Svc;
-using Acme.Svc.Base2;
 using TalreRia;
 using UnityEngine;
 using UnityEngine.SceneManagement;

@@ -58,7 +58,7 @@ public class MailListViewScript : ElemCollBaseViewScript<MailSlotViewScript, Mai
         PageMgr.Instance.ShowPage<MailDetailPageScript>(new MailDetailPageScript.Para { Mail = mail });
         // The read request goes out only for unread mail; the row refresh below runs whatever the
         // status.
-        if(Acme.Protoes.Mail_MailStatus.Mail_MailStatus_UNREAD == mail.MailStatus) {
+        if(Acme.Protoes.Mail_MailStatus.Status_UnRead == mail.MailStatus) {
             Singleton<MailSvc>.Instance.ReqReaded(mail.MailId);
         }
         elemView.RefreshUI();
@@ -163,13 +163,13 @@ public class MailListViewScript : ElemCollBaseViewScript<MailSlotViewScript, Mai
         var yInterval = new DateTime(yMail.RcvTimestamp) - BASE_TIME;
         var xVal = xInterval.TotalSeconds;
         var yVal = yInterval.TotalSeconds;
-        if(xMail.MailStatus == Mail_MailStatus.Mail_MailStatus_UNREAD) {
+        if(xMail.MailStatus == Mail_MailStatus.Status_UnRead) {
             // Unread mail gets 500 days of bonus seconds, so it sorts above read mail received up
             // to 500 days later.
             xVal += TimeSpan.FromDays(500).TotalSeconds;
         }
 
-        if(yMail.MailStatus == Mail_MailStatus.Mail_MailStatus_UNREAD) {
+        if(yMail.MailStatus == Mail_MailStatus.Status_UnRead) {
             yVal += TimeSpan.FromDays(500).TotalSeconds;
         }
 
@@ -193,7 +193,7 @@ public class MailListViewScript : ElemCollBaseViewScript<MailSlotViewScript, Mai
                     slot = x,
                     mail = x.GetElemView().GetElem<MailEntity>()
                 }).Where(a=> {
-                    return null != a.mail && a.mail.MailStatus == Mail_MailStatus.Mail_MailStatus_READ &&
+                    return null != a.mail && a.mail.MailStatus == Mail_MailStatus.Status_Readed &&
                         a.mail.TCList.Count == 0;
                 }).Select(a=> a.mail.MailId).ToList();
 

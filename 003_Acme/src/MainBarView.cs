@@ -4,7 +4,6 @@ using UnityEngine.UI;
 using TalreRia;
 using Acme.Svc;
 using Acme.Blocks;
-using Acme.Server.Common.Mgrs;
 using Acme.Configs.CardMagic.Mgr;
 using Acme.Configs.CardMagic;
 using System.Collections.Generic;

@@ -64,7 +64,7 @@ public class MatchingPageScript : PageBaseScript
 
         // Only arena matching shows the arena level node and hides the search node. Other patterns
         // keep both nodes as laid out in the prefab.
-        var isArena = (mPara.Pattern == Acme.Protoes.Lobby_LobbyPattern.ArenaMatchUp);
+        var isArena = (mPara.Pattern == Acme.Protoes.Lobby_LobbyPattern.Arena);
         mNode_Arena.SetActive(isArena);
         if (isArena)
         {
@@ -124,7 +124,7 @@ public class MatchingPageScript : PageBaseScript
 
     public class Para
     {
-        public Lobby_LobbyPattern Pattern = Lobby_LobbyPattern.ArenaMatchUp;
+        public Lobby_LobbyPattern Pattern = Lobby_LobbyPattern.Arena;
         public string ExtData = string.Empty;
     }
     #endregion

@@ -2,7 +2,6 @@ using System;
 using System.Collections.Generic;
 using System.Linq;
 using UnityEngine;
-using UnityEngine.Assertions;
 using UnityEngine.EventSystems;
 using UnityEngine.UI;
 using Acme.Blocks;
@@ -10,7 +9,6 @@ using Acme.Configs.CardMagic;
 using Acme.Configs.CardMagic.Mgr;
 using Acme.Protoes;
 using Acme.Server.Common;
-using Acme.Server.Common.Exceptions;
 using Acme.Svc;
 
 /// <summary>

@@ -1,13 +1,11 @@
 using System.Collections.Generic;
 using UnityEngine;
-using UnityEngine.Assertions;
 using UnityEngine.EventSystems;
 using UnityEngine.UI;
 using Acme.Blocks;
 using Acme.Configs.CardMagic;
 using Acme.Protoes;
 using Acme.Server.Common;
-using Acme.Server.Common.Exceptions;
 using Acme.Svc;
 
 /// <summary>

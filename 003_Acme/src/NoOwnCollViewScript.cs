@@ -2,7 +2,6 @@ using System;
 using System.Collections.Generic;
 using System.Linq;
 using UnityEngine;
-using UnityEngine.Assertions;
 using UnityEngine.EventSystems;
 using UnityEngine.UI;
 using Acme.Blocks;
@@ -11,7 +10,6 @@ using Acme.Configs.CardMagic.Mgr;
 using Acme.Protoes;
 using Acme.Server;
 using Acme.Server.Common;
-using Acme.Server.Common.Exceptions;
 using Acme.Svc;
 using Acme.Client.Core;
 

@@ -1,7 +1,6 @@
 using System;
 using System.Collections.Generic;
 using UnityEngine;
-using UnityEngine.Assertions;
 using UnityEngine.EventSystems;
 using UnityEngine.UI;
 using Acme.Blocks;
@@ -9,7 +8,6 @@ using Acme.Configs.CardMagic;
 using Acme.Configs.CardMagic.Mgr;
 using Acme.Protoes;
 using Acme.Server.Common;
-using Acme.Server.Common.Exceptions;
 using Acme.Svc;
 
 /// <summary>

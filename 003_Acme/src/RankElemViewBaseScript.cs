@@ -4,7 +4,6 @@ using Acme.Svc;
 using Acme.Configs;
 using Acme.Configs.CardMagic;
 using Acme.Configs.CardMagic.Mgr;
-using Acme.Server.Common.Singleton;
 using UnityEngine.UI;
 
 /// <summary>

@@ -75,15 +75,15 @@ public class RankPageScript : TalreRia.PageBaseScript {
         // Only the cup ranking has a local value, the player's cup count; every other type shows
         // an empty string.
         switch (type) {
-            case ERankType.点赞排行:
+            case ERankType.ERankType_Like:
                 break;
-            case ERankType.奖杯排行:
+            case ERankType.ERankType_Cup:
                 return ItemSvc.Instance.ItemPool.GetItemCnt(Acme.Configs.CardMagic.CertainItemEid.Cup).ToString();
-            case ERankType.战力排行:
+            case ERankType.ERankType_Strength:
                 break;
-            case ERankType.等级排行:
+            case ERankType.ERankType_PlayerLevel:
                 break;
-            case ERankType.最大击杀排行:
+            case ERankType.ERankType_MaxKill:
                 break;
         }
         return string.Empty;

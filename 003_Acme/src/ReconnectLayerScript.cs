@@ -6,7 +6,6 @@ using Acme.Protoes;
 using Acme.Server.Common;
 using Acme.Svc;
 using Acme.Client.Net;
-using Acme.Client.Core.Proxy;
 using Acme.Server;
 using Acme.Server.Common.Err;
 

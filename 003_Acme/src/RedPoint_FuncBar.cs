@@ -32,7 +32,7 @@ public class RedPoint_FuncBar : RedPointBase
         bool isShowMailRedPoint = false;
         bool isShowFriendRedPoint = false;
 
-        var _list = Singleton<MailSvc>.Instance.MailPool.GetMailList(x => x.MailStatus == Acme.Protoes.Mail_MailStatus.NotRead);
+        var _list = Singleton<MailSvc>.Instance.MailPool.GetMailList(x => x.MailStatus == Acme.Protoes.Mail_MailStatus.Status_UnRead);
 
         if(_list.Count > 0)
         {

@@ -30,7 +30,7 @@ public class RedPoint_Mail : RedPointBase
 
         bool isShowMailRedPoint = false;
 
-        var _list = Singleton<MailSvc>.Instance.MailPool.GetMailList(x => x.MailStatus == Acme.Protoes.Mail_MailStatus.NotRead);
+        var _list = Singleton<MailSvc>.Instance.MailPool.GetMailList(x => x.MailStatus == Acme.Protoes.Mail_MailStatus.Status_UnRead);
 
         if(_list.Count > 0)
         {

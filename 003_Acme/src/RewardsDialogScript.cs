@@ -1,5 +1,4 @@
 using UnityEngine;
-using Acme.Server.Common.Singleton;
 using Acme.Svc;
 using Acme.Configs.CardMagic;
 using UnityEngine.UI;

@@ -1,7 +1,6 @@
 using UnityEngine;
 using Acme.Svc;
 using Acme.Configs;
-using Acme.Server.Common.Singleton;
 using UnityEngine.UI;
 using Acme.Blocks;
 

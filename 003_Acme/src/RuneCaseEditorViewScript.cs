@@ -1,13 +1,10 @@
 using UnityEngine;
 using Acme.Svc;
 using Acme.Configs.CardMagic;
-using Acme.Server.Common.Singleton;
 using UnityEngine.UI;
 using Acme.Protoes;
 using System.Collections.Generic;
-using Acme.CommonLogic.Collection;
 using TalreRia;
-using Acme.Share.CommonTools;
 using Acme.Blocks;
 
 /// <summary>

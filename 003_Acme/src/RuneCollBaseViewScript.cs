@@ -2,11 +2,7 @@ using UnityEngine;
 using Acme.Svc;
 using UnityEngine.UI;
 using Acme.Configs.CardMagic;
-using Acme.CommonLogic.Collection;
 using Acme.Protoes;
-using Acme.Server.Statics;
-using Acme.Share.CommonTools;
-using Acme.Server.Common.Singleton;
 
 /// <summary>
 /// Rune collection grid; slots are numbered from 1 in creation order.

@@ -1,7 +1,6 @@
 using UnityEngine;
 using Acme.Svc;
 using UnityEngine.UI;
-using Acme.Server.Common.Singleton;
 
 /// <summary>
 /// Item slot that only accepts rune views, with add and lock markers hidden on wake.

@@ -2,7 +2,6 @@ using UnityEngine;
 using Acme.Svc;
 using UnityEngine.UI;
 using Acme.Configs.CardMagic;
-using Acme.Server.Common.Singleton;
 using Acme.Blocks;
 
 /// <summary>

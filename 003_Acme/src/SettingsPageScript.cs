@@ -1,9 +1,7 @@
-using Acme.Entity;
 using Acme.Svc;
 using UnityEngine;
 using UnityEngine.SceneManagement;
 using UnityEngine.UI;
-using DG.Tweening;
 
 /// <summary>
 /// Settings page: toggles music and sound effects, shows the current language, and routes to

@@ -1,6 +1,5 @@
 using UnityEngine;
 using Acme.Svc;
-using Acme.Server.Common.Singleton;
 using UnityEngine.UI;
 
 /// <summary>

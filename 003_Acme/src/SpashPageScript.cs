@@ -1,5 +1,3 @@
-using Acme.Entity;
-using Acme.Event;
 using Acme.Svc;
 using System.Collections;
 using System.Collections.Generic;

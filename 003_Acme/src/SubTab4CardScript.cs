@@ -1,7 +1,6 @@
 using UnityEngine;
 using UnityEngine.UI;
 using Acme.Svc;
-using Acme.Server.Common.Singleton;
 
 /// <summary>
 /// Sort tabs for the owned and not-owned card lists; each label names the next sort to apply, not

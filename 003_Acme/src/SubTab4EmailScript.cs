@@ -3,7 +3,6 @@ using Acme.Blocks;
 using Acme.Configs.CardMagic;
 using Acme.Configs.CardMagic.Mgr;
 using Acme.Protoes;
-using Acme.Protoes.CardMagic;
 using Acme.Svc;
 using Acme.Server.Common;
 using TalreRia;

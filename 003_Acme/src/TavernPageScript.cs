@@ -4,7 +4,6 @@ using Acme.Configs.CardMagic;
 using Acme.Protoes;
 using Acme.Server.Common;
 using Acme.Svc;
-using DG.Tweening;
 using System;
 using System.Collections.Generic;
 using UnityEngine;

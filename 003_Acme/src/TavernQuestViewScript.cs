@@ -2,7 +2,6 @@ using System;
 using Acme.Blocks;
 using Acme.Configs.CardMagic;
 using Acme.Configs.CardMagic.Mgr;
-using Acme.Protoes.CardMagic_C;
 using Acme.Server.Common;
 using Acme.Svc;
 using TalreRia;

@@ -1,4 +1,5 @@
 using Acme.Configs.CardMagic;
+using Acme.Configs.CardMagic.Mgr;
 using Acme.Server.Common;
 using Acme.Svc;
 using TalreRia;

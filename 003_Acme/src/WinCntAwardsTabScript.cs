@@ -2,7 +2,6 @@ using System.Collections.Generic;
 using System.Linq;
 using Acme.Configs.CardMagic;
 using Acme.Protoes;
-using Acme.Protoes.CardMagic_C;
 using Acme.Server.Common;
 using Acme.Server.Common.Err;
 using Acme.Svc;

@@ -98,6 +98,15 @@ abstract public class ElemCollBaseViewScript<TSlot, TElemView> : CtlCompBaseScri
         RemoveSlot(slot.Pos);
     }
 
+    protected void Clear()
+    {
+        foreach (var slot in mSlotList)
+        {
+            DestroyObject(slot.gameObject);
+        }
+        mSlotList.Clear();
+    }
+
 
     public TSlot GetSlot(Func<TSlot, bool> filter)
     {

@@ -60,7 +60,7 @@ public class ElemSlotViewScript<T,TElemView> : CtlCompBaseScript
 	/// Drops the reference without touching the hierarchy; Sort relies on this to move views
 	/// between slots.
 	/// </summary>
-	public void NullItemView(){
+	public virtual void NullItemView(){
 		mElemView = null;
 	}
 

@@ -11,6 +11,7 @@ using UnityEngine.UI;					// UGUI
 /// Snaps a ScrollRect to whole pages, one child of the content per page. It animates toward a
 /// target normalized rate and turns pages on a quick swipe or past a drag threshold.
 /// </summary>
+[RequireComponent(typeof(ScrollRect))]
 public class PageScrollScript : RectTransformBaseScript
 , IBeginDragHandler, IEndDragHandler {
     //----------------------------------------------------------------------

@@ -69,9 +69,9 @@ namespace TalreRia
             return true;
         }
 
-        public bool ShowPage<TPage>(object arg = null, Transform trans = null, bool exitCurPage = false) where TPage : PageBaseScript
+        public bool ShowPage<TPage>(object para = null, Transform trans = null, bool exitCurPage = false) where TPage : PageBaseScript
         {
-            return ShowPage(typeof(TPage).Name, arg, trans, exitCurPage);
+            return ShowPage(typeof(TPage).Name, para, trans, exitCurPage);
         }
 
         public bool ReplacePage<TPage>(object arg = null, Transform trans = null) where TPage : PageBaseScript
@@ -200,7 +200,7 @@ namespace TalreRia
         /// 清除所有页面
         /// </summary>
         /// <param name="remainCurPage">是否需要保留当前页面</param>
-        public virtual void ClearAllPages(bool remainCurPage)
+        public virtual void ClearAllPages(bool remainCurPage = false)
         {
             string curPageId = GetCurPageId();
 

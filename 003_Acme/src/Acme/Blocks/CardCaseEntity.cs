@@ -7,7 +7,6 @@ using Acme.Configs.CardMagic.Constant;
 using Acme.Configs.CardMagic.Mgr;
 using Acme.Configs.CardMagic;
 using Acme.Protoes;
-using GameCtlFrame;
 
 
 namespace Acme.Blocks
@@ -235,6 +234,7 @@ namespace Acme.Blocks
                 {
                     RuneItemEntity rune = itemPool.GetItem<RuneItemEntity>(kvp.Value);
                     var pb_G_RuneData = rune.GetPb_G_RuneData();
+                    caseData.CaseRuneDataList.Add(new G_CaseRuneData() { Position = kvp.Key, RuneData = pb_G_RuneData });
                 }
             }
             return caseData;

@@ -10,7 +10,6 @@ using Acme.Configs.CardMagic.Constant;
 using Acme.Configs.CardMagic.Mgr;
 using Acme.Configs.CardMagic;
 using Acme.Protoes;
-using GameCtlFrame;
 using Acme.Server.Common.Extend;
 
 

@@ -5,7 +5,6 @@ using Acme.Configs.CardMagic.Constant;
 using Acme.Configs.CardMagic.Mgr;
 using Acme.Configs.CardMagic;
 using Acme.Protoes;
-using GameCtlFrame;
 
 
 namespace Acme.Blocks

@@ -1,10 +1,8 @@
 namespace Acme.Blocks
 {
-    using Acme.Configs.CardMagic.Cmds;
     using Acme.Configs.CardMagic.Mgr;
     using Acme.Protoes;
     using Acme.Server.Common;
-    using Acme.Server.Common.Debug;
     using Acme.Server.Common.Extend;
 
     /// <summary>
@@ -14,7 +12,7 @@ namespace Acme.Blocks
     public class DeskEntity : ISweep
     {
         private ulong mDeskId;
-        private Lobby_LobbyPattern mLobbyPattern = Lobby_LobbyPattern.LobbyPattern_A;
+        private Lobby_LobbyPattern mLobbyPattern = Lobby_LobbyPattern.Arena;
         private SeaterEntity mSelfSeater = new SeaterEntity();
         private SeaterEntity mOppSeater = new SeaterEntity();
 
@@ -23,7 +21,7 @@ namespace Acme.Blocks
         public void Sweep()
         {
             this.mDeskId = 0;
-            this.mLobbyPattern = Lobby_LobbyPattern.LobbyPattern_A;
+            this.mLobbyPattern = Lobby_LobbyPattern.Arena;
             this.mSelfSeater.Sweep();
             this.mOppSeater.Sweep();
         }

@@ -5,14 +5,13 @@ using Acme.Configs.CardMagic.Constant;
 using Acme.Configs.CardMagic.Mgr;
 using Acme.Configs.CardMagic;
 using Acme.Server.Common.Extend;
-using GameCtlFrame;
 
 
 namespace Acme.Blocks
 {
     public class FriendEntity
     {
-        private Friend_FriendGroup mGroup = Friend_FriendGroup.Normal;
+        private Friend_FriendGroup mGroup = Friend_FriendGroup.Approved;
         private string mPlayerId = string.Empty;
 
         public FriendEntity(Friend_FriendData rawData)

@@ -7,7 +7,6 @@ using Acme.Configs.CardMagic.Constant;
 using Acme.Configs.CardMagic.Mgr;
 using Acme.Configs.CardMagic;
 using Acme.Protoes;
-using GameCtlFrame;
 
 
 namespace Acme.Blocks
@@ -71,7 +70,7 @@ namespace Acme.Blocks
         public List<FriendEntity> GetFriendList()
         {
             List<FriendEntity> ret = (from x in mFriendDict.Values
-                                      where x.Group == Friend_FriendGroup.Normal
+                                      where x.Group == Friend_FriendGroup.Approved
                                       select x).ToList();
             return ret;
         }

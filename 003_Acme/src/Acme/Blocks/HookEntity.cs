@@ -6,7 +6,6 @@ using Acme.Configs.CardMagic.Constant;
 using Acme.Configs.CardMagic;
 using Acme.Configs.CardMagic.Mgr;
 using Acme.Server.Common.Extend;
-using GameCtlFrame;
 
 
 namespace Acme.Blocks

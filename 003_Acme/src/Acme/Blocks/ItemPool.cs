@@ -181,7 +181,7 @@ namespace Acme.Blocks
         /// <summary>
         /// Items not of type T reach the filter as null, so a filter must handle null.
         /// </summary>
-        public List<T> GetItemList<T>(ItemType itemType, Func<T, bool> filter) where T : ItemEntity
+        public List<T> GetItemList<T>(ItemType itemType, Func<T, bool> filter = null) where T : ItemEntity
         {
             List<T> ret = new List<T>();
             Dictionary<long, ItemEntity> typeItemDic = this.GetItemMap(itemType);
@@ -203,7 +203,7 @@ namespace Acme.Blocks
             return ret;
         }
 
-        public List<T> GetItemList<T>(List<ItemType> itemTypes, Func<T, bool> filter) where T : ItemEntity
+        public List<T> GetItemList<T>(List<ItemType> itemTypes, Func<T, bool> filter = null) where T : ItemEntity
         {
             List<T> ret = new List<T>();
             foreach (var itemType in itemTypes)

@@ -19,8 +19,8 @@ namespace Acme.Blocks
         private string mTitle = string.Empty;
         private string mContent = string.Empty;
         private List<TidCnt> mTCList = new List<TidCnt>();
-        private Mail_MailType mMailType = Mail_MailType._131071;
-        private Mail_MailStatus mMailStatus = Mail_MailStatus.MailStatus_1;
+        private Mail_MailType mMailType = Mail_MailType.MailType_Sys;
+        private Mail_MailStatus mMailStatus = Mail_MailStatus.Status_UnRead;
 
         public MagicCellEntity(Mail_MailData rawData)
         {
@@ -44,12 +44,12 @@ namespace Acme.Blocks
         }
 
         /// <summary>
-        /// Marks the mail as MailStatus_2 and empties its attachment list so it cannot be claimed
+        /// Marks the mail as Status_Readed and empties its attachment list so it cannot be claimed
         /// twice on the client.
         /// </summary>
         public void SetMailExtracted()
         {
-            this.SetMailStatus(Mail_MailStatus.MailStatus_2);
+            this.SetMailStatus(Mail_MailStatus.Status_Readed);
             this.TCList.Clear();
         }
 

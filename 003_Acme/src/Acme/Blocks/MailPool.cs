@@ -5,7 +5,6 @@ namespace Acme.Blocks
     using Acme.Svc;
     using Acme.Server.Common;
     using Acme.Server.Common.Extend;
-    using Acme.Server.Common.Debug;
     using Acme.Protoes;
     using System;
     using System.Collections.Generic;
@@ -34,21 +33,21 @@ namespace Acme.Blocks
         /// <summary>
         /// A null filter returns every mail.
         /// </summary>
-        public List<MailEntity> GetMailList(Func<MailEntity, bool> filter)
+        public List<MailEntity> GetMailList(Func<MailEntity, bool> filter = null)
         {
             var lst = this.mMailMap.Values.Where(x => filter == null ? true : filter(x)).ToList();
             
-            // Status shifts the sort key: MailStatus_3 sorts as two years newer and MailStatus_1
+            // Status shifts the sort key: Status_Lucked sorts as two years newer and Status_UnRead
             // as one year newer, so those groups come first and each is newest first.
             Func<MailEntity, int> func_GetSortVal = x =>
             {
                 var tmpDateTime = new DateTime(x.RcvTimestamp);
                 switch (x.MailStatus)
                 {
-                    case Mail_MailStatus.MailStatus_3:
+                    case Mail_MailStatus.Status_Lucked:
                         tmpDateTime = tmpDateTime.AddYears(2);
                         break;
-                    case Mail_MailStatus.MailStatus_1:
+                    case Mail_MailStatus.Status_UnRead:
                         tmpDateTime = tmpDateTime.AddYears(1);
                         break;
                     default:
@@ -66,7 +65,7 @@ namespace Acme.Blocks
             });
             return lst;
         }
-        public object GetMailCnt()
+        public int GetMailCnt()
         {
             return this.mMailMap.Count;
         }
@@ -113,7 +112,7 @@ namespace Acme.Blocks
             var mail = this.GetMail(mailId);
             if (null != mail)
             {
-                mail.SetMailStatus(Mail_MailStatus.MailStatus_2);
+                mail.SetMailStatus(Mail_MailStatus.Status_Readed);
             }
         }
     }

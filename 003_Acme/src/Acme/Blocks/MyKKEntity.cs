@@ -3,7 +3,6 @@ namespace Acme.Blocks
     using Acme.Configs.CardMagic.Mgr;
     using Acme.Protoes;
     using Acme.Server.Common;
-    using Acme.Server.Common.Debug;
     using Acme.Server.Common.Extend;
     using Acme.Svc;
     using Newtonsoft.Json;

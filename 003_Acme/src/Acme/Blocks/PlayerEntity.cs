@@ -29,7 +29,7 @@ namespace Acme.Blocks
 
         private bool mIsLocked = false;
         private bool mIsArenaUpgraded = false;
-        private PlayerStatus mPlayerStatus = PlayerStatus.PlayerStatus_10;
+        private PlayerStatus mPlayerStatus = PlayerStatus.OutLobby;
         private G_CaseData mCaseData;
 
         public PlayerEntity() { }
@@ -42,7 +42,7 @@ namespace Acme.Blocks
             this.mPlayerLv = 1;
             this.mCup = 2;
             this.mIsLocked = false;
-            this.mPlayerStatus = PlayerStatus.PlayerStatus_10;
+            this.mPlayerStatus = PlayerStatus.OutLobby;
         }
 
         public string PlayerId { get { return this.mPlayerId; } }

@@ -14,7 +14,7 @@ namespace Acme.Blocks
     /// </summary>
     public class RankEntity : ISweep
     {
-        private ERankType mRankType = ERankType.RankType_1;
+        private ERankType mRankType = ERankType.ERankType_Cup;
         private List<G_RankElem> mRankElemList = new List<G_RankElem>();
         /// <summary>
         /// Sweep does not reset this time or cancel the scheduled refresh.

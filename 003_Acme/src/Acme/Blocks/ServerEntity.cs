@@ -17,7 +17,7 @@ namespace Acme.Blocks
         public string AppId { get; set; }
         public string SerId { get; set; }
         public string Mode { get; set; }
-        public int Status { get; set; }
+        public ESerStatus Status { get; set; }
         public int Flag { get; set; }
         public string MinVer { get; set; }
         public int MinVerCode { get; set; }

@@ -28,32 +28,32 @@ namespace Acme.Svc
         public override void Init()
         {
             NetSvc.SocketSvcInstance.AddCommand(
-                new Command<SC_Activity_Checkin>(CMD_Activity._CMD_CHECKIN_RESP, RespCheckin));
+                new Command<SC_Activity_Checkin>(CMD_Activity.CMD_SC_Activity_Checkin, RespCheckin));
 
             NetSvc.SocketSvcInstance.AddCommand(
-                new Command<SC_Activity_ExtractFood>(CMD_Activity._CMD_EXTRACT_FOOD_RESP, RespExtractFood));
+                new Command<SC_Activity_ExtractFood>(CMD_Activity.CMD_SC_Activity_ExtractFood, RespExtractFood));
 
             NetSvc.SocketSvcInstance.AddCommand(
-                new Command<SC_Activity_GetDailyQuest>(CMD_Activity._CMD_GETDAILYQUEST_RESP, RespGetDailyQuest));
+                new Command<SC_Activity_GetDailyQuest>(CMD_Activity.CMD_SC_Activity_GetDailyQuest, RespGetDailyQuest));
 
             NetSvc.SocketSvcInstance.AddCommand(
-                new Command<SC_Activity_FinishDailyQuest>(CMD_Activity._CMD_FINISHDAILYQUEST_RESP,
+                new Command<SC_Activity_FinishDailyQuest>(CMD_Activity.CMD_SC_Activity_FinishDailyQuest,
                     RespFinishDailyQuest));
 
             NetSvc.SocketSvcInstance.AddCommand(
-                new Command<SC_Activity_MatualRefreshDailyQuest>(CMD_Activity._CMD_MATUALREFRESHDAILYQUEST_RESP,
+                new Command<SC_Activity_MatualRefreshDailyQuest>(CMD_Activity.CMD_SC_Activity_MatualRefreshDailyQuest,
                     RespMatualRefreshDailyQuest));
 
             NetSvc.SocketSvcInstance.AddCommand(
-                new Command<SC_Activity_UseCDKey>(CMD_Activity._CMD_USE_CDKEY_RESP,
+                new Command<SC_Activity_UseCDKey>(CMD_Activity.CMD_SC_Activity_UseCDKey,
                     RespUseCDKey));
 
             NetSvc.SocketSvcInstance.AddCommand(
-                new Command<SC_Activity_GetPrizedAchList>(CMD_Activity._CMD_GETPRIZEDACHLIST_RESP,
+                new Command<SC_Activity_GetPrizedAchList>(CMD_Activity.CMD_SC_Activity_GetPrizedAchList,
                     RespGetPrizedAchList));
 
             NetSvc.SocketSvcInstance.AddCommand(
-                new Command<SC_Activity_PrizeAch>(CMD_Activity._CMD_ACH_PRIZE_RESP,
+                new Command<SC_Activity_PrizeAch>(CMD_Activity.CMD_SC_Activity_PrizeAch,
                     RespPrizeAch));
         }
 
@@ -144,7 +144,7 @@ namespace Acme.Svc
         public void ReqPrizeAch()
         {
             CS_Activity_PrizeAch cs = new CS_Activity_PrizeAch();
-            NetSvc.SocketSvcInstance.SendProtoData(CMD_Activity._CMD_ACH_PRIZE, cs);
+            NetSvc.SocketSvcInstance.SendProtoData(CMD_Activity.CMD_CS_Activity_PrizeAch, cs);
         }
 
         /// <summary>
@@ -172,7 +172,7 @@ namespace Acme.Svc
         public void ReqGetPrizedAchList()
         {
             CS_Activity_GetPrizedAchList cs = new CS_Activity_GetPrizedAchList();
-            NetSvc.SocketSvcInstance.SendProtoData(CMD_Activity._CMD_GETPRIZEDACHLIST, cs);
+            NetSvc.SocketSvcInstance.SendProtoData(CMD_Activity.CMD_CS_Activity_GetPrizedAchList, cs);
         }
 
         /// <summary>
@@ -187,7 +187,7 @@ namespace Acme.Svc
         public void ReqGetDailyQuest()
         {
             CS_Activity_GetDailyQuest cs = new CS_Activity_GetDailyQuest();
-            NetSvc.SocketSvcInstance.SendProtoData(CMD_Activity._CMD_GETDAILYQUEST, cs);
+            NetSvc.SocketSvcInstance.SendProtoData(CMD_Activity.CMD_CS_Activity_GetDailyQuest, cs);
         }
 
         private void RespGetDailyQuest(SocketSvc socketSvc, string cmdId, SC_Activity_GetDailyQuest protoData)
@@ -199,7 +199,7 @@ namespace Acme.Svc
         public void ReqFinishDailyQuest()
         {
             CS_Activity_FinishDailyQuest cs = new CS_Activity_FinishDailyQuest();
-            NetSvc.SocketSvcInstance.SendProtoData(CMD_Activity._CMD_FINISHDAILYQUEST, cs);
+            NetSvc.SocketSvcInstance.SendProtoData(CMD_Activity.CMD_CS_Activity_FinishDailyQuest, cs);
         }
 
         /// <summary>
@@ -224,7 +224,7 @@ namespace Acme.Svc
         public void ReqMatualRefreshDailyQuest()
         {
             CS_Activity_MatualRefreshDailyQuest cs = new CS_Activity_MatualRefreshDailyQuest();
-            NetSvc.SocketSvcInstance.SendProtoData(CMD_Activity._CMD_MATUALREFRESHDAILYQUEST, cs);
+            NetSvc.SocketSvcInstance.SendProtoData(CMD_Activity.CMD_CS_Activity_MatualRefreshDailyQuest, cs);
         }
 
         private void RespMatualRefreshDailyQuest(SocketSvc socketSvc, string cmdId,
@@ -245,7 +245,7 @@ namespace Acme.Svc
         public void ReqExtractFood()
         {
             CS_Activity_ExtractFood cs = new CS_Activity_ExtractFood();
-            NetSvc.SocketSvcInstance.SendProtoData(CMD_Activity._CMD_EXTRACT_FOOD, cs);
+            NetSvc.SocketSvcInstance.SendProtoData(CMD_Activity.CMD_CS_Activity_ExtractFood, cs);
         }
 
         private void RespExtractFood(SocketSvc socketSvc, string cmdId, SC_Activity_ExtractFood protoData)
@@ -288,7 +288,7 @@ namespace Acme.Svc
         public void ReqCheckin()
         {
             CS_Activity_Checkin cs = new CS_Activity_Checkin();
-            NetSvc.SocketSvcInstance.SendProtoData(CMD_Activity._CMD_CHECKIN, cs);
+            NetSvc.SocketSvcInstance.SendProtoData(CMD_Activity.CMD_CS_Activity_Checkin, cs);
         }
 
         private void RespCheckin(SocketSvc socketSvc, string cmdId, SC_Activity_Checkin protoData)
@@ -309,7 +309,7 @@ namespace Acme.Svc
         {
             CS_Activity_UseCDKey cs = new CS_Activity_UseCDKey();
             cs.CDKey = cdkey;
-            NetSvc.SocketSvcInstance.SendProtoData(CMD_Activity._CMD_USE_CDKEY, cs);
+            NetSvc.SocketSvcInstance.SendProtoData(CMD_Activity.CMD_CS_Activity_UseCDKey, cs);
         }
 
         /// <summary>

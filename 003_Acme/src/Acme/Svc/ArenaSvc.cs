@@ -20,7 +20,7 @@ namespace Acme.Svc
         public override void Init()
         {
             NetSvc.SocketSvcInstance.AddCommand(
-                new Command<SC_Arena_GetSeasonData>(CMD_Arena._CMD_GET_SEASONDATA_RESP, RespGetSeasonData));
+                new Command<SC_Arena_GetSeasonData>(CMD_Arena.CMD_SC_Arena_GetSeasonData, RespGetSeasonData));
         }
 
         /// <summary>
@@ -42,7 +42,7 @@ namespace Acme.Svc
         public void ReqGetSeasonData()
         {
             CS_Arena_GetSeasonData cs = new CS_Arena_GetSeasonData();
-            NetSvc.SocketSvcInstance.SendProtoData(CMD_Arena._CMD_GET_SEASONDATA, cs);
+            NetSvc.SocketSvcInstance.SendProtoData(CMD_Arena.CMD_CS_Arena_GetSeasonData, cs);
         }
 
         /// <summary>

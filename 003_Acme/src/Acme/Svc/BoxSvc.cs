@@ -18,7 +18,7 @@ namespace Acme.Svc
         public override void Init()
         {
             NetSvc.SocketSvcInstance.AddCommand(
-                    new Command<SC_Box_OpenBox>(CMD_Box._CMD_OpenBox_RESP, RespOpenBox)
+                    new Command<SC_Box_OpenBox>(CMD_Box.CMD_SC_Box_OpenBox, RespOpenBox)
                 );
         }
 
@@ -42,7 +42,7 @@ namespace Acme.Svc
         {
             CS_Box_OpenBox cs = new CS_Box_OpenBox();
             cs.Eid = eid;
-            NetSvc.SocketSvcInstance.SendProtoData(CMD_Box._CMD_OpenBox, cs);
+            NetSvc.SocketSvcInstance.SendProtoData(CMD_Box.CMD_CS_Box_OpenBox, cs);
         }
 
         /// <summary>

@@ -38,24 +38,24 @@ namespace Acme.Svc
         public override void Init()
         {
             NetSvc.SocketSvcInstance.AddCommand(
-                new Command<SC_CardLottery_GetData>(CMD_CardLottery.CMD_CardLottery_GetData_S, RespGetData));
+                new Command<SC_CardLottery_GetData>(CMD_CardLottery.CMD_SC_CardLottery_GetData, RespGetData));
             NetSvc.SocketSvcInstance.AddCommand(
-                new Command<SC_CardLottery_Lottery_Low>(CMD_CardLottery.CMD_CardLottery_Lottery_Low_S,
+                new Command<SC_CardLottery_Lottery_Low>(CMD_CardLottery.CMD_SC_CardLottery_Lottery_Low,
                     RespLottery_Low));
             NetSvc.SocketSvcInstance.AddCommand(
-                new Command<SC_CardLottery_Lottery_Low_10>(CMD_CardLottery.CMD_CardLottery_Lottery_Low_10_S,
+                new Command<SC_CardLottery_Lottery_Low_10>(CMD_CardLottery.CMD_SC_CardLottery_Lottery_Low_10,
                     RespLottery_Low_10));
             NetSvc.SocketSvcInstance.AddCommand(
-                new Command<SC_CardLottery_Lottery_High>(CMD_CardLottery.CMD_CardLottery_Lottery_High_S,
+                new Command<SC_CardLottery_Lottery_High>(CMD_CardLottery.CMD_SC_CardLottery_Lottery_High,
                     RespLottery_High));
             NetSvc.SocketSvcInstance.AddCommand(
-                new Command<SC_CardLottery_Lottery_High_10>(CMD_CardLottery.CMD_CardLottery_Lottery_High_10_S,
+                new Command<SC_CardLottery_Lottery_High_10>(CMD_CardLottery.CMD_SC_CardLottery_Lottery_High_10,
                     RespLottery_High_10));
             NetSvc.SocketSvcInstance.AddCommand(
-                new Command<SC_CardLottery_Lottery_Heart>(CMD_CardLottery.CMD_CardLottery_Lottery_Heart_S,
+                new Command<SC_CardLottery_Lottery_Heart>(CMD_CardLottery.CMD_SC_CardLottery_Lottery_Heart,
                     RespLottery_Heart));
             NetSvc.SocketSvcInstance.AddCommand(
-                new Command<SC_CardLottery_Lottery_Heart_10>(CMD_CardLottery.CMD_CardLottery_Lottery_Heart_10_S,
+                new Command<SC_CardLottery_Lottery_Heart_10>(CMD_CardLottery.CMD_SC_CardLottery_Lottery_Heart_10,
                     RespLottery_Heart_10));
         }
 
@@ -81,7 +81,7 @@ namespace Acme.Svc
         {
             var pbData = new CS_CardLottery_GetData();
 
-            NetSvc.SocketSvcInstance.SendProtoData(CMD_CardLottery.CMD_CardLottery_GetData_C, pbData);
+            NetSvc.SocketSvcInstance.SendProtoData(CMD_CardLottery.CMD_CS_CardLottery_GetData, pbData);
         }
 
         private void RespGetData(SocketSvc session, string cmdId, SC_CardLottery_GetData pbdata)
@@ -106,7 +106,7 @@ namespace Acme.Svc
             mCb_Lottery_Low = cb;
             var pbData = new CS_CardLottery_Lottery_Low();
 
-            NetSvc.SocketSvcInstance.SendProtoData(CMD_CardLottery.CMD_CardLottery_Lottery_Low_C, pbData);
+            NetSvc.SocketSvcInstance.SendProtoData(CMD_CardLottery.CMD_CS_CardLottery_Lottery_Low, pbData);
         }
 
         private void RespLottery_Low(SocketSvc session, string cmdId, SC_CardLottery_Lottery_Low pbdata)
@@ -136,7 +136,7 @@ namespace Acme.Svc
             mCb_Lottery_Low_10 = cb;
             var pbData = new CS_CardLottery_Lottery_Low_10();
 
-            NetSvc.SocketSvcInstance.SendProtoData(CMD_CardLottery.CMD_CardLottery_Lottery_Low_10_C, pbData);
+            NetSvc.SocketSvcInstance.SendProtoData(CMD_CardLottery.CMD_CS_CardLottery_Lottery_Low_10, pbData);
         }
 
         private void RespLottery_Low_10(SocketSvc session, string cmdId, SC_CardLottery_Lottery_Low_10 pbdata)
@@ -162,7 +162,7 @@ namespace Acme.Svc
             mCb_Lottery_High = cb;
             var pbData = new CS_CardLottery_Lottery_High();
 
-            NetSvc.SocketSvcInstance.SendProtoData(CMD_CardLottery.CMD_CardLottery_Lottery_High_C, pbData);
+            NetSvc.SocketSvcInstance.SendProtoData(CMD_CardLottery.CMD_CS_CardLottery_Lottery_High, pbData);
         }
 
         private void RespLottery_High(SocketSvc session, string cmdId, SC_CardLottery_Lottery_High pbdata)
@@ -184,7 +184,7 @@ namespace Acme.Svc
             mCb_Lottery_High_10 = cb;
             var pbData = new CS_CardLottery_Lottery_High_10();
 
-            NetSvc.SocketSvcInstance.SendProtoData(CMD_CardLottery.CMD_CardLottery_Lottery_High_10_C, pbData);
+            NetSvc.SocketSvcInstance.SendProtoData(CMD_CardLottery.CMD_CS_CardLottery_Lottery_High_10, pbData);
         }
 
         private void RespLottery_High_10(SocketSvc session, string cmdId, SC_CardLottery_Lottery_High_10 pbdata)
@@ -209,7 +209,7 @@ namespace Acme.Svc
             mCb_Lottery_Heart = cb;
             var pbData = new CS_CardLottery_Lottery_Heart();
 
-            NetSvc.SocketSvcInstance.SendProtoData(CMD_CardLottery.CMD_CardLottery_Lottery_Heart_C, pbData);
+            NetSvc.SocketSvcInstance.SendProtoData(CMD_CardLottery.CMD_CS_CardLottery_Lottery_Heart, pbData);
         }
 
         private void RespLottery_Heart(SocketSvc session, string cmdId, SC_CardLottery_Lottery_Heart pbdata)
@@ -234,7 +234,7 @@ namespace Acme.Svc
             mCb_Lottery_Heart_10 = cb;
             var pbData = new CS_CardLottery_Lottery_Heart_10();
 
-            NetSvc.SocketSvcInstance.SendProtoData(CMD_CardLottery.CMD_CardLottery_Lottery_Heart_10_C, pbData);
+            NetSvc.SocketSvcInstance.SendProtoData(CMD_CardLottery.CMD_CS_CardLottery_Lottery_Heart_10, pbData);
         }
 
         private void RespLottery_Heart_10(SocketSvc session, string cmdId, SC_CardLottery_Lottery_Heart_10 pbdata)

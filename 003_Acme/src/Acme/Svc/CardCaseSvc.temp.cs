@@ -34,28 +34,28 @@ namespace Acme.Svc
 
         public override void Init()
         {
-            // Each handler registered here is matched to its server reply by the _S command id;
-            // the matching Req methods send the _C id.
+            // Each handler registered here is matched to its server reply by the SC command id;
+            // the matching Req methods send the CS id.
             NetSvc.SocketSvcInstance.AddCommand(
-                new Command<SC_CardCase_GetCaseList>(CMD_CardCase.CMD_CardCase_GetCaseList_S, RespGetCaseList));
+                new Command<SC_CardCase_GetCaseList>(CMD_CardCase.CMD_SC_CardCase_GetCaseList, RespGetCaseList));
 
             NetSvc.SocketSvcInstance.AddCommand(
-                new Command<SC_CardCase_UpCase>(CMD_CardCase.CMD_CardCase_UpCase_S, RespUpCardCase));
+                new Command<SC_CardCase_UpCase>(CMD_CardCase.CMD_SC_CardCase_UpCase, RespUpCardCase));
             NetSvc.SocketSvcInstance.AddCommand(
-                new Command<SC_CardCase_DnCase>(CMD_CardCase.CMD_CardCase_DnCase_S, RespDnCardCase));
+                new Command<SC_CardCase_DnCase>(CMD_CardCase.CMD_SC_CardCase_DnCase, RespDnCardCase));
             NetSvc.SocketSvcInstance.AddCommand(
-                new Command<SC_CardCase_UpRune>(CMD_CardCase.CMD_CardCase_UpRune_S, RespUpRuneCase));
+                new Command<SC_CardCase_UpRune>(CMD_CardCase.CMD_SC_CardCase_UpRune, RespUpRuneCase));
             NetSvc.SocketSvcInstance.AddCommand(
-                new Command<SC_CardCase_DnRune>(CMD_CardCase.CMD_CardCase_DnRune_S, RespDnRuneCase));
+                new Command<SC_CardCase_DnRune>(CMD_CardCase.CMD_SC_CardCase_DnRune, RespDnRuneCase));
 
             NetSvc.SocketSvcInstance.AddCommand(
-                new Command<SC_CardCase_GetCase>(CMD_CardCase.CMD_CardCase_GetCase_S, RespGetCase));
+                new Command<SC_CardCase_GetCase>(CMD_CardCase.CMD_SC_CardCase_GetCase, RespGetCase));
             NetSvc.SocketSvcInstance.AddCommand(
-                new Command<SC_CardCase_ClearCase>(CMD_CardCase.CMD_CardCase_ClearCase_S, RespClearCase));
+                new Command<SC_CardCase_ClearCase>(CMD_CardCase.CMD_SC_CardCase_ClearCase, RespClearCase));
             NetSvc.SocketSvcInstance.AddCommand(
-                new Command<SC_CardCase_CopyCase>(CMD_CardCase.CMD_CardCase_CopyCase_S, RespCopyCase));
+                new Command<SC_CardCase_CopyCase>(CMD_CardCase.CMD_SC_CardCase_CopyCase, RespCopyCase));
             NetSvc.SocketSvcInstance.AddCommand(
-                new Command<SC_CardCase_UnlockRune>(CMD_CardCase.CMD_CardCase_UnlockRune_S, RespUnlockRune));
+                new Command<SC_CardCase_UnlockRune>(CMD_CardCase.CMD_SC_CardCase_UnlockRune, RespUnlockRune));
         }
 
         public override void Sweep()
@@ -152,7 +152,7 @@ namespace Acme.Svc
         {
             var pbData = new CS_CardCase_GetCaseList();
 
-            NetSvc.SocketSvcInstance.SendProtoData(CMD_CardCase.CMD_CardCase_GetCaseList_C, pbData);
+            NetSvc.SocketSvcInstance.SendProtoData(CMD_CardCase.CMD_CS_CardCase_GetCaseList, pbData);
         }
 
         private void RespGetCaseList(SocketSvc socketSvc, string cmdId, SC_CardCase_GetCaseList protoData)
@@ -181,7 +181,7 @@ namespace Acme.Svc
         {
             var pbData = new CS_CardCase_GetCase();
 
-            NetSvc.SocketSvcInstance.SendProtoData(CMD_CardCase.CMD_CardCase_GetCase_C, pbData);
+            NetSvc.SocketSvcInstance.SendProtoData(CMD_CardCase.CMD_CS_CardCase_GetCase, pbData);
         }
 
         private void RespGetCase(SocketSvc socketSvc, string cmdId, SC_CardCase_GetCase protoData)
@@ -207,7 +207,7 @@ namespace Acme.Svc
                 CaseName = caseName
             };
 
-            NetSvc.SocketSvcInstance.SendProtoData(CMD_CardCase.CMD_CardCase_ClearCase_C, pbData);
+            NetSvc.SocketSvcInstance.SendProtoData(CMD_CardCase.CMD_CS_CardCase_ClearCase, pbData);
         }
 
         private void RespClearCase(SocketSvc socketSvc, string cmdId, SC_CardCase_ClearCase protoData)
@@ -229,7 +229,7 @@ namespace Acme.Svc
                 SourceCaseName = sourceCaseName
             };
 
-            NetSvc.SocketSvcInstance.SendProtoData(CMD_CardCase.CMD_CardCase_CopyCase_C, pbData);
+            NetSvc.SocketSvcInstance.SendProtoData(CMD_CardCase.CMD_CS_CardCase_CopyCase, pbData);
         }
 
         private void RespCopyCase(SocketSvc socketSvc, string cmdId, SC_CardCase_CopyCase protoData)
@@ -260,7 +260,7 @@ namespace Acme.Svc
                 Pos = pos
             };
 
-            NetSvc.SocketSvcInstance.SendProtoData(CMD_CardCase.CMD_CardCase_UpCase_C, pbData);
+            NetSvc.SocketSvcInstance.SendProtoData(CMD_CardCase.CMD_CS_CardCase_UpCase, pbData);
         }
 
         private void RespUpCardCase(SocketSvc socketSvc, string cmdId, SC_CardCase_UpCase protoData)
@@ -294,7 +294,7 @@ namespace Acme.Svc
             };
             pbData.Pos = pos;
 
-            NetSvc.SocketSvcInstance.SendProtoData(CMD_CardCase.CMD_CardCase_DnCase_C, pbData);
+            NetSvc.SocketSvcInstance.SendProtoData(CMD_CardCase.CMD_CS_CardCase_DnCase, pbData);
         }
 
         private void RespDnCardCase(SocketSvc socketSvc, string cmdId, SC_CardCase_DnCase protoData)
@@ -331,7 +331,7 @@ namespace Acme.Svc
                 Pos = pos
             };
 
-            NetSvc.SocketSvcInstance.SendProtoData(CMD_CardCase.CMD_CardCase_UpRune_C, pbData);
+            NetSvc.SocketSvcInstance.SendProtoData(CMD_CardCase.CMD_CS_CardCase_UpRune, pbData);
         }
 
         private void RespUpRuneCase(SocketSvc socketSvc, string cmdId, SC_CardCase_UpRune protoData)
@@ -357,7 +357,7 @@ namespace Acme.Svc
             };
             pbData.Pos = pos;
 
-            NetSvc.SocketSvcInstance.SendProtoData(CMD_CardCase.CMD_CardCase_DnRune_C, pbData);
+            NetSvc.SocketSvcInstance.SendProtoData(CMD_CardCase.CMD_CS_CardCase_DnRune, pbData);
         }
 
         private void RespDnRuneCase(SocketSvc socketSvc, string cmdId, SC_CardCase_DnRune protoData)
@@ -393,7 +393,7 @@ namespace Acme.Svc
                 RuneTid = runeTid
             };
 
-            NetSvc.SocketSvcInstance.SendProtoData(CMD_CardCase.CMD_CardCase_UnlockRune_C, pbData);
+            NetSvc.SocketSvcInstance.SendProtoData(CMD_CardCase.CMD_CS_CardCase_UnlockRune, pbData);
         }
 
         private void RespUnlockRune(SocketSvc socketSvc, string cmdId, SC_CardCase_UnlockRune protoData)

@@ -3,7 +3,6 @@ using Acme.Client.Net;
 using Acme.Protoes;
 using Acme.Server.Common;
 using Acme.Server.Common.Err;
-using Script;
 
 namespace Acme.Svc
 {
@@ -25,13 +24,13 @@ namespace Acme.Svc
         public override void Init()
         {
             
-            NetSvc.SocketSvcInstance.AddCommand(new Command<SC_Card_CompCard>(CMD_Card.MI_MONSTER_CARD_COMP,
+            NetSvc.SocketSvcInstance.AddCommand(new Command<SC_Card_CompCard>(CMD_Card.CMD_SC_Card_CompCard,
                 RespCompCard));
-            NetSvc.SocketSvcInstance.AddCommand(new Command<SC_Card_DecompCard>(CMD_Card.MI_MONSTER_CARD_DECOMP,
+            NetSvc.SocketSvcInstance.AddCommand(new Command<SC_Card_DecompCard>(CMD_Card.CMD_SC_Card_DecompCard,
                 RespDecompCard));
-            NetSvc.SocketSvcInstance.AddCommand(new Command<SC_Card_UpgradeCard>(CMD_Card.MI_MONSTER_CARD_UPGRADE,
+            NetSvc.SocketSvcInstance.AddCommand(new Command<SC_Card_UpgradeCard>(CMD_Card.CMD_SC_Card_UpgradeCard,
                 RespUpgradeCard));
-            NetSvc.SocketSvcInstance.AddCommand(new Command<SC_Card_UpgradeCabala>(CMD_Card.MI_MONSTER_UPGRADE_CABALA,
+            NetSvc.SocketSvcInstance.AddCommand(new Command<SC_Card_UpgradeCabala>(CMD_Card.CMD_SC_Card_UpgradeCabala,
                 RespUpgradeCabala));
         }
 
@@ -54,7 +53,7 @@ namespace Acme.Svc
             {
                 CardTid = cardTid,
             };
-            NetSvc.SocketSvcInstance.SendProtoData(CMD_Card.MI_MONSTER_CARD_COMP, pb);
+            NetSvc.SocketSvcInstance.SendProtoData(CMD_Card.CMD_CS_Card_CompCard, pb);
         }
 
         /// <summary>
@@ -87,7 +86,7 @@ namespace Acme.Svc
             {
                 CardEid = cardEid,
             };
-            NetSvc.SocketSvcInstance.SendProtoData(CMD_Card.MI_MONSTER_CARD_DECOMP, pb);
+            NetSvc.SocketSvcInstance.SendProtoData(CMD_Card.CMD_CS_Card_DecompCard, pb);
         }
 
         /// <summary>
@@ -118,7 +117,7 @@ namespace Acme.Svc
             {
                 CardEid = cardEid
             };
-            NetSvc.SocketSvcInstance.SendProtoData(CMD_Card.MI_MONSTER_CARD_UPGRADE, pb);
+            NetSvc.SocketSvcInstance.SendProtoData(CMD_Card.CMD_CS_Card_UpgradeCard, pb);
         }
 
         /// <summary>
@@ -145,7 +144,7 @@ namespace Acme.Svc
                 CardEid = cardEid,
                 SlotId = slotId
             };
-            NetSvc.SocketSvcInstance.SendProtoData(CMD_Card.MI_MONSTER_UPGRADE_CABALA, pb);
+            NetSvc.SocketSvcInstance.SendProtoData(CMD_Card.CMD_CS_Card_UpgradeCabala, pb);
         }
 
         /// <summary>

@@ -7,7 +7,6 @@ using Acme.Protoes;
 using Acme.Server.Common;
 using Acme.Server.Common.Err;
 using Frankfort.Threading;
-using Script;
 
 namespace Acme.Svc
 {
@@ -36,19 +35,19 @@ namespace Acme.Svc
 
         public override void Init()
         {
-            NetSvc.SocketSvcInstance.AddCommand(new Command<SC_EVERank_GetMyData>(CMD_EVERank.MI_EVERANK_GET_MY_DATA,
+            NetSvc.SocketSvcInstance.AddCommand(new Command<SC_EVERank_GetMyData>(CMD_EVERank.CMD_SC_EVERank_GetMyData,
                 RespGetMyData));
             NetSvc.SocketSvcInstance.AddCommand(new Command<SC_EVERank_GetRankList>(
-                CMD_EVERank.MI_EVERANK_GET_RANK_LIST, RespGetRankList));
+                CMD_EVERank.CMD_SC_EVERank_GetRankList, RespGetRankList));
 
             NetSvc.SocketSvcInstance.AddCommand(new Command<SC_EVERank_GetOppList>(
-                CMD_EVERank.MI_EVERANK_GET_OPP_LIST, RespGetOppList));
+                CMD_EVERank.CMD_SC_EVERank_GetOppList, RespGetOppList));
             NetSvc.SocketSvcInstance.AddCommand(new Command<SC_EVERank_ChallengeOpp>(
-                CMD_EVERank.MI_EVERANK_CHALLENGE_OPP, RespChallengeOpp));
+                CMD_EVERank.CMD_SC_EVERank_ChallengeOpp, RespChallengeOpp));
             NetSvc.SocketSvcInstance.AddCommand(new Command<SC_EVERank_GetEVERankRecList>(
-                CMD_EVERank.MI_EVERANK_GET_EVERANKREC_LIST, RespGetEVERankRecList));
+                CMD_EVERank.CMD_SC_EVERank_GetEVERankRecList, RespGetEVERankRecList));
             NetSvc.SocketSvcInstance.AddCommand(new Command<SC_EVERank_PickupDailyAwards>(
-                CMD_EVERank.MI_EVERANK_PICKUP_DAILYAWARDS, RespPickupDailyAwards));
+                CMD_EVERank.CMD_SC_EVERank_PickupDailyAwards, RespPickupDailyAwards));
         }
 
         public override void Sweep()
@@ -60,7 +59,7 @@ namespace Acme.Svc
         public void ReqGetMyData()
         {
             var pb = new CS_EVERank_GetMyData();
-            NetSvc.SocketSvcInstance.SendProtoData(CMD_EVERank.MI_EVERANK_GET_MY_DATA, pb);
+            NetSvc.SocketSvcInstance.SendProtoData(CMD_EVERank.CMD_CS_EVERank_GetMyData, pb);
         }
 
         /// <summary>
@@ -80,7 +79,7 @@ namespace Acme.Svc
         {
             mCb_ReqGetRankList = cb;
             var pb = new CS_EVERank_GetRankList();
-            NetSvc.SocketSvcInstance.SendProtoData(CMD_EVERank.MI_EVERANK_GET_RANK_LIST, pb);
+            NetSvc.SocketSvcInstance.SendProtoData(CMD_EVERank.CMD_CS_EVERank_GetRankList, pb);
         }
 
         /// <summary>
@@ -126,7 +125,7 @@ namespace Acme.Svc
         {
             mCb_ReqGetOppList = cb;
             var pb = new CS_EVERank_GetOppList();
-            NetSvc.SocketSvcInstance.SendProtoData(CMD_EVERank.MI_EVERANK_GET_OPP_LIST, pb);
+            NetSvc.SocketSvcInstance.SendProtoData(CMD_EVERank.CMD_CS_EVERank_GetOppList, pb);
         }
 
         /// <summary>
@@ -151,7 +150,7 @@ namespace Acme.Svc
             {
                 PlayerId = playerId
             };
-            NetSvc.SocketSvcInstance.SendProtoData(CMD_EVERank.MI_EVERANK_CHALLENGE_OPP, pb);
+            NetSvc.SocketSvcInstance.SendProtoData(CMD_EVERank.CMD_CS_EVERank_ChallengeOpp, pb);
         }
 
         /// <summary>
@@ -166,7 +165,7 @@ namespace Acme.Svc
         public void ReqGetEVERankRecList()
         {
             var pb = new CS_EVERank_GetEVERankRecList();
-            NetSvc.SocketSvcInstance.SendProtoData(CMD_EVERank.MI_EVERANK_GET_EVERANKREC_LIST, pb);
+            NetSvc.SocketSvcInstance.SendProtoData(CMD_EVERank.CMD_CS_EVERank_GetEVERankRecList, pb);
         }
 
         /// <summary>
@@ -186,7 +185,7 @@ namespace Acme.Svc
         {
             mCb_PickupDailyAwards = cb;
             var pb = new CS_EVERank_PickupDailyAwards();
-            NetSvc.SocketSvcInstance.SendProtoData(CMD_EVERank.MI_EVERANK_PICKUP_DAILYAWARDS, pb);
+            NetSvc.SocketSvcInstance.SendProtoData(CMD_EVERank.CMD_CS_EVERank_PickupDailyAwards, pb);
         }
 
         /// <summary>

@@ -3,7 +3,6 @@ using Acme.Client.Net.Protocol;
 using Acme.Protoes;
 using Acme.Server.Common;
 using Acme.Server.Common.Err;
-using protobuf;
 
 namespace Acme.Svc
 {
@@ -18,7 +17,7 @@ namespace Acme.Svc
         public override void Init()
         {
             NetSvc.SocketSvcInstance.AddCommand(new Command<SC_FRec_GetAndPlayFRec>(
-                CMD_FRec.MI_FRec_GetAndPlayFRec, RespGetAndPlayFRec));
+                CMD_FRec.CMD_SC_FRec_GetAndPlayFRec, RespGetAndPlayFRec));
         }
 
         public override void Sweep()
@@ -32,7 +31,7 @@ namespace Acme.Svc
             {
                 RecId = recId
             };
-            NetSvc.SocketSvcInstance.SendProtoData(CMD_FRec.MI_FRec_GetAndPlayFRec, pb);
+            NetSvc.SocketSvcInstance.SendProtoData(CMD_FRec.CMD_CS_FRec_GetAndPlayFRec, pb);
         }
 
         /// <summary>

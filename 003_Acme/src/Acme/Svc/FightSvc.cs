@@ -1,16 +1,13 @@
 using System;
 using Acme.Client.Core;
 using Acme.Client.Net;
-using Acme.Client.Net.SuperSocket;
 using Acme.Protoes;
-using Acme.Protoes.CardMagic_C;
 using Acme.Server.Common;
 using Acme.Server.Common.Err;
 using Acme.Server.CardMagic.Fight.GameLogic.Operation;
 using Acme.Server.CardMagic.Fight.Blocks;
 using Acme.Server.CardMagic.Fight.GameLogic;
 using System.Linq;
-using Acme.Server.CardMagic.Fight.GameView;
 using ProtoBuf;
 
 namespace Acme.Svc
@@ -77,19 +74,19 @@ namespace Acme.Svc
 
         public override void Init()
         {
-            NetSvc.SocketSvcInstance.AddCommand(new Command<FC_Fight_Initialize>(CMD_Fight.FC_Fight_Initialize, RespInitialize));
-            NetSvc.SocketSvcInstance.AddCommand(new Command<FC_Fight_CfmStartFight>(CMD_Fight.FC_Fight_CfmStartFight, RespCfmStartFight));
-            NetSvc.SocketSvcInstance.AddCommand(new Command<FC_Fight_UseMonsterCard>(CMD_Fight.FC_Fight_UseMonsterCard, RespUseMonsterCard));
-            NetSvc.SocketSvcInstance.AddCommand(new Command<FC_Fight_UseRune>(CMD_Fight.FC_Fight_UseRune, RespUseRune));
-            NetSvc.SocketSvcInstance.AddCommand(new Command<FC_Fight_ChaTransferPos>(CMD_Fight.FC_Fight_ChaTransferPos, RespChaTransferPos));
-            NetSvc.SocketSvcInstance.AddCommand(new Command<FC_Fight_SacrificeCard>(CMD_Fight.FC_Fight_SacrificeCard, RespSacrificeCard));
-            NetSvc.SocketSvcInstance.AddCommand(new Command<FC_Fight_SacrificeCha>(CMD_Fight.FC_Fight_SacrificeCha, RespSacrificeCha));
+            NetSvc.SocketSvcInstance.AddCommand(new Command<FC_Fight_Initialize>(CMD_Fight.CMD_FC_Fight_Initialize, RespInitialize));
+            NetSvc.SocketSvcInstance.AddCommand(new Command<FC_Fight_CfmStartFight>(CMD_Fight.CMD_FC_Fight_CfmStartFight, RespCfmStartFight));
+            NetSvc.SocketSvcInstance.AddCommand(new Command<FC_Fight_UseMonsterCard>(CMD_Fight.CMD_FC_Fight_UseMonsterCard, RespUseMonsterCard));
+            NetSvc.SocketSvcInstance.AddCommand(new Command<FC_Fight_UseRune>(CMD_Fight.CMD_FC_Fight_UseRune, RespUseRune));
+            NetSvc.SocketSvcInstance.AddCommand(new Command<FC_Fight_ChaTransferPos>(CMD_Fight.CMD_FC_Fight_ChaTransferPos, RespChaTransferPos));
+            NetSvc.SocketSvcInstance.AddCommand(new Command<FC_Fight_SacrificeCard>(CMD_Fight.CMD_FC_Fight_SacrificeCard, RespSacrificeCard));
+            NetSvc.SocketSvcInstance.AddCommand(new Command<FC_Fight_SacrificeCha>(CMD_Fight.CMD_FC_Fight_SacrificeCha, RespSacrificeCha));
 
-            NetSvc.SocketSvcInstance.AddCommand(new Command<SC_Lobby_SyncFightHeatBeat>(CMD_Lobby.SC_Lobby_SyncFightHeatBeat, RespSyncFightHeatBeat));
-            NetSvc.SocketSvcInstance.AddCommand(new Command<SC_Lobby_FightGG_Arena>(CMD_Lobby.SC_Lobby_FightGG_Arena, RespFightGG_Arena));
-            NetSvc.SocketSvcInstance.AddCommand(new Command<SC_Lobby_FightGG_FriendPK>(CMD_Lobby.SC_Lobby_FightGG_FriendPK, RespFightGG_FriendPK));
-            NetSvc.SocketSvcInstance.AddCommand(new Command<SC_Lobby_FightGG_KK>(CMD_Lobby.SC_Lobby_FightGG_KK, RespFightGG_KK));
-            NetSvc.SocketSvcInstance.AddCommand(new Command<SC_Lobby_FightGG_Hook>(CMD_Lobby.SC_Lobby_FightGG_Hook, RespFightGG_Hook));
+            NetSvc.SocketSvcInstance.AddCommand(new Command<SC_Lobby_SyncFightHeatBeat>(CMD_Lobby.CMD_SC_Lobby_SyncFightHeatBeat, RespSyncFightHeatBeat));
+            NetSvc.SocketSvcInstance.AddCommand(new Command<SC_Lobby_FightGG_Arena>(CMD_Lobby.CMD_SC_Lobby_FightGG_Arena, RespFightGG_Arena));
+            NetSvc.SocketSvcInstance.AddCommand(new Command<SC_Lobby_FightGG_FriendPK>(CMD_Lobby.CMD_SC_Lobby_FightGG_FriendPK, RespFightGG_FriendPK));
+            NetSvc.SocketSvcInstance.AddCommand(new Command<SC_Lobby_FightGG_KK>(CMD_Lobby.CMD_SC_Lobby_FightGG_KK, RespFightGG_KK));
+            NetSvc.SocketSvcInstance.AddCommand(new Command<SC_Lobby_FightGG_Hook>(CMD_Lobby.CMD_SC_Lobby_FightGG_Hook, RespFightGG_Hook));
         }
 
         #endregion
@@ -131,9 +128,9 @@ namespace Acme.Svc
             PlayerSvc playerSvc = Singleton<PlayerSvc>.Instance;
             // Only raises the status to Fight. A status already ranked at or above Fight is left
             // as it is.
-            if(playerSvc.Player.PlayerStatus < PlayerStatus.Fight)
+            if(playerSvc.Player.PlayerStatus < PlayerStatus.Fighting)
             {
-                playerSvc.Player.PlayerStatus = PlayerStatus.Fight;
+                playerSvc.Player.PlayerStatus = PlayerStatus.Fighting;
             }
 
             // Listeners get BeginInit before the old game is stopped and EndInit only after the
@@ -193,7 +190,7 @@ namespace Acme.Svc
         public void ReqCfmStartFight()
         {
             CF_Fight_CfmStartFight protoData = new CF_Fight_CfmStartFight();
-            NetSvc.SocketSvcInstance.SendProtoData(CMD_Fight.CF_Fight_CfmStartFight, protoData);
+            NetSvc.SocketSvcInstance.SendProtoData(CMD_Fight.CMD_CF_Fight_CfmStartFight, protoData);
         }
 
         /// <summary>
@@ -220,7 +217,7 @@ namespace Acme.Svc
             CF_Fight_UseMonsterCard protoData = new CF_Fight_UseMonsterCard();
             protoData.MonsterCardAutoId = cardId;
             protoData.ChaPos = chaPos;
-            NetSvc.SocketSvcInstance.SendProtoData(CMD_Fight.CF_Fight_UseMonsterCard, protoData);
+            NetSvc.SocketSvcInstance.SendProtoData(CMD_Fight.CMD_CF_Fight_UseMonsterCard, protoData);
         }
         /// <summary>
         /// Replies are dropped entirely while hung up, including the event. On success the op is
@@ -240,7 +237,7 @@ namespace Acme.Svc
             }
             else
             {
-                ulong seatId = protoData.SeaterId;
+                int seatId = protoData.SeaterId;
                 SummonerEntity srcSummoner = Game.GetSummoner(seatId);
 
                 UseMonsterCardOp op = new UseMonsterCardOp(srcSummoner, protoData);
@@ -264,7 +261,7 @@ namespace Acme.Svc
             CF_Fight_ChaTransferPos protoData = new CF_Fight_ChaTransferPos();
             protoData.ChaId = chaId;
             protoData.Pos = (int)toPos;
-            NetSvc.SocketSvcInstance.SendProtoData(CMD_Fight.CF_Fight_ChaTransferPos, protoData);
+            NetSvc.SocketSvcInstance.SendProtoData(CMD_Fight.CMD_CF_Fight_ChaTransferPos, protoData);
         }
         /// <summary>
         /// The move op is queued only when the seat's summoner still has that unit. An unknown unit
@@ -283,7 +280,7 @@ namespace Acme.Svc
             }
             else
             {
-                ulong seatId = protoData.SeaterId;
+                int seatId = protoData.SeaterId;
                 SummonerEntity srcSummoner = Game.GetSummoner(seatId);
 
                 int chaId = protoData.TransferData.ChaId;
@@ -312,7 +309,7 @@ namespace Acme.Svc
             CF_Fight_UseRune protoData = new CF_Fight_UseRune();
             protoData.CabaId = cabaId;
             protoData.TarChaId = tarChaId;
-            NetSvc.SocketSvcInstance.SendProtoData(CMD_Fight.CF_Fight_UseRune, protoData);
+            NetSvc.SocketSvcInstance.SendProtoData(CMD_Fight.CMD_CF_Fight_UseRune, protoData);
         }
         public void RespUseRune(SocketSvc socketSvc, string cmdId, FC_Fight_UseRune protoData)
         {
@@ -327,7 +324,7 @@ namespace Acme.Svc
             }
             else
             {
-                ulong seatId = protoData.SeaterId;
+                int seatId = protoData.SeaterId;
                 SummonerEntity srcSummoner = Game.GetSummoner(seatId);
 
                 FireRuneOp op = new FireRuneOp(srcSummoner, protoData);
@@ -350,7 +347,7 @@ namespace Acme.Svc
         {
             CF_Fight_SacrificeCha protoData = new CF_Fight_SacrificeCha();
             protoData.ChaId = chaId;
-            NetSvc.SocketSvcInstance.SendProtoData(CMD_Fight.CF_Fight_SacrificeCha, protoData);
+            NetSvc.SocketSvcInstance.SendProtoData(CMD_Fight.CMD_CF_Fight_SacrificeCha, protoData);
         }
         /// <summary>
         /// There is no hang-up check here. Even after an error, the sacrifice time is still
@@ -417,7 +414,7 @@ namespace Acme.Svc
             CF_Fight_SacrificeCard protoData = new CF_Fight_SacrificeCard();
             protoData.CardAutoId = cardAutoId;
             protoData.TarChaId = tarChaId;
-            NetSvc.SocketSvcInstance.SendProtoData(CMD_Fight.CF_Fight_SacrificeCard, protoData);
+            NetSvc.SocketSvcInstance.SendProtoData(CMD_Fight.CMD_CF_Fight_SacrificeCard, protoData);
         }
         /// <summary>
         /// Follows the same rule as RespSacrificeCha. The hand card is found by AutoId, and a
@@ -462,7 +459,7 @@ namespace Acme.Svc
         public void ReqSurrender()
         {
             CF_Fight_Surrender protoData = new CF_Fight_Surrender();
-            NetSvc.SocketSvcInstance.SendProtoData(CMD_Fight.CF_Fight_Surrender, protoData);
+            NetSvc.SocketSvcInstance.SendProtoData(CMD_Fight.CMD_CF_Fight_Surrender, protoData);
         }
 
         #endregion
@@ -574,7 +571,7 @@ namespace Acme.Svc
 
 
         /// <summary>
-        /// Match end for a replayed record. Only the EvEPK pattern raises an event, and any other
+        /// Match end for a replayed record. Only the EvE pattern raises an event, and any other
         /// pattern is ignored.
         /// </summary>
         public void RespFightGG_FRec(G_Fight_BattleRec frec)
@@ -583,7 +580,7 @@ namespace Acme.Svc
 
             switch(lobbyPattern)
             {
-                case Lobby_LobbyPattern.EvEPK:
+                case Lobby_LobbyPattern.EvE:
                     {
                         RaiseFightGG4EvEEvent(frec);
                     }

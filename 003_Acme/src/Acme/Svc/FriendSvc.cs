@@ -23,25 +23,25 @@ namespace Acme.Svc
         /// </summary>
         public override void Init()
         {
-            NetSvc.SocketSvcInstance.AddCommand(new Command<SC_Friend_GetFriendList>(CMD_Friend.SC_Friend_GetFriendList, RespGetFriendList));
-            NetSvc.SocketSvcInstance.AddCommand(new Command<SC_Friend_GetFriend>(CMD_Friend.SC_Friend_GetFriend, RespGetFriend));
+            NetSvc.SocketSvcInstance.AddCommand(new Command<SC_Friend_GetFriendList>(CMD_Friend.CMD_SC_Friend_GetFriendList, RespGetFriendList));
+            NetSvc.SocketSvcInstance.AddCommand(new Command<SC_Friend_GetFriend>(CMD_Friend.CMD_SC_Friend_GetFriend, RespGetFriend));
 
-            NetSvc.SocketSvcInstance.AddCommand(new Command<SC_Friend_RemoveFriendByDoubleSide>(CMD_Friend.SC_Friend_RemoveFriendByDoubleSide, RespRemoveFriendByDoubleSide));
+            NetSvc.SocketSvcInstance.AddCommand(new Command<SC_Friend_RemoveFriendByDoubleSide>(CMD_Friend.CMD_SC_Friend_RemoveFriendByDoubleSide, RespRemoveFriendByDoubleSide));
 
-            NetSvc.SocketSvcInstance.AddCommand(new Command<SC_Friend_ApplyFriend>(CMD_Friend.SC_Friend_ApplyFriend, RespApplyFriend));
-            NetSvc.SocketSvcInstance.AddCommand(new Command<SC_Friend_ApproveApply>(CMD_Friend.SC_Friend_ApproveApply, RespApproveApply));
-            NetSvc.SocketSvcInstance.AddCommand(new Command<SC_Friend_BeApproved>(CMD_Friend.SC_Friend_BeApproved, RespBeApproved));
-            NetSvc.SocketSvcInstance.AddCommand(new Command<SC_Friend_RefuseApply>(CMD_Friend.SC_Friend_RefuseApply, RespRefuseApply));
-            NetSvc.SocketSvcInstance.AddCommand(new Command<SC_Friend_BeRefused>(CMD_Friend.SC_Friend_BeRefused, RespBeRefused));
+            NetSvc.SocketSvcInstance.AddCommand(new Command<SC_Friend_ApplyFriend>(CMD_Friend.CMD_SC_Friend_ApplyFriend, RespApplyFriend));
+            NetSvc.SocketSvcInstance.AddCommand(new Command<SC_Friend_ApproveApply>(CMD_Friend.CMD_SC_Friend_ApproveApply, RespApproveApply));
+            NetSvc.SocketSvcInstance.AddCommand(new Command<SC_Friend_BeApproved>(CMD_Friend.CMD_SC_Friend_BeApproved, RespBeApproved));
+            NetSvc.SocketSvcInstance.AddCommand(new Command<SC_Friend_RefuseApply>(CMD_Friend.CMD_SC_Friend_RefuseApply, RespRefuseApply));
+            NetSvc.SocketSvcInstance.AddCommand(new Command<SC_Friend_BeRefused>(CMD_Friend.CMD_SC_Friend_BeRefused, RespBeRefused));
 
-            NetSvc.SocketSvcInstance.AddCommand(new Command<SC_Friend_GetFriendsStatus>(CMD_Friend.SC_Friend_GetFriendsStatus, RespGetFriendsStatus));
+            NetSvc.SocketSvcInstance.AddCommand(new Command<SC_Friend_GetFriendsStatus>(CMD_Friend.CMD_SC_Friend_GetFriendsStatus, RespGetFriendsStatus));
 
-            NetSvc.SocketSvcInstance.AddCommand(new Command<SC_Friend_InviteFriendPK>(CMD_Friend.SC_Friend_InviteFriendPK, RespInviteFriendPK));
-            NetSvc.SocketSvcInstance.AddCommand(new Command<SC_Friend_RcvInvition>(CMD_Friend.SC_Friend_RcvInvition, RespRcvInvition));
-            NetSvc.SocketSvcInstance.AddCommand(new Command<SC_Friend_ApproveInvition>(CMD_Friend.SC_Friend_ApproveInvition, RespApproveInvition));
-            NetSvc.SocketSvcInstance.AddCommand(new Command<SC_Friend_RefuseInvition>(CMD_Friend.SC_Friend_RefuseInvition, RespRefuseInvition));        
-            NetSvc.SocketSvcInstance.AddCommand(new Command<SC_Friend_InvitionIsRefused>(CMD_Friend.SC_Friend_InvitionIsRefused, RespInvitionIsRefused));        
-            NetSvc.SocketSvcInstance.AddCommand(new Command<SC_Friend_CancleInvite>(CMD_Friend.SC_Friend_CancleInvite, RespCancleInvite));        
+            NetSvc.SocketSvcInstance.AddCommand(new Command<SC_Friend_InviteFriendPK>(CMD_Friend.CMD_SC_Friend_InviteFriendPK, RespInviteFriendPK));
+            NetSvc.SocketSvcInstance.AddCommand(new Command<SC_Friend_RcvInvition>(CMD_Friend.CMD_SC_Friend_RcvInvition, RespRcvInvition));
+            NetSvc.SocketSvcInstance.AddCommand(new Command<SC_Friend_ApproveInvition>(CMD_Friend.CMD_SC_Friend_ApproveInvition, RespApproveInvition));
+            NetSvc.SocketSvcInstance.AddCommand(new Command<SC_Friend_RefuseInvition>(CMD_Friend.CMD_SC_Friend_RefuseInvition, RespRefuseInvition));        
+            NetSvc.SocketSvcInstance.AddCommand(new Command<SC_Friend_InvitionIsRefused>(CMD_Friend.CMD_SC_Friend_InvitionIsRefused, RespInvitionIsRefused));        
+            NetSvc.SocketSvcInstance.AddCommand(new Command<SC_Friend_CancleInvite>(CMD_Friend.CMD_SC_Friend_CancleInvite, RespCancleInvite));        
         }
 
         /// <summary>
@@ -61,7 +61,7 @@ namespace Acme.Svc
         public void ReqGetFriendList()
         {
             var csBody = new CS_Friend_GetFriendList();
-            NetSvc.SocketSvcInstance.SendProtoData(CMD_Friend.CS_Friend_GetFriendList, csBody);
+            NetSvc.SocketSvcInstance.SendProtoData(CMD_Friend.CMD_CS_Friend_GetFriendList, csBody);
         }
         /// <summary>
         /// The list may arrive in several segments: segment 1 clears the pool and later segments
@@ -104,7 +104,7 @@ namespace Acme.Svc
             {
                 FriendId = friendId
             };
-            NetSvc.SocketSvcInstance.SendProtoData(CMD_Friend.CS_Friend_RemoveFriendByDoubleSide, csBody);
+            NetSvc.SocketSvcInstance.SendProtoData(CMD_Friend.CMD_CS_Friend_RemoveFriendByDoubleSide, csBody);
         }
         void RespRemoveFriendByDoubleSide(SocketSvc socketSvc, string cmdId, SC_Friend_RemoveFriendByDoubleSide protoData)
         {
@@ -129,7 +129,7 @@ namespace Acme.Svc
             {
                 FriendId = friendId
             };
-            NetSvc.SocketSvcInstance.SendProtoData(CMD_Friend.CS_Friend_ApplyFriend, csBody);
+            NetSvc.SocketSvcInstance.SendProtoData(CMD_Friend.CMD_CS_Friend_ApplyFriend, csBody);
         }
         void RespApplyFriend(SocketSvc socketSvc, string cmdId, SC_Friend_ApplyFriend protoData)
         {
@@ -152,7 +152,7 @@ namespace Acme.Svc
             {
                 FriendId = friendId
             };
-            NetSvc.SocketSvcInstance.SendProtoData(CMD_Friend.CS_Friend_ApproveApply, csBody);
+            NetSvc.SocketSvcInstance.SendProtoData(CMD_Friend.CMD_CS_Friend_ApproveApply, csBody);
         }
         void RespApproveApply(SocketSvc socketSvc, string cmdId, SC_Friend_ApproveApply protoData)
         {
@@ -180,7 +180,7 @@ namespace Acme.Svc
             {
                 FriendId = friendId
             };
-            NetSvc.SocketSvcInstance.SendProtoData(CMD_Friend.CS_Friend_RefuseApply, csBody);
+            NetSvc.SocketSvcInstance.SendProtoData(CMD_Friend.CMD_CS_Friend_RefuseApply, csBody);
         }
         void RespRefuseApply(SocketSvc socketSvc, string cmdId, SC_Friend_RefuseApply protoData)
         {
@@ -226,7 +226,7 @@ namespace Acme.Svc
             mLastTime_ReqGetFriendsStatus = now;
 
             var csBody = new CS_Friend_GetFriendsStatus();
-            NetSvc.SocketSvcInstance.SendProtoData(CMD_Friend.CS_Friend_GetFriendsStatus, csBody);
+            NetSvc.SocketSvcInstance.SendProtoData(CMD_Friend.CMD_CS_Friend_GetFriendsStatus, csBody);
         }
         void RespGetFriendsStatus(SocketSvc socketSvc, string cmdId, SC_Friend_GetFriendsStatus protoData)
         {
@@ -242,7 +242,7 @@ namespace Acme.Svc
             {
                 ToFriendId = friendId
             };
-            NetSvc.SocketSvcInstance.SendProtoData(CMD_Friend.CS_Friend_InviteFriendPK, csBody);
+            NetSvc.SocketSvcInstance.SendProtoData(CMD_Friend.CMD_CS_Friend_InviteFriendPK, csBody);
         }
         /// <summary>
         /// On success the inviting page opens for the invited friend before listeners are told.
@@ -283,7 +283,7 @@ namespace Acme.Svc
             {
                 FromFriendId = friendId
             };
-            NetSvc.SocketSvcInstance.SendProtoData(CMD_Friend.CS_Friend_ApproveInvition, csBody);
+            NetSvc.SocketSvcInstance.SendProtoData(CMD_Friend.CMD_CS_Friend_ApproveInvition, csBody);
         }
         /// <summary>
         /// Unlike the other handlers, the invite replies below pass ErrCode to listeners without
@@ -305,7 +305,7 @@ namespace Acme.Svc
             {
                 FromFriendId = friendId
             };
-            NetSvc.SocketSvcInstance.SendProtoData(CMD_Friend.CS_Friend_RefuseInvition, csBody);
+            NetSvc.SocketSvcInstance.SendProtoData(CMD_Friend.CMD_CS_Friend_RefuseInvition, csBody);
         }
         void RespRefuseInvition(SocketSvc socketSvc, string cmdId, SC_Friend_RefuseInvition protoData)
         {
@@ -329,7 +329,7 @@ namespace Acme.Svc
         public void ReqCancleInvite()
         {
             var csBody = new CS_Friend_CancleInvite();
-            NetSvc.SocketSvcInstance.SendProtoData(CMD_Friend.CS_Friend_CancleInvite, csBody);
+            NetSvc.SocketSvcInstance.SendProtoData(CMD_Friend.CMD_CS_Friend_CancleInvite, csBody);
         }
         void RespCancleInvite(SocketSvc socketSvc, string cmdId, SC_Friend_CancleInvite protoData)
         {

@@ -1,8 +1,6 @@
 using System.Collections.Generic;
 using Acme.Configs.CardMagic;
 using Acme.Configs.CardMagic.Mgr;
-using Acme.Configs.CardMagic.Rule;
-using Acme.Configs.CardMagic.TempEntity;
 using Acme.Server.Common;
 using TalreRia;
 

@@ -18,9 +18,9 @@ namespace Acme.Svc
         {
             base.Init();
 
-            NetSvc.SocketSvcInstance.AddCommand(new Command<GC_Sys_ReadyToDisconnectClient>(CMD_CG.GC_Sys_ReadyToDisconnectClient, RespReadyToDisconnectClient));
+            NetSvc.SocketSvcInstance.AddCommand(new Command<GC_Sys_ReadyToDisconnectClient>(CMD_CG.CMD_GC_Sys_ReadyToDisconnectClient, RespReadyToDisconnectClient));
 
-            NetSvc.SocketSvcInstance.AddCommand(new Command<GC_Sys_BroadCastToClient>(CMD_CG.GC_Sys_BroadCastToClient, RespBroadCastToClient));
+            NetSvc.SocketSvcInstance.AddCommand(new Command<GC_Sys_BroadCastToClient>(CMD_CG.CMD_GC_Sys_BroadCastToClient, RespBroadCastToClient));
         }
 
         /// <summary>

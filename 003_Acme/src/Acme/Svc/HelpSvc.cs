@@ -3,7 +3,6 @@ using System.Collections.Generic;
 using System.Linq;
 using Acme.Blocks;
 using Acme.Configs.CardMagic;
-using Acme.Configs.CardMagic.Rule;
 using Acme.Protoes;
 using Acme.Server.Common;
 using TalreRia;
@@ -71,7 +70,7 @@ namespace Acme.Svc
             item.Cnt = cnt;
             ShowItemDetailPage(item);
         }
-        public ItemBaseViewScript CreateItemView(int tid, int cnt)
+        public ItemBaseViewScript CreateItemView(int tid, int cnt = 1)
         {
             var item = ItemFactory.CreateItem<ItemEntity>(tid);
             item.Eid = 0;

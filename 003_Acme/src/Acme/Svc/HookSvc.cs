@@ -1,7 +1,6 @@
 using System;
 using Acme.Blocks;
 using Acme.Client.Net;
-using Acme.Client.Net.SuperSocket;
 using Acme.Protoes;
 using Acme.Server.Common;
 
@@ -29,12 +28,12 @@ namespace Acme.Svc
         {
             // Each reply handler must be registered here before the matching request is sent, or
             // the reply has no handler.
-            NetSvc.SocketSvcInstance.AddCommand(new Command<SC_Hook_GetHookData>(CMD_Hook.CMD_Hook_SC_GetHookData, this.RespGetHookData));
-            NetSvc.SocketSvcInstance.AddCommand(new Command<SC_Hook_PickupProductItems>(CMD_Hook.CMD_Hook_SC_PickupProductItems, this.RespPickupProductItems));
-            NetSvc.SocketSvcInstance.AddCommand(new Command<SC_Hook_PickupDropItems>(CMD_Hook.CMD_Hook_SC_PickupDropItems, this.RespPickupDropItems));
-            NetSvc.SocketSvcInstance.AddCommand(new Command<SC_Hook_Challenge>(CMD_Hook.CMD_Hook_SC_Challenge, this.RespSC_Hook_Challenge));
-            NetSvc.SocketSvcInstance.AddCommand(new Command<SC_Hook_ChangeCurHookId>(CMD_Hook.CMD_Hook_SC_ChangeCurHookId, this.RespChangeCurHookId));
-            NetSvc.SocketSvcInstance.AddCommand(new Command<SC_Hook_SettleDropItems>(CMD_Hook.CMD_Hook_SC_SettleDropItems, this.RespSettleDropItems));
+            NetSvc.SocketSvcInstance.AddCommand(new Command<SC_Hook_GetHookData>(CMD_Hook.CMD_SC_Hook_GetHookData, this.RespGetHookData));
+            NetSvc.SocketSvcInstance.AddCommand(new Command<SC_Hook_PickupProductItems>(CMD_Hook.CMD_SC_Hook_PickupProductItems, this.RespPickupProductItems));
+            NetSvc.SocketSvcInstance.AddCommand(new Command<SC_Hook_PickupDropItems>(CMD_Hook.CMD_SC_Hook_PickupDropItems, this.RespPickupDropItems));
+            NetSvc.SocketSvcInstance.AddCommand(new Command<SC_Hook_Challenge>(CMD_Hook.CMD_SC_Hook_Challenge, this.RespSC_Hook_Challenge));
+            NetSvc.SocketSvcInstance.AddCommand(new Command<SC_Hook_ChangeCurHookId>(CMD_Hook.CMD_SC_Hook_ChangeCurHookId, this.RespChangeCurHookId));
+            NetSvc.SocketSvcInstance.AddCommand(new Command<SC_Hook_SettleDropItems>(CMD_Hook.CMD_SC_Hook_SettleDropItems, this.RespSettleDropItems));
         }
 
         public override void Sweep()
@@ -51,16 +50,16 @@ namespace Acme.Svc
         {
             var csData = new CS_Hook_Init();
 
-            NetSvc.SocketSvcInstance.SendProtoData(CMD_Hook.CMD_Hook_CS_Init, csData);
+            NetSvc.SocketSvcInstance.SendProtoData(CMD_Hook.CMD_CS_Hook_Init, csData);
         }
 
         //获取挂机数据
         public event Action<SC_Hook_GetHookData> GetHookDataEvent;
         public void ReqGetHookData()
         {
-            var csData = new SC_Hook_GetHookData();
+            var csData = new CS_Hook_GetHookData();
 
-            NetSvc.SocketSvcInstance.SendProtoData(CMD_Hook.CMD_Hook_SC_GetHookData, csData);
+            NetSvc.SocketSvcInstance.SendProtoData(CMD_Hook.CMD_CS_Hook_GetHookData, csData);
         }
         /// <summary>
         /// Init runs before the event is raised, so subscribers reading Hook already see the new
@@ -82,7 +81,7 @@ namespace Acme.Svc
         {
             var csData = new CS_Hook_PickupProductItems();
 
-            NetSvc.SocketSvcInstance.SendProtoData(CMD_Hook.CMD_Hook_CS_PickupProductItems, csData);
+            NetSvc.SocketSvcInstance.SendProtoData(CMD_Hook.CMD_CS_Hook_PickupProductItems, csData);
         }
         /// <summary>
         /// This reply changes no local state; subscribers must refresh whatever the pickup
@@ -101,7 +100,7 @@ namespace Acme.Svc
         {
             var csData = new CS_Hook_PickupDropItems();
 
-            NetSvc.SocketSvcInstance.SendProtoData(CMD_Hook.CMD_Hook_CS_PickupDropItems, csData);
+            NetSvc.SocketSvcInstance.SendProtoData(CMD_Hook.CMD_CS_Hook_PickupDropItems, csData);
         }
         /// <summary>
         /// Drop items are cleared locally only when the server confirms the pickup, not when the
@@ -123,7 +122,7 @@ namespace Acme.Svc
         {
             var csData = new CS_Hook_SettleDropItems();
 
-            NetSvc.SocketSvcInstance.SendProtoData(CMD_Hook.CMD_Hook_CS_SettleDropItems, csData);
+            NetSvc.SocketSvcInstance.SendProtoData(CMD_Hook.CMD_CS_Hook_SettleDropItems, csData);
         }
         /// <summary>
         /// The settle reply replaces the whole local drop list: clear first, then re-add each
@@ -157,7 +156,7 @@ namespace Acme.Svc
         {
             var csData = new CS_Hook_Challenge() { IsCfmStart = isCfmStart };
 
-            NetSvc.SocketSvcInstance.SendProtoData(CMD_Hook.CMD_Hook_CS_Challenge, csData);
+            NetSvc.SocketSvcInstance.SendProtoData(CMD_Hook.CMD_CS_Hook_Challenge, csData);
         }
         void RespSC_Hook_Challenge(SocketSvc session, string cmdId, SC_Hook_Challenge protoData)
         {
@@ -174,7 +173,7 @@ namespace Acme.Svc
         {
             var csData = new CS_Hook_ChangeCurHookId() { HookId = hookId };
 
-            NetSvc.SocketSvcInstance.SendProtoData(CMD_Hook.CMD_Hook_CS_ChangeCurHookId, csData);
+            NetSvc.SocketSvcInstance.SendProtoData(CMD_Hook.CMD_CS_Hook_ChangeCurHookId, csData);
         }
         /// <summary>
         /// The current spot id is not written into Hook here; callers that need it must read it

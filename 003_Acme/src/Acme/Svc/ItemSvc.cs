@@ -2,7 +2,6 @@ using System;
 using System.Collections.Generic;
 using Acme.Blocks;
 using Acme.Client.Net;
-using Acme.Client.Net.SuperSocket;
 using Acme.Protoes;
 using Acme.Server.Common;
 using Acme.Server.Common.Err;
@@ -32,11 +31,11 @@ namespace Acme.Svc
 
         public override void Init()
         {
-            NetSvc.SocketSvcInstance.AddCommand(new Command<SC_Item_GetAllItems>(CMD_Item.CMD_Item_SC_GetAllItems, this.RespGetAllItems));
-            NetSvc.SocketSvcInstance.AddCommand(new Command<SC_Item_GetItemsByType>(CMD_Item.CMD_Item_SC_GetItemsByType, this.RespGetItemsByType));
-            NetSvc.SocketSvcInstance.AddCommand(new Command<SC_Item_UpdateItems>(CMD_Item.CMD_Item_SC_UpdateItems, this.RespUpdateItems));
-            NetSvc.SocketSvcInstance.AddCommand(new Command<SC_Item_GetItem>(CMD_Item.CMD_Item_SC_GetItem, this.RespGetItem));
-            NetSvc.SocketSvcInstance.AddCommand(new Command<SC_Item_SellItem>(CMD_Item.CMD_Item_SC_SellItem, this.RespSellItem));
+            NetSvc.SocketSvcInstance.AddCommand(new Command<SC_Item_GetAllItems>(CMD_Item.CMD_SC_Item_GetAllItems, this.RespGetAllItems));
+            NetSvc.SocketSvcInstance.AddCommand(new Command<SC_Item_GetItemsByType>(CMD_Item.CMD_SC_Item_GetItemsByType, this.RespGetItemsByType));
+            NetSvc.SocketSvcInstance.AddCommand(new Command<SC_Item_UpdateItems>(CMD_Item.CMD_SC_Item_UpdateItems, this.RespUpdateItems));
+            NetSvc.SocketSvcInstance.AddCommand(new Command<SC_Item_GetItem>(CMD_Item.CMD_SC_Item_GetItem, this.RespGetItem));
+            NetSvc.SocketSvcInstance.AddCommand(new Command<SC_Item_SellItem>(CMD_Item.CMD_SC_Item_SellItem, this.RespSellItem));
         }
 
         public override void Sweep()
@@ -75,7 +74,7 @@ namespace Acme.Svc
         {
             var csData = new CS_Item_GetAllItems();
 
-            NetSvc.SocketSvcInstance.SendProtoData(CMD_Item.CMD_Item_CS_GetAllItems, csData);
+            NetSvc.SocketSvcInstance.SendProtoData(CMD_Item.CMD_CS_Item_GetAllItems, csData);
         }
         private void RespGetAllItems(SocketSvc socketSvc, string cmdId, SC_Item_GetAllItems protoData)
         {
@@ -110,7 +109,7 @@ namespace Acme.Svc
         {
             var csData = new CS_Item_GetItemsByType();
 
-            NetSvc.SocketSvcInstance.SendProtoData(CMD_Item.CMD_Item_CS_GetItemsByType, csData);
+            NetSvc.SocketSvcInstance.SendProtoData(CMD_Item.CMD_CS_Item_GetItemsByType, csData);
         }
         void RespGetItemsByType(SocketSvc socketSvc, string cmdId, SC_Item_GetItemsByType protoData)
         {
@@ -129,6 +128,7 @@ namespace Acme.Svc
             var kingItemList = new List<long>();
             var cardFragItemList = new List<long>();
             var runeItemList = new List<long>();
+            var boxItemList = new List<long>();
 
             foreach (var ii in protoData.ItemCntDataList)
             {
@@ -160,6 +160,10 @@ namespace Acme.Svc
                 else if (item.ItemType == ItemType.Rune)
                 {
                     runeItemList.Add(item.Eid);
+                }
+                else if (item.ItemType == ItemType.Box)
+                {
+                    boxItemList.Add(item.Eid);
                 }
 
                 // Bag membership comes from a tag, not the item type, so one item can appear in
@@ -204,6 +208,10 @@ namespace Acme.Svc
             {
                 this.RaiseRuneValueChangedEvent(runeItemList);
             }
+            if (boxItemList.Count > 0)
+            {
+                this.RaiseBoxValueChangedEvent(boxItemList);
+            }
         }
 
 
@@ -215,7 +223,7 @@ namespace Acme.Svc
         {
             var csData = new CS_Item_GetItem();
 
-            NetSvc.SocketSvcInstance.SendProtoData(CMD_Item.CMD_Item_CS_GetItem, csData);
+            NetSvc.SocketSvcInstance.SendProtoData(CMD_Item.CMD_CS_Item_GetItem, csData);
         }
 
         void RespGetItem(SocketSvc socketSvc, string cmdId, SC_Item_GetItem protoData)
@@ -242,7 +250,7 @@ namespace Acme.Svc
                 var csData = new CS_Item_ReadItem();
                 csData.Eid = item.Eid;
 
-                NetSvc.SocketSvcInstance.SendProtoData(CMD_Item.CMD_Item_CS_ReadItem, csData);
+                NetSvc.SocketSvcInstance.SendProtoData(CMD_Item.CMD_CS_Item_ReadItem, csData);
 
                 // The event fires when the request is sent, without waiting for a server reply.
                 if (ItemBeReadedEvent != null)
@@ -265,7 +273,7 @@ namespace Acme.Svc
                 }
             };
 
-            NetSvc.SocketSvcInstance.SendProtoData(CMD_Item.CMD_Item_CS_SellItem, csData);
+            NetSvc.SocketSvcInstance.SendProtoData(CMD_Item.CMD_CS_Item_SellItem, csData);
         }
         void RespSellItem(SocketSvc socketSvc, string cmdId, SC_Item_SellItem protoData)
         {
@@ -361,6 +369,13 @@ namespace Acme.Svc
                 this.RuneValueChangedEvent(eidList);
 
             Singleton<RedPointSvc>.Instance.RefreshRedPoint_CardRune();
+        }
+
+        public event Action<List<long>> BoxValueChangedEvent;
+        void RaiseBoxValueChangedEvent(List<long> eidList)
+        {
+            if (BoxValueChangedEvent != null)
+                this.BoxValueChangedEvent(eidList);
         }
     }
 }

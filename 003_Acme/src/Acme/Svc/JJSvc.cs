@@ -2,7 +2,6 @@ using System;
 using System.Collections.Generic;
 using Acme.Blocks;
 using Acme.Client.Net;
-using Acme.Client.Net.SuperSocket;
 using Acme.Protoes;
 using Acme.Server.Common;
 using Acme.Server.Common.Err;
@@ -24,13 +23,13 @@ namespace Acme.Svc
         /// </summary>
         public JJSvc() : base()
         {
-            NetSvc.SocketSvcInstance.AddCommand(new Command<SC_JJ_SignJJ>(CMD_JJ.CMD_JJ_SC_SignJJ, this.RespSignJJ));
-            NetSvc.SocketSvcInstance.AddCommand(new Command<SC_JJ_GetJJData>(CMD_JJ.CMD_JJ_SC_GetJJData, this.RespGetJJData));
-            NetSvc.SocketSvcInstance.AddCommand(new Command<SC_JJ_Annouce>(CMD_JJ.CMD_JJ_SC_Annouce, this.RespAnnouce));
-            NetSvc.SocketSvcInstance.AddCommand(new Command<SC_JJ_GetJJRoomData>(CMD_JJ.CMD_JJ_SC_GetJJRoomData, this.RespGetJJRoomData));
-            NetSvc.SocketSvcInstance.AddCommand(new Command<SC_JJ_GetJJRoomPlayerList>(CMD_JJ.CMD_JJ_SC_GetJJRoomPlayerList, this.RespGetJJRoomPlayerList));
-            NetSvc.SocketSvcInstance.AddCommand(new Command<SC_JJ_UpdJJRoomPlayer>(CMD_JJ.CMD_JJ_SC_UpdJJRoomPlayer, this.RespUpdJJRoomPlayer));
-            NetSvc.SocketSvcInstance.AddCommand(new Command<SC_JJ_NotiClientEnterJJRoom>(CMD_JJ.CMD_JJ_SC_NotiClientEnterJJRoom, this.RespNotiClientEnterJJRoom));
+            NetSvc.SocketSvcInstance.AddCommand(new Command<SC_JJ_SignJJ>(CMD_JJ.CMD_SC_JJ_SignJJ, this.RespSignJJ));
+            NetSvc.SocketSvcInstance.AddCommand(new Command<SC_JJ_GetJJData>(CMD_JJ.CMD_SC_JJ_GetJJData, this.RespGetJJData));
+            NetSvc.SocketSvcInstance.AddCommand(new Command<SC_JJ_Annouce>(CMD_JJ.CMD_SC_JJ_Annouce, this.RespAnnouce));
+            NetSvc.SocketSvcInstance.AddCommand(new Command<SC_JJ_GetJJRoomData>(CMD_JJ.CMD_SC_JJ_GetJJRoomData, this.RespGetJJRoomData));
+            NetSvc.SocketSvcInstance.AddCommand(new Command<SC_JJ_GetJJRoomPlayerList>(CMD_JJ.CMD_SC_JJ_GetJJRoomPlayerList, this.RespGetJJRoomPlayerList));
+            NetSvc.SocketSvcInstance.AddCommand(new Command<SC_JJ_UpdJJRoomPlayer>(CMD_JJ.CMD_SC_JJ_UpdJJRoomPlayer, this.RespUpdJJRoomPlayer));
+            NetSvc.SocketSvcInstance.AddCommand(new Command<SC_JJ_NotiClientEnterJJRoom>(CMD_JJ.CMD_SC_JJ_NotiClientEnterJJRoom, this.RespNotiClientEnterJJRoom));
         }
 
         public override void Sweep()
@@ -58,7 +57,7 @@ namespace Acme.Svc
         {
             var csData = new CS_JJ_SignJJ();
 
-            NetSvc.SocketSvcInstance.SendProtoData(CMD_JJ.CMD_JJ_CS_SignJJ, csData);
+            NetSvc.SocketSvcInstance.SendProtoData(CMD_JJ.CMD_CS_JJ_SignJJ, csData);
         }
         void RespSignJJ(SocketSvc socketSvc, string cmdId, SC_JJ_SignJJ protoData)
         {
@@ -79,7 +78,7 @@ namespace Acme.Svc
         {
             var csData = new CS_JJ_GetJJData();
 
-            NetSvc.SocketSvcInstance.SendProtoData(CMD_JJ.CMD_JJ_CS_GetJJData, csData);
+            NetSvc.SocketSvcInstance.SendProtoData(CMD_JJ.CMD_CS_JJ_GetJJData, csData);
         }
         void RespGetJJData(SocketSvc socketSvc, string cmdId, SC_JJ_GetJJData protoData)
         {

@@ -1,7 +1,5 @@
-using Acme.BaseData;
 using Acme.Blocks;
 using Acme.Client.Net;
-using Acme.Client.Net.SuperSocket;
 using Acme.Configs.CardMagic;
 using Acme.Protoes;
 using Acme.Server.Common;
@@ -20,8 +18,8 @@ namespace Acme.Svc
 
         public override void Init()
         {
-            NetSvc.SocketSvcInstance.AddCommand(new Command<SC_KK_KKRegister>(cmdId: CMD_KK.CMD_KK_210210_KK_kkregister, callback: RespKKRegister));
-            NetSvc.SocketSvcInstance.AddCommand(new Command<SC_KK_GetMyKK>(cmdId: CMD_KK.CMD_KK_210211_KK_getmykk, callback: RespGetMyKK));
+            NetSvc.SocketSvcInstance.AddCommand(new Command<SC_KK_KKRegister>(cmdId: CMD_KK.CMD_SC_KK_KKRegister, callback: RespKKRegister));
+            NetSvc.SocketSvcInstance.AddCommand(new Command<SC_KK_GetMyKK>(cmdId: CMD_KK.CMD_SC_KK_GetMyKK, callback: RespGetMyKK));
         }
 
         public override void Sweep()
@@ -35,7 +33,7 @@ namespace Acme.Svc
         public void ReqKKRegister()
         {
             CS_KK_KKRegister pbdata = new CS_KK_KKRegister();
-            NetSvc.SocketSvcInstance.SendProtoData(CMD_KK.CMD_KK_210210_KK_kkregister, pbdata);
+            NetSvc.SocketSvcInstance.SendProtoData(CMD_KK.CMD_CS_KK_KKRegister, pbdata);
         }
 
         private void RespKKRegister(SocketSvc socketSvc, string cmdId, SC_KK_KKRegister protoData)
@@ -48,7 +46,7 @@ namespace Acme.Svc
         public void ReqGetMyKK()
         {
             CS_KK_GetMyKK pbdata = new CS_KK_GetMyKK();
-            NetSvc.SocketSvcInstance.SendProtoData(CMD_KK.CMD_KK_210211_KK_getmykk, pbdata);
+            NetSvc.SocketSvcInstance.SendProtoData(CMD_KK.CMD_CS_KK_GetMyKK, pbdata);
         }
 
         private void RespGetMyKK(SocketSvc socketSvc, string cmdId, SC_KK_GetMyKK protoData)

@@ -3,12 +3,9 @@ using System.Net.Sockets;
 using System.Collections.Generic;
 
 using Acme.Client.Net;
-using Acme.Client.Net.SuperSocket;
 using Acme.Protoes;
-using Acme.BaseData;
 using Acme.Blocks;
 using Acme.Server.Common;
-using Acme.Server.Common.ConfigMgr;
 using Acme.Server.Common.Err;
 using Acme.Configs.CardMagic;
 
@@ -32,10 +29,10 @@ namespace Acme.Svc
 
         public LobbySvc()
         {
-            NetSvc.SocketSvcInstance.AddCommand(new Command<SC_Lobby_EnterLobby>(cmdId: CMD_Lobby.CMD_LOBBY_6120001_LOBBY_enterlobby, callback: RespEnterLobby));
-            NetSvc.SocketSvcInstance.AddCommand(new Command<SC_Lobby_ExitLobby>(cmdId: CMD_Lobby.CMD_LOBBY_6120002_LOBBY_exitlobby, callback: RespExitLobby));
-            NetSvc.SocketSvcInstance.AddCommand(new Command<SC_Lobby_GetDeskData>(cmdId: CMD_Lobby.CMD_LOBBY_6120003_LOBBY_get_desk_data, callback: RespGetDeskData));
-            NetSvc.SocketSvcInstance.AddCommand(new Command<SC_Lobby_BroadcastMsg>(cmdId: CMD_Lobby.CMD_LOBBY_6120004_LOBBY_broadcast, callback: RespBroadcastMsg));
+            NetSvc.SocketSvcInstance.AddCommand(new Command<SC_Lobby_EnterLobby>(cmdId: CMD_Lobby.CMD_SC_Lobby_EnterLobby, callback: RespEnterLobby));
+            NetSvc.SocketSvcInstance.AddCommand(new Command<SC_Lobby_ExitLobby>(cmdId: CMD_Lobby.CMD_SC_Lobby_ExitLobby, callback: RespExitLobby));
+            NetSvc.SocketSvcInstance.AddCommand(new Command<SC_Lobby_GetDeskData>(cmdId: CMD_Lobby.CMD_SC_Lobby_GetDeskData, callback: RespGetDeskData));
+            NetSvc.SocketSvcInstance.AddCommand(new Command<SC_Lobby_BroadcastMsg>(cmdId: CMD_Lobby.CMD_SC_Lobby_BroadcastMsg, callback: RespBroadcastMsg));
         }
 
         /// <summary>
@@ -75,7 +72,7 @@ namespace Acme.Svc
                 LobbyPattern = pattern,
                 ExtData = extData,
             };
-            NetSvc.SocketSvcInstance.SendProtoData(CMD_Lobby.CMD_LOBBY_6120001_LOBBY_enterlobby, pbdata);
+            NetSvc.SocketSvcInstance.SendProtoData(CMD_Lobby.CMD_CS_Lobby_EnterLobby, pbdata);
         }
         private void RespEnterLobby(SocketSvc socketSvc, string cmdId, SC_Lobby_EnterLobby protoData)
         {
@@ -84,7 +81,7 @@ namespace Acme.Svc
             {
                 // The player status changes only on success, yet the event below is raised either
                 // way, so listeners must check ErrCode themselves.
-                PlayerSvc.Instance.Player.PlayerStatus = PlayerStatus.Subgame;
+                PlayerSvc.Instance.Player.PlayerStatus = PlayerStatus.InLobby;
             }
             else
             {
@@ -103,7 +100,7 @@ namespace Acme.Svc
         public void ReqExitLobby()
         {
             CS_Lobby_ExitLobby pbdata = new CS_Lobby_ExitLobby();
-            NetSvc.SocketSvcInstance.SendProtoData(CMD_Lobby.CMD_LOBBY_6120002_LOBBY_exitlobby, pbdata);
+            NetSvc.SocketSvcInstance.SendProtoData(CMD_Lobby.CMD_CS_Lobby_ExitLobby, pbdata);
         }
         private void RespExitLobby(SocketSvc socketSvc, string cmdId, SC_Lobby_ExitLobby protoData)
         {
@@ -119,7 +116,7 @@ namespace Acme.Svc
         public void ReqGetDeskData()
         {
             CS_Lobby_GetDeskData pbdata = new CS_Lobby_GetDeskData();
-            NetSvc.SocketSvcInstance.SendProtoData(CMD_Lobby.CMD_LOBBY_6120003_LOBBY_get_desk_data, pbdata);
+            NetSvc.SocketSvcInstance.SendProtoData(CMD_Lobby.CMD_CS_Lobby_GetDeskData, pbdata);
         }
         private void RespGetDeskData(SocketSvc socketSvc, string cmdId, SC_Lobby_GetDeskData protoData)
         {
@@ -136,7 +133,7 @@ namespace Acme.Svc
             {
                 Msg = msg,
             };
-            NetSvc.SocketSvcInstance.SendProtoData(CMD_Lobby.CMD_LOBBY_6120004_LOBBY_broadcast, pbdata);
+            NetSvc.SocketSvcInstance.SendProtoData(CMD_Lobby.CMD_CS_Lobby_BroadcastMsg, pbdata);
         }
         private void RespBroadcastMsg(SocketSvc socketSvc, string cmdId, SC_Lobby_BroadcastMsg protoData)
         {

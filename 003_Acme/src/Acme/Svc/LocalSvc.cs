@@ -5,7 +5,6 @@ using System.IO;
 using UnityEngine;
 using Newtonsoft.Json;
 
-using Acme.BaseData;
 using Acme.Blocks;
 using Acme.Protoes;
 using Acme.Server.Common;

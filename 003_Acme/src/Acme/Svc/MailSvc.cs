@@ -1,7 +1,5 @@
-using Acme.BaseData;
 using Acme.Blocks;
 using Acme.Client.Net;
-using Acme.Client.Net.SuperSocket;
 using Acme.Protoes;
 using Acme.Server.Common;
 using Acme.Server.Common.Err;
@@ -22,12 +20,12 @@ namespace Acme.Svc
 
         public override void Init()
         {
-            NetSvc.SocketSvcInstance.AddCommand(new Command<SC_Mail_GetMailList>(cmdId: CMD_Mail.CMD_Mail_6270002_Mail_getlist, callback: RespGetMailList));
-            NetSvc.SocketSvcInstance.AddCommand(new Command<SC_Mail_RcvNewMails>(cmdId: CMD_Mail.CMD_Mail_6270004_Mail_new_notice, callback: RespRcvNewMails));
-            NetSvc.SocketSvcInstance.AddCommand(new Command<SC_Mail_RemoveMails>(cmdId: CMD_Mail.CMD_Mail_6270005_Mail_remove, callback: RespRemoveMails));
-            NetSvc.SocketSvcInstance.AddCommand(new Command<SC_Mail_SendMail>(cmdId: CMD_Mail.CMD_Mail_6270006_Mail_send, callback: RespSendMail));
-            NetSvc.SocketSvcInstance.AddCommand(new Command<SC_Mail_ExtractAttachment>(cmdId: CMD_Mail.CMD_Mail_6270009_Mail_extract_attachment, callback: RespExtractAttachment));
-            NetSvc.SocketSvcInstance.AddCommand(new Command<SC_Mail_ExtractAll>(cmdId: CMD_Mail.CMD_Mail_6270016_Mail_extract_all, callback: RespExtractAll));
+            NetSvc.SocketSvcInstance.AddCommand(new Command<SC_Mail_GetMailList>(cmdId: CMD_Mail.CMD_SC_Mail_GetMailList, callback: RespGetMailList));
+            NetSvc.SocketSvcInstance.AddCommand(new Command<SC_Mail_RcvNewMails>(cmdId: CMD_Mail.CMD_SC_Mail_RcvNewMails, callback: RespRcvNewMails));
+            NetSvc.SocketSvcInstance.AddCommand(new Command<SC_Mail_RemoveMails>(cmdId: CMD_Mail.CMD_SC_Mail_RemoveMails, callback: RespRemoveMails));
+            NetSvc.SocketSvcInstance.AddCommand(new Command<SC_Mail_SendMail>(cmdId: CMD_Mail.CMD_SC_Mail_SendMail, callback: RespSendMail));
+            NetSvc.SocketSvcInstance.AddCommand(new Command<SC_Mail_ExtractAttachment>(cmdId: CMD_Mail.CMD_SC_Mail_ExtractAttachment, callback: RespExtractAttachment));
+            NetSvc.SocketSvcInstance.AddCommand(new Command<SC_Mail_ExtractAll>(cmdId: CMD_Mail.CMD_SC_Mail_ExtractAll, callback: RespExtractAll));
         }
 
         public override void Sweep()
@@ -41,7 +39,7 @@ namespace Acme.Svc
         public void ReqGetMailList()
         {
             CS_Mail_GetMailList pbdata = new CS_Mail_GetMailList();
-            NetSvc.SocketSvcInstance.SendProtoData(CMD_Mail.CMD_Mail_6270002_Mail_getlist, pbdata);
+            NetSvc.SocketSvcInstance.SendProtoData(CMD_Mail.CMD_CS_Mail_GetMailList, pbdata);
         }
         private void RespGetMailList(SocketSvc socketSvc, string cmdId, SC_Mail_GetMailList protoData)
         {
@@ -87,7 +85,7 @@ namespace Acme.Svc
         {
             CS_Mail_RemoveMails pbdata = new CS_Mail_RemoveMails();
             pbdata.MailIdList.AddRange(mailIdList);
-            NetSvc.SocketSvcInstance.SendProtoData(CMD_Mail.CMD_Mail_6270005_Mail_remove, pbdata);
+            NetSvc.SocketSvcInstance.SendProtoData(CMD_Mail.CMD_CS_Mail_RemoveMails, pbdata);
         }
         private void RespRemoveMails(SocketSvc session, string cmdId, SC_Mail_RemoveMails protoData)
         {
@@ -117,7 +115,7 @@ namespace Acme.Svc
                 Title = "none",
                 Content = content,
             };
-            NetSvc.SocketSvcInstance.SendProtoData(CMD_Mail.CMD_Mail_6270006_Mail_send, pbdata);
+            NetSvc.SocketSvcInstance.SendProtoData(CMD_Mail.CMD_CS_Mail_SendMail, pbdata);
         }
         private void RespSendMail(SocketSvc session, string cmdId, SC_Mail_SendMail protoData)
         {
@@ -135,7 +133,7 @@ namespace Acme.Svc
             {
                 MailId = mailId,
             };
-            NetSvc.SocketSvcInstance.SendProtoData(CMD_Mail.CMD_Mail_6270009_Mail_extract_attachment, pbdata);
+            NetSvc.SocketSvcInstance.SendProtoData(CMD_Mail.CMD_CS_Mail_ExtractAttachment, pbdata);
         }
         private void RespExtractAttachment(SocketSvc socketSvc, string cmdId, SC_Mail_ExtractAttachment protoData)
         {
@@ -161,7 +159,7 @@ namespace Acme.Svc
         public void ReqExtractAll()
         {
             CS_Mail_ExtractAll pbdata = new CS_Mail_ExtractAll();
-            NetSvc.SocketSvcInstance.SendProtoData(CMD_Mail.CMD_Mail_6270016_Mail_extract_all, pbdata);
+            NetSvc.SocketSvcInstance.SendProtoData(CMD_Mail.CMD_CS_Mail_ExtractAll, pbdata);
         }
         private void RespExtractAll(SocketSvc socketSvc, string cmdId, SC_Mail_ExtractAll protoData)
         {
@@ -190,7 +188,7 @@ namespace Acme.Svc
             {
                 MailId = mailId,
             };
-            NetSvc.SocketSvcInstance.SendProtoData(CMD_Mail.CMD_Mail_6270017_Mail_readed, pbdata);
+            NetSvc.SocketSvcInstance.SendProtoData(CMD_Mail.CMD_CS_Mail_Readed, pbdata);
             Singleton<RedPointSvc>.Instance.RefreshRedPoint_Mail();
         }
 

@@ -1,5 +1,4 @@
 using Acme.Client.Net;
-using Acme.Client.Net.SuperSocket;
 using Acme.Protoes;
 using System.Collections.Generic;
 
@@ -16,8 +15,8 @@ namespace Acme.Svc
 
         public override void Init()
         {
-            NetSvc.SocketSvcInstance.AddCommand(new Command<SC_Misc_GetExtElemList>(cmdId: CMD_Misc.CMD_Misc_6162002_Misc_getextelemlist, callback: RespGetExtElemList));
-            NetSvc.SocketSvcInstance.AddCommand(new Command<SC_Misc_GetExtElem>(cmdId: CMD_Misc.CMD_Misc_6162003_Misc_getextelem, callback: RespGetExtElem));
+            NetSvc.SocketSvcInstance.AddCommand(new Command<SC_Misc_GetExtElemList>(cmdId: CMD_Misc.CMD_SC_Misc_GetExtElemList, callback: RespGetExtElemList));
+            NetSvc.SocketSvcInstance.AddCommand(new Command<SC_Misc_GetExtElem>(cmdId: CMD_Misc.CMD_SC_Misc_GetExtElem, callback: RespGetExtElem));
         }
 
         /// <summary>
@@ -27,7 +26,7 @@ namespace Acme.Svc
         public long GetLastCheckinTimestamp()
         {
             string val;
-            mExtElemDic.TryGetValue(Misc_ExtElemKey.LastCheckin, out val);
+            mExtElemDic.TryGetValue(Misc_ExtElemKey.Misc_ElemKey_CheckinTimestamp, out val);
             if (!string.IsNullOrEmpty(val))
             {
                 return System.Convert.ToInt64(val);
@@ -38,7 +37,7 @@ namespace Acme.Svc
         public void ReqGetExtElemList()
         {
             CS_Misc_GetExtElemList pbData = new CS_Misc_GetExtElemList();
-            NetSvc.SocketSvcInstance.SendProtoData(CMD_Misc.CMD_Misc_6162002_Misc_getextelemlist, pbData);
+            NetSvc.SocketSvcInstance.SendProtoData(CMD_Misc.CMD_CS_Misc_GetExtElemList, pbData);
         }
         private void RespGetExtElemList(SocketSvc socketSvc, string cmdId, SC_Misc_GetExtElemList protoData)
         {
@@ -53,7 +52,7 @@ namespace Acme.Svc
         public void ReqGetExtElem()
         {
             CS_Misc_GetExtElem pbData = new CS_Misc_GetExtElem();
-            NetSvc.SocketSvcInstance.SendProtoData(CMD_Misc.CMD_Misc_6162003_Misc_getextelem, pbData);
+            NetSvc.SocketSvcInstance.SendProtoData(CMD_Misc.CMD_CS_Misc_GetExtElem, pbData);
         }
         private void RespGetExtElem(SocketSvc socketSvc, string cmdId, SC_Misc_GetExtElem protoData)
         {

@@ -1,5 +1,4 @@
 using Acme.Client.Net;
-using Acme.Client.Net.SuperSocket;
 
 namespace Acme.Svc
 {

@@ -1,5 +1,4 @@
 using System;
-using Acme.Protoes.CardMagic_C;
 
 namespace Acme.Svc
 {

@@ -23,9 +23,9 @@ namespace Acme.Svc
         {
             // Handlers must be registered before any request goes out, or replies for these
             // commands have nowhere to land.
-            NetSvc.SocketSvcInstance.AddCommand(new Command<SC_RemoteStorage_GetList>(CMD_RemoteStorage.SC_RemoteStorage_GetList, RespGetList));
-            NetSvc.SocketSvcInstance.AddCommand(new Command<SC_RemoteStorage_GetElem>(CMD_RemoteStorage.SC_RemoteStorage_GetElem, RespGetElem));
-            NetSvc.SocketSvcInstance.AddCommand(new Command<SC_RemoteStorage_SaveElem>(CMD_RemoteStorage.SC_RemoteStorage_SaveElem, RespSaveElem));
+            NetSvc.SocketSvcInstance.AddCommand(new Command<SC_RemoteStorage_GetList>(CMD_RemoteStorage.CMD_SC_RemoteStorage_GetList, RespGetList));
+            NetSvc.SocketSvcInstance.AddCommand(new Command<SC_RemoteStorage_GetElem>(CMD_RemoteStorage.CMD_SC_RemoteStorage_GetElem, RespGetElem));
+            NetSvc.SocketSvcInstance.AddCommand(new Command<SC_RemoteStorage_SaveElem>(CMD_RemoteStorage.CMD_SC_RemoteStorage_SaveElem, RespSaveElem));
         }
 
         public override void Sweep()
@@ -58,7 +58,7 @@ namespace Acme.Svc
             // Only the key and the element's serialized value are sent; the cache changes when the
             // server echoes the element back in RespSaveElem, not here.
             pb.Elem = new KeyVal { Key = remoteElem.Key, Val = remoteElem.Serialize() };
-            NetSvc.SocketSvcInstance.SendProtoData(CMD_RemoteStorage.CS_RemoteStorage_SaveElem, pb);
+            NetSvc.SocketSvcInstance.SendProtoData(CMD_RemoteStorage.CMD_CS_RemoteStorage_SaveElem, pb);
         }
 
         void RespSaveElem(SocketSvc socketSvc, string cmdId, SC_RemoteStorage_SaveElem protoData)

@@ -19,7 +19,7 @@ namespace Acme.Svc
     public class StoreSvc : SvcBase<StoreSvc>
     {
         List<GoodsEntity> mCommonGoodsList = new List<GoodsEntity>();
-        public List<GoodsEntity> GetCommonGoodsList(Func<GoodsEntity, bool> filter)
+        public List<GoodsEntity> GetCommonGoodsList(Func<GoodsEntity, bool> filter = null)
         {
             List<GoodsEntity> retList = new List<GoodsEntity>();
             foreach (GoodsEntity item in mCommonGoodsList)
@@ -39,7 +39,7 @@ namespace Acme.Svc
         }
 
         List<RdGoodsEntity> mKKGoodsList = new List<RdGoodsEntity>();
-        public List<RdGoodsEntity> GetKKGoodsList(Func<RdGoodsEntity, bool> filter)
+        public List<RdGoodsEntity> GetKKGoodsList(Func<RdGoodsEntity, bool> filter = null)
         {
             List<RdGoodsEntity> retList = new List<RdGoodsEntity>();
             foreach (RdGoodsEntity item in mKKGoodsList)
@@ -60,13 +60,13 @@ namespace Acme.Svc
 
         public override void Init()
         {
-            NetSvc.SocketSvcInstance.AddCommand(new Command<SC_Store_GetCommonGoodsList>(CMD_Store.SC_Store_GetCommonGoodsList, RespGetCommonGoodsList));
-            NetSvc.SocketSvcInstance.AddCommand(new Command<SC_Store_GetKKGoodsList>(CMD_Store.SC_Store_GetKKGoodsList, RespGetKKGoodsList));
-            NetSvc.SocketSvcInstance.AddCommand(new Command<SC_Store_Buy>(CMD_Store.SC_Store_Buy, RespBuy));
-            NetSvc.SocketSvcInstance.AddCommand(new Command<SC_Store_GetOrderId>(CMD_Store.SC_Store_GetOrderId, RespGetOrderId));
+            NetSvc.SocketSvcInstance.AddCommand(new Command<SC_Store_GetCommonGoodsList>(CMD_Store.CMD_SC_Store_GetCommonGoodsList, RespGetCommonGoodsList));
+            NetSvc.SocketSvcInstance.AddCommand(new Command<SC_Store_GetKKGoodsList>(CMD_Store.CMD_SC_Store_GetKKGoodsList, RespGetKKGoodsList));
+            NetSvc.SocketSvcInstance.AddCommand(new Command<SC_Store_Buy>(CMD_Store.CMD_SC_Store_Buy, RespBuy));
+            NetSvc.SocketSvcInstance.AddCommand(new Command<SC_Store_GetOrderId>(CMD_Store.CMD_SC_Store_GetOrderId, RespGetOrderId));
             
-            NetSvc.SocketSvcInstance.AddCommand(new Command<SC_Store_UpdCommonGoodsElem>(CMD_Store.SC_Store_UpdCommonGoodsElem, RespUpdCommonGoodsElem));
-            NetSvc.SocketSvcInstance.AddCommand(new Command<SC_Store_UpdKKGoodsElem>(CMD_Store.SC_Store_UpdKKGoodsElem, RespUpdKKGoodsElem));
+            NetSvc.SocketSvcInstance.AddCommand(new Command<SC_Store_UpdCommonGoodsElem>(CMD_Store.CMD_SC_Store_UpdCommonGoodsElem, RespUpdCommonGoodsElem));
+            NetSvc.SocketSvcInstance.AddCommand(new Command<SC_Store_UpdKKGoodsElem>(CMD_Store.CMD_SC_Store_UpdKKGoodsElem, RespUpdKKGoodsElem));
         }
 
         public override void Sweep()
@@ -85,7 +85,7 @@ namespace Acme.Svc
         public void ReqGetCommonGoodsList()
         {
             CS_Store_GetCommonGoodsList pb = new CS_Store_GetCommonGoodsList();
-            NetSvc.SocketSvcInstance.SendProtoData(CMD_Store.CS_Store_GetCommonGoodsList, pb);
+            NetSvc.SocketSvcInstance.SendProtoData(CMD_Store.CMD_CS_Store_GetCommonGoodsList, pb);
         }
         void RespGetCommonGoodsList(SocketSvc session, string cmdId, SC_Store_GetCommonGoodsList pb)
         {
@@ -149,7 +149,7 @@ namespace Acme.Svc
         public void ReqGetKKGoodsList()
         {
             CS_Store_GetKKGoodsList pb = new CS_Store_GetKKGoodsList();
-            NetSvc.SocketSvcInstance.SendProtoData(CMD_Store.CS_Store_GetKKGoodsList, pb);
+            NetSvc.SocketSvcInstance.SendProtoData(CMD_Store.CMD_CS_Store_GetKKGoodsList, pb);
         }
         void RespGetKKGoodsList(SocketSvc session, string cmdId, SC_Store_GetKKGoodsList pb)
         {
@@ -183,7 +183,7 @@ namespace Acme.Svc
         {
             // Always buys exactly one unit.
             CS_Store_Buy pb = new CS_Store_Buy { GoodsId = goodsInfo.GoodsId, Cnt = 1, StoreType = (int)goodsInfo.StoretType };
-            NetSvc.SocketSvcInstance.SendProtoData(CMD_Store.CS_Store_Buy, pb);
+            NetSvc.SocketSvcInstance.SendProtoData(CMD_Store.CMD_CS_Store_Buy, pb);
         }
         void RespBuy(SocketSvc session, string cmdId, SC_Store_Buy pb)
         {
@@ -218,7 +218,7 @@ namespace Acme.Svc
         {
             CS_Store_GetOrderId pb = new CS_Store_GetOrderId { GoodsId = goodsId, MoneyUnit = moneyUnit };
 
-            NetSvc.SocketSvcInstance.SendProtoData(CMD_Store.CS_Store_GetOrderId, pb);
+            NetSvc.SocketSvcInstance.SendProtoData(CMD_Store.CMD_CS_Store_GetOrderId, pb);
         }
         /// <summary>
         /// The reply is received but nothing is done with it, and GetOrderIdEvent is not raised

@@ -46,7 +46,12 @@ namespace Acme.Svc
 					EVERankSvc.Instance,
 					HookSvc.Instance,
 					TavernSvc.Instance,
-                    FuncOpenSvc.Instance
+                    FuncOpenSvc.Instance,
+					CardSvc.Instance,
+					BoxSvc.Instance,
+					CardLotterySvc.Instance,
+					YuanZhengSvc.Instance,
+					RedPointSvc.Instance
 				});
 		}
 		

@@ -28,16 +28,16 @@ namespace Acme.Svc
 		/// </summary>
 		public override void Init()
 		{
-			NetSvc.SocketSvcInstance.AddCommand(new Command<SC_Tavern_GetTavernData>(CMD_Tavern.SC_Tavern_GetTavernData, RespGetTavernData));
-			NetSvc.SocketSvcInstance.AddCommand(new Command<SC_Tavern_GetQuestList>(CMD_Tavern.SC_Tavern_GetQuestList, RespGetQuestList));
-			NetSvc.SocketSvcInstance.AddCommand(new Command<SC_Tavern_GetQuest>(CMD_Tavern.SC_Tavern_GetQuest, RespGetQuest));
-			NetSvc.SocketSvcInstance.AddCommand(new Command<SC_Tavern_Refresh>(CMD_Tavern.SC_Tavern_Refresh, RespRefresh));
-			NetSvc.SocketSvcInstance.AddCommand(new Command<SC_Tavern_LockQuest>(CMD_Tavern.SC_Tavern_LockQuest, RespLockQuest));
-			NetSvc.SocketSvcInstance.AddCommand(new Command<SC_Tavern_UnlockQuest>(CMD_Tavern.SC_Tavern_UnlockQuest, RespUnlockQuest));
-			NetSvc.SocketSvcInstance.AddCommand(new Command<SC_Tavern_CreateNewQuest>(CMD_Tavern.SC_Tavern_CreateNewQuest, RespCreateNewQuest));
-			NetSvc.SocketSvcInstance.AddCommand(new Command<SC_Tavern_ExecuteQuest>(CMD_Tavern.SC_Tavern_ExecuteQuest, RespExecuteQuest));
-			NetSvc.SocketSvcInstance.AddCommand(new Command<SC_Tavern_CancelExecuteQuest>(CMD_Tavern.SC_Tavern_CancelExecuteQuest, RespCancelExecuteQuest));
-			NetSvc.SocketSvcInstance.AddCommand(new Command<SC_Tavern_PickupAward>(CMD_Tavern.SC_Tavern_PickupAward, RespPickupAward));
+			NetSvc.SocketSvcInstance.AddCommand(new Command<SC_Tavern_GetTavernData>(CMD_Tavern.CMD_SC_Tavern_GetTavernData, RespGetTavernData));
+			NetSvc.SocketSvcInstance.AddCommand(new Command<SC_Tavern_GetQuestList>(CMD_Tavern.CMD_SC_Tavern_GetQuestList, RespGetQuestList));
+			NetSvc.SocketSvcInstance.AddCommand(new Command<SC_Tavern_GetQuest>(CMD_Tavern.CMD_SC_Tavern_GetQuest, RespGetQuest));
+			NetSvc.SocketSvcInstance.AddCommand(new Command<SC_Tavern_Refresh>(CMD_Tavern.CMD_SC_Tavern_Refresh, RespRefresh));
+			NetSvc.SocketSvcInstance.AddCommand(new Command<SC_Tavern_LockQuest>(CMD_Tavern.CMD_SC_Tavern_LockQuest, RespLockQuest));
+			NetSvc.SocketSvcInstance.AddCommand(new Command<SC_Tavern_UnlockQuest>(CMD_Tavern.CMD_SC_Tavern_UnlockQuest, RespUnlockQuest));
+			NetSvc.SocketSvcInstance.AddCommand(new Command<SC_Tavern_CreateNewQuest>(CMD_Tavern.CMD_SC_Tavern_CreateNewQuest, RespCreateNewQuest));
+			NetSvc.SocketSvcInstance.AddCommand(new Command<SC_Tavern_ExecuteQuest>(CMD_Tavern.CMD_SC_Tavern_ExecuteQuest, RespExecuteQuest));
+			NetSvc.SocketSvcInstance.AddCommand(new Command<SC_Tavern_CancelExecuteQuest>(CMD_Tavern.CMD_SC_Tavern_CancelExecuteQuest, RespCancelExecuteQuest));
+			NetSvc.SocketSvcInstance.AddCommand(new Command<SC_Tavern_PickupAward>(CMD_Tavern.CMD_SC_Tavern_PickupAward, RespPickupAward));
 		}
 		
 		public override void Sweep()
@@ -55,7 +55,7 @@ namespace Acme.Svc
 		{
 			var protoData = new CS_Tavern_GetTavernData();
 			
-			NetSvc.SocketSvcInstance.SendProtoData(CMD_Tavern.CS_Tavern_GetTavernData, protoData);
+			NetSvc.SocketSvcInstance.SendProtoData(CMD_Tavern.CMD_CS_Tavern_GetTavernData, protoData);
 		}
 		
 		private void RespGetTavernData(SocketSvc session, string cmdId, SC_Tavern_GetTavernData pbdata)
@@ -72,7 +72,7 @@ namespace Acme.Svc
 		{
 		    var protoData = new CS_Tavern_GetQuestList();
 			
-			NetSvc.SocketSvcInstance.SendProtoData(CMD_Tavern.CS_Tavern_GetQuestList, protoData);
+			NetSvc.SocketSvcInstance.SendProtoData(CMD_Tavern.CMD_CS_Tavern_GetQuestList, protoData);
 		}
 		
 		private void RespGetQuestList(SocketSvc session, string cmdId, SC_Tavern_GetQuestList pbdata)
@@ -96,7 +96,7 @@ namespace Acme.Svc
 		{
 		    var protoData = new CS_Tavern_GetQuest();
 			
-			NetSvc.SocketSvcInstance.SendProtoData(CMD_Tavern.CS_Tavern_GetQuest, protoData);
+			NetSvc.SocketSvcInstance.SendProtoData(CMD_Tavern.CMD_CS_Tavern_GetQuest, protoData);
 		}
 		
 		/// <summary>
@@ -133,7 +133,7 @@ namespace Acme.Svc
 		{
 		    var protoData = new CS_Tavern_Refresh();
 			
-			NetSvc.SocketSvcInstance.SendProtoData(CMD_Tavern.CS_Tavern_Refresh, protoData);
+			NetSvc.SocketSvcInstance.SendProtoData(CMD_Tavern.CMD_CS_Tavern_Refresh, protoData);
 		}
 		
 		private void RespRefresh(SocketSvc session, string cmdId, SC_Tavern_Refresh pbdata)
@@ -150,7 +150,7 @@ namespace Acme.Svc
 				Id = questId
 			};
 			
-			NetSvc.SocketSvcInstance.SendProtoData(CMD_Tavern.CS_Tavern_LockQuest, protoData);
+			NetSvc.SocketSvcInstance.SendProtoData(CMD_Tavern.CMD_CS_Tavern_LockQuest, protoData);
 		}
 		
 		private void RespLockQuest(SocketSvc session, string cmdId, SC_Tavern_LockQuest pbdata)
@@ -180,7 +180,7 @@ namespace Acme.Svc
 				Id = questId
 			};
 			
-			NetSvc.SocketSvcInstance.SendProtoData(CMD_Tavern.CS_Tavern_UnlockQuest, protoData);
+			NetSvc.SocketSvcInstance.SendProtoData(CMD_Tavern.CMD_CS_Tavern_UnlockQuest, protoData);
 		}
 		
 		private void RespUnlockQuest(SocketSvc session, string cmdId, SC_Tavern_UnlockQuest pbdata)
@@ -207,7 +207,7 @@ namespace Acme.Svc
 		{
 		    var protoData = new CS_Tavern_CreateNewQuest();
 			
-			NetSvc.SocketSvcInstance.SendProtoData(CMD_Tavern.CS_Tavern_CreateNewQuest, protoData);
+			NetSvc.SocketSvcInstance.SendProtoData(CMD_Tavern.CMD_CS_Tavern_CreateNewQuest, protoData);
 		}
 		
 		private void RespCreateNewQuest(SocketSvc session, string cmdId, SC_Tavern_CreateNewQuest pbdata)
@@ -247,7 +247,7 @@ namespace Acme.Svc
 			// eidList must not be null, because AddRange throws on null.
 			protoData.WorkerEidList.AddRange(eidList);
 			
-			NetSvc.SocketSvcInstance.SendProtoData(CMD_Tavern.CS_Tavern_ExecuteQuest, protoData);
+			NetSvc.SocketSvcInstance.SendProtoData(CMD_Tavern.CMD_CS_Tavern_ExecuteQuest, protoData);
 		}
 		
 		/// <summary>
@@ -270,7 +270,7 @@ namespace Acme.Svc
 		{
 		    var protoData = new CS_Tavern_CancelExecuteQuest();
 			
-			NetSvc.SocketSvcInstance.SendProtoData(CMD_Tavern.CS_Tavern_CancelExecuteQuest, protoData);
+			NetSvc.SocketSvcInstance.SendProtoData(CMD_Tavern.CMD_CS_Tavern_CancelExecuteQuest, protoData);
 		}
 		
 		private void RespCancelExecuteQuest(SocketSvc session, string cmdId, SC_Tavern_CancelExecuteQuest pbdata)
@@ -292,7 +292,7 @@ namespace Acme.Svc
 				Id = questId
 			};
 			
-			NetSvc.SocketSvcInstance.SendProtoData(CMD_Tavern.CS_Tavern_PickupAward, protoData);
+			NetSvc.SocketSvcInstance.SendProtoData(CMD_Tavern.CMD_CS_Tavern_PickupAward, protoData);
 		}
 		
 		private void RespPickupAward(SocketSvc session, string cmdId, SC_Tavern_PickupAward pbdata)

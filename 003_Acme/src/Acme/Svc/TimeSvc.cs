@@ -25,7 +25,7 @@ namespace Acme.Svc
 		
 		public override void Init()
 		{
-			NetSvc.SocketSvcInstance.AddCommand(new Command<SC_Misc_GetServerTime>(CMD_Misc.SC_Misc_GetServerTime, RespServerTime));
+			NetSvc.SocketSvcInstance.AddCommand(new Command<SC_Misc_GetServerTime>(CMD_Misc.CMD_SC_Misc_GetServerTime, RespServerTime));
 			// Every heartbeat also requests server time, so the offset is refreshed regularly.
 			NetSvc.SocketSvcInstance.SetHeartbeatCb(ReqServerTime);
 		}
@@ -54,7 +54,7 @@ namespace Acme.Svc
 		{
 			var protoData = new CS_Misc_GetServerTime();
 
-            NetSvc.SocketSvcInstance.SendProtoData(CMD_Misc.CS_Misc_GetServerTime, protoData);
+            NetSvc.SocketSvcInstance.SendProtoData(CMD_Misc.CMD_CS_Misc_GetServerTime, protoData);
 		}
 		
 		private void RespServerTime(SocketSvc socketSvc, string cmdId, SC_Misc_GetServerTime protoData)

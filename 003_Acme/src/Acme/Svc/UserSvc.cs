@@ -17,7 +17,7 @@ namespace Acme.Svc
         
 		public override void Init()
 		{
-			NetSvc.SocketSvcInstance.AddCommand(new Command<SC_User_ValidateToken>(CMD_User.SC_User_ValidateToken, RespValidateToken));
+			NetSvc.SocketSvcInstance.AddCommand(new Command<SC_User_ValidateToken>(CMD_User.CMD_SC_User_ValidateToken, RespValidateToken));
 		}
         
 		/// <summary>
@@ -34,7 +34,7 @@ namespace Acme.Svc
 			    UId = Singleton<AccountSvc>.Instance.Uid
 			};
 			
-			NetSvc.SocketSvcInstance.SendProtoData(CMD_User.CS_User_ValidateToken, protoData);
+			NetSvc.SocketSvcInstance.SendProtoData(CMD_User.CMD_CS_User_ValidateToken, protoData);
 		}
 		
 		private void RespValidateToken(SocketSvc session, string cmdId, SC_User_ValidateToken protoData)

@@ -31,11 +31,11 @@ namespace Acme.Svc
         {
             // Replies reach the handlers only through these bindings, so Init must run before any
             // event below can fire.
-            NetSvc.SocketSvcInstance.AddCommand(new Command<SC_YuanZheng_GetData>(CMD_YuanZheng.YuanZheng_GetDataSC, RespGetData));
-            NetSvc.SocketSvcInstance.AddCommand(new Command<SC_YuanZheng_GetGateData>(CMD_YuanZheng.YuanZheng_GetGateDataSC, RespGetGateData));
-            NetSvc.SocketSvcInstance.AddCommand(new Command<SC_YuanZheng_GetGateDataList>(CMD_YuanZheng.YuanZheng_GetGateDataListSC, RespGetGateDataList));
-            NetSvc.SocketSvcInstance.AddCommand(new Command<SC_YuanZheng_PickupAwards>(CMD_YuanZheng.YuanZheng_PickupAwardsSC, RespPickupAwards));
-            NetSvc.SocketSvcInstance.AddCommand(new Command<SC_YuanZheng_Challenge>(CMD_YuanZheng.YuanZheng_ChallengeSC, RespChallenge));
+            NetSvc.SocketSvcInstance.AddCommand(new Command<SC_YuanZheng_GetData>(CMD_YuanZheng.CMD_SC_YuanZheng_GetData, RespGetData));
+            NetSvc.SocketSvcInstance.AddCommand(new Command<SC_YuanZheng_GetGateData>(CMD_YuanZheng.CMD_SC_YuanZheng_GetGateData, RespGetGateData));
+            NetSvc.SocketSvcInstance.AddCommand(new Command<SC_YuanZheng_GetGateDataList>(CMD_YuanZheng.CMD_SC_YuanZheng_GetGateDataList, RespGetGateDataList));
+            NetSvc.SocketSvcInstance.AddCommand(new Command<SC_YuanZheng_PickupAwards>(CMD_YuanZheng.CMD_SC_YuanZheng_PickupAwards, RespPickupAwards));
+            NetSvc.SocketSvcInstance.AddCommand(new Command<SC_YuanZheng_Challenge>(CMD_YuanZheng.CMD_SC_YuanZheng_Challenge, RespChallenge));
         }
 
         public override void Sweep()
@@ -56,7 +56,7 @@ namespace Acme.Svc
             var req_data = new CS_YuanZheng_GetData();
 
             //请求
-            NetSvc.SocketSvcInstance.SendProtoData(CMD_YuanZheng.YuanZheng_GetDataCS, req_data);
+            NetSvc.SocketSvcInstance.SendProtoData(CMD_YuanZheng.CMD_CS_YuanZheng_GetData, req_data);
         }
         private void RespGetData(SocketSvc session, string cmdId, SC_YuanZheng_GetData pb)
         {
@@ -76,7 +76,7 @@ namespace Acme.Svc
             var req_data = new CS_YuanZheng_GetGateData();
 
             //请求
-            NetSvc.SocketSvcInstance.SendProtoData(CMD_YuanZheng.YuanZheng_GetGateDataCS, req_data);
+            NetSvc.SocketSvcInstance.SendProtoData(CMD_YuanZheng.CMD_CS_YuanZheng_GetGateData, req_data);
         }
         private void RespGetGateData(SocketSvc session, string cmdId, SC_YuanZheng_GetGateData pb)
         {
@@ -94,7 +94,7 @@ namespace Acme.Svc
             var req_data = new CS_YuanZheng_GetGateDataList();
 
             //请求
-            NetSvc.SocketSvcInstance.SendProtoData(CMD_YuanZheng.YuanZheng_GetGateDataListCS, req_data);
+            NetSvc.SocketSvcInstance.SendProtoData(CMD_YuanZheng.CMD_CS_YuanZheng_GetGateDataList, req_data);
         }
         private void RespGetGateDataList(SocketSvc session, string cmdId, SC_YuanZheng_GetGateDataList pb)
         {
@@ -113,7 +113,7 @@ namespace Acme.Svc
         public void PickupAwardsReq()
         {
             var req_data = new CS_YuanZheng_PickupAwards();
-            NetSvc.SocketSvcInstance.SendProtoData(CMD_YuanZheng.YuanZheng_PickupAwardsCS, req_data);
+            NetSvc.SocketSvcInstance.SendProtoData(CMD_YuanZheng.CMD_CS_YuanZheng_PickupAwards, req_data);
         }
         private void RespPickupAwards(SocketSvc sess, string cmdId, SC_YuanZheng_PickupAwards pb)
         {
@@ -132,7 +132,7 @@ namespace Acme.Svc
         public void ReqChallenge()
         {
             var req_data = new CS_YuanZheng_Challenge();
-            NetSvc.SocketSvcInstance.SendProtoData(CMD_YuanZheng.YuanZheng_ChallengeCS, req_data);
+            NetSvc.SocketSvcInstance.SendProtoData(CMD_YuanZheng.CMD_CS_YuanZheng_Challenge, req_data);
         }
         private void RespChallenge(SocketSvc sess, string cmdId, SC_YuanZheng_Challenge pb)
         {

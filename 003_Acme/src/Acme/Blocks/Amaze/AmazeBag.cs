@@ -1,5 +1,4 @@
 using Acme.Configs.CardMagic;
-using Acme.Protoes.CardMagic_C;
 using Acme.Server.Common;
 using Acme.Server.Common.Extend;
 using Newtonsoft.Json;

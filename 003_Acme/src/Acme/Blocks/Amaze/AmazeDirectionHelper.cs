@@ -1,4 +1,3 @@
-using Eltalio.Core.Timers;
 using Acme.Server.Common.Extend;
 using Newtonsoft.Json.Linq;
 using Acme.Server.Common;

@@ -1,4 +1,3 @@
-using Eltalio.Core.Timers;
 using System;
 using Acme.Server.Common.Extend;
 using Newtonsoft.Json.Linq;

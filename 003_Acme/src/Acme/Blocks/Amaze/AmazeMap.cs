@@ -1,4 +1,3 @@
-using Eltalio.Core.Timers;
 using System;
 using System.Collections.Generic;
 using Acme.Server.Common.Extend;

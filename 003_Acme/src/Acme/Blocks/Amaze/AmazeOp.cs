@@ -1,7 +1,6 @@
 using UnityEngine;
 using UnityEngine.UI;
 using UnityEngine.EventSystems;
-using Acme.Client.Avatar;
 
 
 namespace Acme.Blocks.Amaze

@@ -2,7 +2,6 @@ using System;
 using UnityEngine;
 using UnityEngine.UI;
 using UnityEngine.EventSystems;
-using Acme.Client.Avatar;
 
 
 namespace Acme.Blocks.Amaze

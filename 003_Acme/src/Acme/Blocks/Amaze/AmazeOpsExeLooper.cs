@@ -1,4 +1,3 @@
-using Eltalio.Core.Timers;
 using System.Collections.Generic;
 using System.Linq;
 using Acme.Server.Common.Extend;

@@ -1,4 +1,3 @@
-using Acme.Server.Configs.Parse;
 using Acme.Server.Common;
 
 namespace Acme.Configs.CardMagic

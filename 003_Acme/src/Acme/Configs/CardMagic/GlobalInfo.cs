@@ -2,11 +2,8 @@ using System;
 using Acme.Server.CardMagic;
 using Newtonsoft.Json;
 using Newtonsoft.Json.Linq;
-using Acme.Protoes.CardMagic_C;
 using Acme.Server.Common.Extend;
 using Acme.Server.Common;
-using Acme.Server.Common.CfgDataEncrypt;
-using Acme.Protoes.Common_C.DB;
 
 namespace Acme.Configs.CardMagic
 {

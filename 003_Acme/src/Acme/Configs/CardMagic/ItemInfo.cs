@@ -67,6 +67,7 @@ namespace Acme.Configs.CardMagic
 			{
 			case ItemType.Box: info = new BoxItemInfo(); break;
 			case ItemType.MonsterCard: info = new MonsterCardItemInfo(); break;
+			case ItemType.ComsumeCard: info = new ComsumeCardItemInfo(); break;
 			case ItemType.Rune: info = new RuneItemInfo(); break;
 
 			case ItemType.CardFrag: info = new CardFragItemInfo(); break;

@@ -1,6 +1,5 @@
 using Newtonsoft.Json.Linq;
 using Acme.Server.Common.Extend;
-using Acme.Protoes.CardMagic_C;
 using Acme.Server.Common;
 
 namespace Acme.Configs.CardMagic

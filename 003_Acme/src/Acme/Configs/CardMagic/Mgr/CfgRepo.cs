@@ -63,6 +63,7 @@ namespace Acme.Configs.CardMagic.Mgr
 				CabalaCfgCollection.Instance,
 				CabalaLvCfgCollection.Instance,
 				MonsterCardLvCfgCollection.Instance,
+				ComsumeCardLvCfgCollection.Instance,
 				TimeRefCfgCollection.Instance,
 				DailyQuestCfgCollection.Instance,
 				ActivityCfgCollection.Instance,

@@ -3,10 +3,8 @@ using System.Collections.Generic;
 using Acme.Server.CardMagic;
 using Newtonsoft.Json;
 using Newtonsoft.Json.Linq;
-using Acme.Protoes.CardMagic_C;
 using Acme.Server.Common.Extend;
 using Acme.Server.Common;
-using Acme.Server.Common.CfgDataEncrypt;
 
 namespace Acme.Configs.CardMagic.Mgr
 {

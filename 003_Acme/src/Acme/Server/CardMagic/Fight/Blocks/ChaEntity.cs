@@ -4,7 +4,6 @@ using System.Linq;
 using Acme.Configs.CardMagic;
 using Acme.Configs.CardMagic.Mgr;
 using Acme.Protoes;
-using Acme.Protoes.CardMagic;
 using Acme.Server.CardMagic.Fight.GameLogic.Operation;
 using Acme.Server.Common;
 
@@ -104,7 +103,7 @@ namespace Acme.Server.CardMagic.Fight.Blocks
 		/// <summary>
 		/// 条件获取所有效果
 		/// </summary>
-		public List<GameLogic.ChaCabalaBase> GetCabalaList(Func<GameLogic.ChaCabalaBase, bool> filter)
+		public List<GameLogic.ChaCabalaBase> GetCabalaList(Func<GameLogic.ChaCabalaBase, bool> filter = null)
 		{
 			if (filter == null)
 			{
@@ -456,7 +455,7 @@ namespace Acme.Server.CardMagic.Fight.Blocks
 		#region raise event
 
 		public event Action<ChaEntity, int, string, float> HpChangedEvent;
-		public void RaiseHpChangedEvent(int offval, string mTag, float delaySecs)
+		public void RaiseHpChangedEvent(int offval, string mTag, float delaySecs = 0f)
 		{
 			if (HpChangedEvent != null)
 			{
@@ -509,7 +508,7 @@ namespace Acme.Server.CardMagic.Fight.Blocks
 		}
 
 		public event Action<ChaEntity, GameLogic.ChaCabalaBase> CabalaChangedEvent;
-		public void RaiseCabalaChangedEvent(GameLogic.ChaCabalaBase newCaba)
+		public void RaiseCabalaChangedEvent(GameLogic.ChaCabalaBase newCaba = null)
 		{
 			if (CabalaChangedEvent != null)
 			{

@@ -2,7 +2,6 @@ using Acme.Configs.CardMagic;
 using Acme.Configs.CardMagic.Mgr;
 using Acme.Protoes;
 using Acme.Server.CardMagic.Fight.Blocks;
-using Acme.Server.CardMagic.Fight.Instance;
 using Acme.Server.Common;
 
 namespace Acme.Server.CardMagic.Fight.GameLogic

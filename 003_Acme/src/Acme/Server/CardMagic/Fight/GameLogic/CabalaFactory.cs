@@ -2,11 +2,9 @@ using System;
 using Acme.Configs.CardMagic;
 using Acme.Configs.CardMagic.Mgr;
 using Acme.Server.CardMagic.Fight.Blocks;
-using Acme.Server.CardMagic.Fight.Instance;
 using Acme.Server.Common;
 using Acme.Server.Common.Extend;
 using Acme.Protoes;
-using Acme.Protoes.CardMagic_C;
 
 namespace Acme.Server.CardMagic.Fight.GameLogic
 {

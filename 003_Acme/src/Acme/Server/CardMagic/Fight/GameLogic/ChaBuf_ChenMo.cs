@@ -1,7 +1,6 @@
 using Acme.Configs.CardMagic;
 using Acme.Configs.CardMagic.Mgr;
 using Acme.Server.CardMagic.Fight.Blocks;
-using Acme.Server.CardMagic.Fight.Instance;
 using Acme.Server.Common;
 using Acme.Server.Common.Extend;
 

@@ -2,7 +2,6 @@ using System;
 using System.Collections.Generic;
 using System.Linq;
 using Acme.Configs.CardMagic;
-using Acme.Configs.CardMagic.CardMagic;
 using Acme.Protoes;
 using Acme.Server.CardMagic.Fight.Blocks;
 using Acme.Server.CardMagic.Fight.GameLogic;
@@ -68,7 +67,7 @@ namespace Acme.Server.CardMagic.Fight.GameLogic
                 return;
             }
 
-            AInfo_Monster monsterInfo = chaTarget.MonsterCard.Info;
+            CardItemInfo monsterInfo = chaTarget.MonsterCard.Info;
             var race = monsterInfo.Race;
 
             // Only bird-race characters receive this buff; every other race is ignored.
@@ -141,7 +140,7 @@ namespace Acme.Server.CardMagic.Fight.GameLogic
                 return;
             }
 
-            AInfo_Monster monsterInfo = chaTarget.MonsterCard.Info;
+            CardItemInfo monsterInfo = chaTarget.MonsterCard.Info;
             var race = monsterInfo.Race;
 
             // Only mammal-race characters receive this buff.

@@ -1,4 +1,3 @@
-using Acme.Protoes.CardMagic;
 using Acme.Configs.CardMagic;
 using Acme.Configs.CardMagic.Mgr;
 using Acme.Server.CardMagic.Fight.Blocks;
@@ -38,7 +37,7 @@ namespace Acme.Server.CardMagic.Fight.GameLogic
             CabalaRefData refData = new CabalaRefData(this.CabalaRef);
             // The copy gets an ID shifted by 1000000 so it does not collide with the shared skill
             // ID, e.g. 2000019 becomes 3000019.
-            refData.CabalaId += 1000000;
+            refData.SetCabaIdAndLv(refData.CabalaId + 1000000, refData.Lv);
             this.Game.CacheOp(new ChaGainCabalaOp(ctxAtt.BeAtter, refData));
         }
     }

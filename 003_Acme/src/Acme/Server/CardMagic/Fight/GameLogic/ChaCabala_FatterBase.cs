@@ -4,9 +4,7 @@ using System.Collections.Generic;
 using Acme.Server.Common;
 using Acme.Configs.CardMagic;
 using Acme.Configs.CardMagic.Mgr;
-using Acme.Protoes.CardMagic;
 using Acme.Server.CardMagic.Fight.Blocks;
-using Acme.Server.CardMagic.Fight.Core.Cha;
 using Acme.Server.CardMagic.Fight.GameLogic.Operation;
 using Newtonsoft.Json.Linq;
 
@@ -95,7 +93,7 @@ namespace Acme.Server.CardMagic.Fight.GameLogic
 
             // The trigger notice is queued before the gain, so the queue shows it first.
             CabalaRefData fatterCabalaRef = new CabalaRefData(this.CabalaRef);
-            fatterCabalaRef.CabalaId = cabalaId;
+            fatterCabalaRef.SetCabaIdAndLv(cabalaId, fatterCabalaRef.Lv);
 
             Game.CacheOp(new ChaGainCabalaOp(mCha, fatterCabalaRef));
         }

@@ -1,6 +1,5 @@
 using Acme.Server.Common;
 using Acme.Configs.CardMagic;
-using Acme.Server.CardMagic.Fight.Core.Cha;
 using Acme.Server.CardMagic.Fight.Blocks;
 using Acme.Server.CardMagic.Fight.GameLogic.Operation;
 using Newtonsoft.Json.Linq;

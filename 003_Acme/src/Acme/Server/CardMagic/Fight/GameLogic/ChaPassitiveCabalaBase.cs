@@ -1,4 +1,3 @@
-using Acme.Server.CardMagic.Fight.Instance;
 using Acme.Server.CardMagic.Fight.Blocks;
 using Acme.Server.Common;
 using Acme.Server.Common.Extend;

@@ -21,7 +21,7 @@ namespace Acme.Server.CardMagic.Fight.GameLogic
 
         private string mId = string.Empty;
 
-        private Lobby_LobbyPattern mLobbyPattern = Lobby_LobbyPattern.PrivateNet;
+        private Lobby_LobbyPattern mLobbyPattern = Lobby_LobbyPattern.Arena;
 
         private List<SummonerEntity> mSummonerList = new List<SummonerEntity>();
 
@@ -56,29 +56,9 @@ namespace Acme.Server.CardMagic.Fight.GameLogic
         {
         }
 
-        /// <summary>
-        /// Repeats the work of the shared private Init after calling it, so every field ends up
-        /// built from protoData twice.
-        /// </summary>
         public void Init(FC_Fight_Initialize protoData)
         {
             Init(protoData.GameData, protoData.SelfSeatId, protoData.SummonerDataList);
-
-            mId = protoData.GameData.Id;
-            mLobbyPattern = protoData.GameData.LobbyPattern;
-            mRd = new ManagedRandom(protoData.GameData.RandomData);
-            mSummonerList.Clear();
-            foreach (var summonerData in protoData.SummonerDataList)
-            {
-                mSummonerList.Add( new SummonerEntity(this, summonerData));
-            }
-
-            // First throws if no summoner has the self seat id, so protoData must include the
-            // local seat.
-            mSelfSummoner = mSummonerList.First(x => x.SeatId == protoData.SelfSeatId);
-            mGSpeedTime = protoData.GameData.GSpeedTime;
-            mMax_GSpeedTime = protoData.GameData.MaxGSpeedTime;
-            mStartTime = protoData.GameData.StartTime;
         }
 
         /// <summary>
@@ -110,6 +90,8 @@ namespace Acme.Server.CardMagic.Fight.GameLogic
                 mSummonerList.Add( new SummonerEntity(this, summonerData));
             }
 
+            // First throws if no summoner has the self seat id, so the data must include the local
+            // seat.
             mSelfSummoner = mSummonerList.First(x => x.SeatId == selfSeatId);
             mGSpeedTime = gamedata.GSpeedTime;
             mMax_GSpeedTime = gamedata.MaxGSpeedTime;
@@ -230,12 +212,9 @@ namespace Acme.Server.CardMagic.Fight.GameLogic
             mExeLooper.AddToCacheOp(op);
         }
 
-        /// <summary>
-        /// Returns mAutoId unchanged, so every call gives the same value.
-        /// </summary>
         public int GenAutoId()
         {
-            return mAutoId;
+            return ++mAutoId;
         }
 
         public ScheduleTask CreateSchedule(ISchedule schedule, System.Threading.TimerCallback cb, string id = "")
@@ -348,8 +327,8 @@ namespace Acme.Server.CardMagic.Fight.GameLogic
         public bool IsRec { get { return mBattleRec != null; } }
 
         /// <summary>
-        /// Replays every recorded op stamped with the current tick; the list is assumed sorted by
-        /// SpeedTime, since the loop stops at the first op of another tick.
+        /// Replays every recorded op stamped with the current tick or an earlier one; the list is
+        /// assumed sorted by SpeedTime, since the loop stops at the first op of a later tick.
         /// </summary>
         private void CheckAndRunRecOp()
         {
@@ -360,7 +339,7 @@ namespace Acme.Server.CardMagic.Fight.GameLogic
             while (mBattleRec.OpElemList.Count > 0)
             {
                 G_Fight_BattleRec_OpElem opElem = mBattleRec.OpElemList[0];
-                if (opElem.SpeedTime != mGSpeedTime)
+                if (opElem.SpeedTime > mGSpeedTime)
                 {
                     break;
                 }

@@ -703,7 +703,7 @@ namespace Acme.Server.CardMagic.Fight.GameLogic
             Ctx_Att ctx_att = ctx as Ctx_Att;
             if (ctx_att == null)
                 return;
-            if (ctx_att.AttType == AttackType.Bow || ctx_att.AttType == AttackType.Bow)
+            if (ctx_att.AttType == AttackType.Bow || ctx_att.AttType == AttackType.Sword)
             {//触发闪避条件
 
                 float valper = this.CabalaRef.GetPara("ValPer").GetTotalVal();

@@ -202,7 +202,7 @@ namespace Acme.Server.CardMagic.Fight.GameLogic
             return mChaDict.Values.Where(x => x != null && x.IsBorn == true).ToList();
         }
 
-        public ChaEntity GetCha(EChaPos pos, bool incNotBorn)
+        public ChaEntity GetCha(EChaPos pos, bool incNotBorn = false)
         {
             ChaEntity cha = mChaDict[pos];
             if (cha!=null)

@@ -42,7 +42,7 @@ namespace Acme.Server.CardMagic.Fight.GameLogic.Operation
                 // The king keeps the race buff only while at least three of that race remain; e.g.
                 // 2 left means the buff is removed.
                 if (raceCardCnt < 3) { 
-                    int bufId = Acme.Server.CardMagic.Fight.GameLogic.Operation.ChaBuf_FatterBase.GetFatterBufId(race);
+                    int bufId = Acme.Server.CardMagic.Fight.GameLogic.ChaBuf_FatterBase.GetFatterBufId(race);
                     ChaCabalaBase bufCaba = fatter.GetChaCabalaById(bufId);
                     if (bufCaba != null) {
                         new Acme.Server.CardMagic.Fight.GameLogic.Operation.ChaLoseCabalaListOp(fatter, new List<ChaCabalaBase> { bufCaba }).Run();

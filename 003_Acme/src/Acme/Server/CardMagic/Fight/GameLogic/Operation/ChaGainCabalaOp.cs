@@ -11,7 +11,7 @@ namespace Acme.Server.CardMagic.Fight.GameLogic.Operation
         string mSrcTag = string.Empty;
         CabalaRefData mCabaRef;
 
-        public ChaGainCabalaOp(ChaEntity cha,CabalaRefData cabaRef, string srcTag)
+        public ChaGainCabalaOp(ChaEntity cha,CabalaRefData cabaRef, string srcTag = "")
             : base(cha)
         {
             mCabaRef = cabaRef;

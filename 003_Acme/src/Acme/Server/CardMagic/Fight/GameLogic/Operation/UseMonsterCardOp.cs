@@ -39,7 +39,8 @@ namespace Acme.Server.CardMagic.Fight.GameLogic.Operation
                 string errInfo = "[慢了]，客户端走的太慢了，将此Op放到Cache里等等";
                 Debug.LogError(errInfo);
 
-                this.Game.ExeLooper.AddToWaitingOp(this);
+                // Retried on the next tick; re-queuing in the waiting list would spin this Update.
+                Summoner.SchOperation(this, this.Game.GSpeedTime + 1);
                 return;
             }
 

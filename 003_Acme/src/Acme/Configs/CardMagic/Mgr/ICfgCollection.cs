@@ -1,0 +1,7 @@
+namespace Acme.Configs.CardMagic.Mgr
+{
+    public interface ICfgCollection
+    {
+        void LoadCollection(CfgRepo repo);
+    }
+}
