@@ -6,7 +6,7 @@ public class ArenaRankPageScript : RankPageBaseScript
 
     protected override ERankType RankType
     {
-        // Selects the Challenge ranking for the shared rank page base.
+        // The arena ranking is the cup ranking.
         get { return ERankType.ERankType_Cup; }
     }
 

@@ -5,14 +5,11 @@ using UnityEngine;
 using UnityEngine.SceneManagement;
 using Xunit;
 
+// The engine stand-in, the services and the config tables are process-wide, so the tests run one at a time.
+[assembly: CollectionBehavior(DisableTestParallelization = true)]
+
 namespace Acme.Tests
 {
-    // Tests that drive the engine stand-in share its static state, so they run in this collection,
-    // one at a time and apart from the other tests.
-    [CollectionDefinition("Engine", DisableParallelization = true)]
-    public class EngineCollection { }
-
-    [Collection("Engine")]
     public class PageContainerTests
     {
         static readonly List<string> Calls = new List<string>();

@@ -5,6 +5,7 @@ using System.Net;
 using System.Net.Sockets;
 using System.Threading;
 using Acme.Configs.CardMagic;
+using Acme.Configs.CardMagic.Mgr;
 using Acme.Protoes;
 using Acme.Svc;
 using ProtoBuf;
@@ -17,7 +18,6 @@ namespace Acme.Tests
     /// The select-player job through the real services; the test plays the game server on a local
     /// listener.
     /// </summary>
-    [Collection("SocketSvc")]
     public class PlayerSvcTests
     {
         // Runs frames (which drain Loom's queue, where the handlers run) until done() holds.
@@ -52,8 +52,10 @@ namespace Acme.Tests
         }
 
         [Fact]
-        public void SelectFetchesAllDataAndFinishesWithThePushedPlayerAndItems()
+        public void SelectFetchesAllDataAndFinishesWithThePushedPlayerItemsAndRanks()
         {
+            CfgRepo.Instance.LoadRepo(new CfgRepo.CfgRepoCfg { CfgReader = name => ResourcesSvc.Instance.GetCfg(name) });
+            Assert.NotNull(SvcLoader.Instance); // starts every service, as AppEnv does
             var listener = new TcpListener(IPAddress.Loopback, 0);
             listener.Start();
             var socket = NetSvc.SocketSvcInstance;
@@ -98,12 +100,23 @@ namespace Acme.Tests
                 CaseData = new G_CaseData { CaseName = "Main" }
             } };
             Send(stream, CMD_Player.CMD_SC_Player_GetPlayer, self);
+            // A rank list in two segments: the second adds to the first.
+            for (var seg = 1; seg <= 2; seg++)
+            {
+                var ranks = new SC_Rank_GetRankList { RankType = ERankType.ERankType_Cup, CurSeg = seg, MaxSeg = 2,
+                    NextRefreshTime = DateTime.Now.AddHours(1).Ticks };
+                ranks.RankElemList.Add(new G_RankElem { PlayerData = new G_PlayerData { PlayerId = "p" + (5 + seg), NickName = "" },
+                    Ranking = seg, Val = 40 - seg });
+                Send(stream, CMD_Rank.CMD_SC_Rank_GetRankList, ranks);
+            }
             Send(stream, CMD_Player.CMD_SC_Player_GetAllData, new SC_Player_GetAllData());
             Pump(() => finishedPlayerId != null);
 
             Assert.Equal("p7", finishedPlayerId);
             Assert.Equal(3, PlayerSvc.Instance.Player.PlayerLv);
             Assert.Equal(30, finishedCupCnt);
+            Assert.Equal(2, RankSvc.Instance.GetRankEntity(ERankType.ERankType_Cup).RankElemList.Count);
+            Assert.Equal(38, RankSvc.Instance.GetMyRankElem(ERankType.ERankType_Cup).Val);
 
             PlayerSvc.Instance.GetAllDataFinishedEvent -= onFinished;
             socket.Close();

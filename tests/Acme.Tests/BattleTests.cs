@@ -19,7 +19,6 @@ namespace Acme.Tests
 {
     // The server pushes a battle and echoes the players' inputs; here the test is that server, on
     // the game socket, and ticks the clock as BattlePageScript does.
-    [Collection("SocketSvc")]
     public class BattleTests : IDisposable
     {
         // System.Random(2) draws 77, 40, 16, 98 (of 100): the king's 50% dodge fails, holds,

@@ -7,7 +7,6 @@ using Xunit;
 
 namespace Acme.Tests
 {
-    [Collection("Engine")]
     public class AppEnvErrorToastTests
     {
         [Fact]

@@ -20,7 +20,7 @@ namespace Acme.Tests
         {
             for (var end = DateTime.Now.AddSeconds(10); !done() && DateTime.Now < end; Thread.Sleep(10))
             {
-                Loom.Update();
+                UnityEngine.Engine.Tick(0.01f);
             }
             Assert.True(done());
         }
@@ -66,8 +66,7 @@ namespace Acme.Tests
             Assert.Equal("p42", reply.FriendId);
 
             peer.Close();
-            Pump(() => statuses.Contains("closed"));
-            Assert.False(socket.IsConnected);
+            Pump(() => !socket.IsConnected && statuses[^1] == "closed");
             listener.Stop();
         }
     }
