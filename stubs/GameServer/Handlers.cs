@@ -84,12 +84,8 @@ namespace Acme.GameServer
             if (p.Tavern.NextId == 0) Enumerable.Range(0, 3).ToList().ForEach(_ => p.Tavern.Quests.Add(NewTavernQuest(p)));
             p.ClearChanges();
             p.Push(CMD_Player.CMD_SC_Player_GetPlayer, new SC_Player_GetPlayer { PlayerData = p.Data(), IsSelf = true });
-            var items = new SC_Item_GetAllItems { CurSeg = 1, MaxSeg = 1 };
-            items.ItemCntDataList.AddRange(p.Bag.Values.Select(x => x.Ecj()));
-            p.Push(CMD_Item.CMD_SC_Item_GetAllItems, items);
-            var cases = new SC_CardCase_GetCaseList();
-            cases.CaseDataList.AddRange(p.Cases.Values);
-            p.Push(CMD_CardCase.CMD_SC_CardCase_GetCaseList, cases);
+            p.Push(CMD_Item.CMD_SC_Item_GetAllItems, AllItems(p));
+            p.Push(CMD_CardCase.CMD_SC_CardCase_GetCaseList, new SC_CardCase_GetCaseList { CaseDataList = { p.Cases.Values } });
             p.Push(CMD_Mail.CMD_SC_Mail_GetMailList, MailList(p));
             p.Push(CMD_Friend.CMD_SC_Friend_GetFriendList, FriendList(p));
             p.Push(CMD_Misc.CMD_SC_Misc_GetExtElemList, new SC_Misc_GetExtElemList { ExtElemList = { p.CheckinElem() } });
@@ -104,9 +100,7 @@ namespace Acme.GameServer
             p.Push(CMD_JJ.CMD_SC_JJ_GetJJData, JJData(p));
             p.Push(CMD_Store.CMD_SC_Store_GetCommonGoodsList, CommonGoods(p));
             p.Push(CMD_CardLottery.CMD_SC_CardLottery_GetData, LotteryData(p));
-            var storage = new SC_RemoteStorage_GetList();
-            storage.ElemList.AddRange(p.Storage.Select(x => new KeyVal { Key = x.Key, Val = x.Value }));
-            p.Push(CMD_RemoteStorage.CMD_SC_RemoteStorage_GetList, storage);
+            p.Push(CMD_RemoteStorage.CMD_SC_RemoteStorage_GetList, new SC_RemoteStorage_GetList { ElemList = { p.Storage.Select(x => new KeyVal { Key = x.Key, Val = x.Value }) } });
             foreach (ERankType type in Enum.GetValues(typeof(ERankType))) p.Push(CMD_Rank.CMD_SC_Rank_GetRankList, RankList(type));
         }
 
@@ -173,10 +167,11 @@ namespace Acme.GameServer
             if (box == null || box.Type != Tids.Box || !p.Take(box.Tid, 1)) return new SC_Box_OpenBox { ErrCode = E("Box_NotFoundBox") };
             var drop = Cfg.Drop(Cfg.Int(Cfg.Item(box.Tid)["ExtraData"]?["DropId"]));
             p.Give(drop);
-            var reply = new SC_Box_OpenBox();
-            reply.TCJList.AddRange(drop.Select(x => new TCJ { Tid = x.Tid, Cnt = x.Cnt, JStr = "{}" }));
+            var reply = new SC_Box_OpenBox { TCJList = { drop.Select(x => new TCJ { Tid = x.Tid, Cnt = x.Cnt, JStr = "{}" }) } };
             return reply;
         }
+
+        static SC_Item_GetAllItems AllItems(Player p) => new SC_Item_GetAllItems { CurSeg = 1, MaxSeg = 1, ItemCntDataList = { p.Bag.Values.Select(x => x.Ecj()) } };
 
         static bool InCase(Player p, long eid) => p.Cases.Values.Any(c => c.CaseCardDataList.Any(x => x.CardEid == eid) || c.CaseRuneDataList.Any(x => x.RuneEid == eid));
 
@@ -184,14 +179,9 @@ namespace Acme.GameServer
 
         static void Items()
         {
-            OnPlayer<CS_Item_GetAllItems>((p, r) =>
-            {
-                return new SC_Item_GetAllItems { CurSeg = 1, MaxSeg = 1, ItemCntDataList = { p.Bag.Values.Select(x => x.Ecj()) } };
-            });
+            OnPlayer<CS_Item_GetAllItems>((p, r) => AllItems(p));
             OnPlayer<CS_Item_GetItemsByType>((p, r) =>
-            {
-                return new SC_Item_GetItemsByType { ItemType = r.ItemType, ItemCntDataList = { p.Bag.Values.Where(x => x.Type == r.ItemType).Select(x => x.Ecj()) } };
-            });
+                new SC_Item_GetItemsByType { ItemType = r.ItemType, ItemCntDataList = { p.Bag.Values.Where(x => x.Type == r.ItemType).Select(x => x.Ecj()) } });
             OnPlayer<CS_Item_GetItem>((p, r) => p.Find(r.Eid) is Item x ? new SC_Item_GetItem { ItemData = x.Ecj() } : new SC_Item_GetItem { ErrCode = E("Item_ItemNotExist") });
             OnPlayer<CS_Item_ReadItem>((p, r) =>
             {
@@ -237,8 +227,7 @@ namespace Acme.GameServer
                 card.Level++;
                 card.OpenSlots();
                 p.Changed(card);
-                var reply = new SC_Card_UpgradeCard { CardEid = r.CardEid };
-                reply.Awards.AddRange(Cfg.Tcs(lv["UpgradeAwards"]));
+                var reply = new SC_Card_UpgradeCard { CardEid = r.CardEid, Awards = { Cfg.Tcs(lv["UpgradeAwards"]) } };
                 p.Give(reply.Awards);
                 p.QuestStep("UpgradeCard");
                 return reply;
@@ -266,12 +255,7 @@ namespace Acme.GameServer
 
         static void Cases()
         {
-            OnPlayer<CS_CardCase_GetCaseList>((p, r) =>
-            {
-                var reply = new SC_CardCase_GetCaseList();
-                reply.CaseDataList.AddRange(p.Cases.Values);
-                return reply;
-            });
+            OnPlayer<CS_CardCase_GetCaseList>((p, r) => new SC_CardCase_GetCaseList { CaseDataList = { p.Cases.Values } });
             OnPlayer<CS_CardCase_GetCase>((p, r) => Case(p, r.CaseName) is CardCase_CaseData c
                 ? new SC_CardCase_GetCase { CaseData = c } : new SC_CardCase_GetCase { ErrCode = E("CardCase_PosIsNotValid") });
             OnPlayer<CS_CardCase_UpCase>((p, r) =>
@@ -346,12 +330,8 @@ namespace Acme.GameServer
         #endregion
 
         #region store and lottery
-        static SC_Store_GetCommonGoodsList CommonGoods(Player p)
-        {
-            var reply = new SC_Store_GetCommonGoodsList();
-            reply.GoodsList.AddRange(Cfg.Table("CommonStoreCfg").Select(x => CommonGoodsData(p, Cfg.Int(x["GoodsId"]))));
-            return reply;
-        }
+        static SC_Store_GetCommonGoodsList CommonGoods(Player p) =>
+            new SC_Store_GetCommonGoodsList { GoodsList = { Cfg.Table("CommonStoreCfg").Select(x => CommonGoodsData(p, Cfg.Int(x["GoodsId"]))) } };
 
         static Store_GoodsData CommonGoodsData(Player p, int goodsId) => new Store_GoodsData
         {
@@ -498,8 +478,7 @@ namespace Acme.GameServer
             });
             OnPlayer<CS_Mail_RemoveMails>((p, r) =>
             {
-                var reply = new SC_Mail_RemoveMails();
-                reply.MailIdList.AddRange(p.Mails.Where(x => r.MailIdList.Contains(x.MailId)).Select(x => x.MailId));
+                var reply = new SC_Mail_RemoveMails { MailIdList = { p.Mails.Where(x => r.MailIdList.Contains(x.MailId)).Select(x => x.MailId) } };
                 p.Mails.RemoveAll(x => r.MailIdList.Contains(x.MailId));
                 return reply;
             });
@@ -518,12 +497,7 @@ namespace Acme.GameServer
             OnPlayer<CS_Friend_GetFriend>((p, r) => World.Find(r.FriendId) is Player f && Group(p, r.FriendId) != 0
                 ? new SC_Friend_GetFriend { FirendData = f.FriendData(Group(p, r.FriendId)) } : new SC_Friend_GetFriend { ErrCode = E("Friend_NotFind") });
             OnPlayer<CS_Friend_GetFriendsStatus>((p, r) =>
-            {
-                var reply = new SC_Friend_GetFriendsStatus();
-                reply.FriendIdList.AddRange(p.Friends.Keys);
-                reply.StatusList.AddRange(p.Friends.Keys.Select(x => World.Find(x).Status));
-                return reply;
-            });
+                new SC_Friend_GetFriendsStatus { FriendIdList = { p.Friends.Keys }, StatusList = { p.Friends.Keys.Select(x => World.Find(x).Status) } });
             // An application is kept by the one applied to, as Applying, and pushed to them.
             OnPlayer<CS_Friend_ApplyFriend>((p, r) =>
             {
@@ -601,12 +575,7 @@ namespace Acme.GameServer
         #endregion
 
         #region activities
-        static SC_Activity_GetPrizedAchList PrizedAch(Player p)
-        {
-            var reply = new SC_Activity_GetPrizedAchList();
-            reply.AchIdList.AddRange(p.PrizedAch);
-            return reply;
-        }
+        static SC_Activity_GetPrizedAchList PrizedAch(Player p) => new SC_Activity_GetPrizedAchList { AchIdList = { p.PrizedAch } };
 
         static void Activities()
         {
@@ -616,8 +585,7 @@ namespace Acme.GameServer
             {
                 if (new DateTime(p.CheckinTicks).Date == DateTime.Today) return new SC_Activity_Checkin { ErrCode = E("Activity_HaveCheckined") };
                 int days = Math.Max(1, Cfg.Table("CheckinCfg").Count);
-                var reply = new SC_Activity_Checkin();
-                reply.Awards.AddRange(Cfg.Tcs(Cfg.Row("CheckinCfg", "Id", p.Cnt(Tids.Checkin) % days + 1)?["Awards"]));
+                var reply = new SC_Activity_Checkin { Awards = { Cfg.Tcs(Cfg.Row("CheckinCfg", "Id", p.Cnt(Tids.Checkin) % days + 1)?["Awards"]) } };
                 p.Give(reply.Awards);
                 p.Give(Tids.Checkin, 1);
                 p.CheckinTicks = Now;
@@ -630,8 +598,7 @@ namespace Acme.GameServer
                 var row = Cfg.Row("DailyQuestCfg", "Id", p.Quest.CurQuestId);
                 if (row == null || p.Quest.RemainQuestCnt <= 0) return new SC_Activity_FinishDailyQuest { ErrCode = E("Activity_DailyQuestIsEmpty") };
                 if (p.Quest.CurProgressCnt < Cfg.Int(row["QuestFuncDescription"]?["NeedCnt"])) return new SC_Activity_FinishDailyQuest { ErrCode = E("Activity_DailyQuestIsNotFinished") };
-                var reply = new SC_Activity_FinishDailyQuest();
-                reply.Awards.AddRange(Cfg.Tcs(row["Awards"]));
+                var reply = new SC_Activity_FinishDailyQuest { Awards = { Cfg.Tcs(row["Awards"]) } };
                 p.Give(reply.Awards);
                 p.Quest.RemainQuestCnt--;
                 p.Quest.CurQuestId = p.Quest.RemainQuestCnt > 0 ? Player.NewQuestId() : 0;
@@ -671,8 +638,7 @@ namespace Acme.GameServer
                 var ach = Cfg.Table("AchCfg").OfType<JObject>().OrderBy(x => Cfg.Int(x["Order"]))
                     .FirstOrDefault(x => (r.AchId == 0 || Cfg.Int(x["Id"]) == r.AchId) && !p.PrizedAch.Contains(Cfg.Int(x["Id"])) && p.Cnt(Cfg.Int(x["RefItemId"])) >= Cfg.Int(x["ToNum"]));
                 if (ach == null) return new SC_Activity_PrizeAch { ErrCode = E("Item_NeedIsNotEnough"), AchId = r.AchId };
-                var reply = new SC_Activity_PrizeAch { AchId = Cfg.Int(ach["Id"]) };
-                reply.TCList.AddRange(Cfg.Tcs(ach["Awards"]));
+                var reply = new SC_Activity_PrizeAch { AchId = Cfg.Int(ach["Id"]), TCList = { Cfg.Tcs(ach["Awards"]) } };
                 p.Give(reply.TCList);
                 p.PrizedAch.Add(reply.AchId);
                 return reply;
@@ -751,9 +717,7 @@ namespace Acme.GameServer
         static SC_Tavern_GetQuestList TavernQuests(Player p)
         {
             foreach (var q in p.Tavern.Quests) q.IsFinished = q.ToTime > 0 && q.ToTime <= Now;
-            var reply = new SC_Tavern_GetQuestList();
-            reply.QuestList.AddRange(p.Tavern.Quests);
-            return reply;
+            return new SC_Tavern_GetQuestList { QuestList = { p.Tavern.Quests } };
         }
 
         static SC_JJ_GetJJData JJData(Player p) => new SC_JJ_GetJJData
@@ -776,9 +740,7 @@ namespace Acme.GameServer
             OnPlayer<CS_EVERank_GetOppList>((p, r) =>
             {
                 int i = EveData(p).EVERankData.Ranking - 1;
-                var reply = new SC_EVERank_GetOppList();
-                reply.OppList.AddRange((i == 0 ? World.Ladder.Skip(1).Take(5) : World.Ladder.Skip(Math.Max(0, i - 5)).Take(Math.Min(i, 5))).Select(EveElem));
-                return reply;
+                return new SC_EVERank_GetOppList { OppList = { (i == 0 ? World.Ladder.Skip(1).Take(5) : World.Ladder.Skip(Math.Max(0, i - 5)).Take(Math.Min(i, 5))).Select(EveElem) } };
             });
             OnPlayer<CS_EVERank_ChallengeOpp>((p, r) =>
             {
@@ -796,12 +758,7 @@ namespace Acme.GameServer
                 p.Push(CMD_EVERank.CMD_SC_EVERank_GetMyData, EveData(p));
                 return new SC_EVERank_ChallengeOpp { BattleRec = rec };
             });
-            OnPlayer<CS_EVERank_GetEVERankRecList>((p, r) =>
-            {
-                var reply = new SC_EVERank_GetEVERankRecList();
-                reply.BattleSummaryList.AddRange(p.EVERecs);
-                return reply;
-            });
+            OnPlayer<CS_EVERank_GetEVERankRecList>((p, r) => new SC_EVERank_GetEVERankRecList { BattleSummaryList = { p.EVERecs } });
             // Once a day: coins by ranking and five challenge tickets.
             OnPlayer<CS_EVERank_PickupDailyAwards>((p, r) =>
             {
@@ -980,8 +937,7 @@ namespace Acme.GameServer
                 var gate = p.Gates.FirstOrDefault(x => x.GateId == r.GateId && !x.IsCollectAwards);
                 if (gate == null) return new SC_YuanZheng_PickupAwards { ErrCode = E("Item_ItemNotExist"), GateId = r.GateId };
                 gate.IsCollectAwards = true;
-                var reply = new SC_YuanZheng_PickupAwards { GateId = r.GateId };
-                reply.AwardList.AddRange(Cfg.Drop(Cfg.Int(Cfg.PlayerLv(p.PlayerLv)?["DropId"])));
+                var reply = new SC_YuanZheng_PickupAwards { GateId = r.GateId, AwardList = { Cfg.Drop(Cfg.Int(Cfg.PlayerLv(p.PlayerLv)?["DropId"])) } };
                 p.Give(reply.AwardList);
                 return reply;
             });
