@@ -50,8 +50,9 @@ public static class Host {
         }
     }
 
-    /// <summary>The three scenes by their root objects, the least a scene file holds for the game to start.</summary>
+    /// <summary>The three scenes by their root objects, the least a scene file holds for the game to start, and the prefab data.</summary>
     public static void RegisterScenes() {
+        Engine.Prefab = Prefabs.Hold;
         SceneManager.Register("DScene", () => {
             // AppEnv and PageMgr sit in the canvas, which their DontDestroyOnLoad keeps for the next scenes.
             var canvas = new GameObject("GUICanvas", typeof(Canvas)).transform;

@@ -16,7 +16,9 @@
 // holding that component, a GameObject a blank child, a string "", an array of a script base class one
 // shared inactive template of each concrete subclass in the loaded assemblies, any other array three
 // blank elements. A template's own fields are filled when it is instantiated. Filling stops at
-// MaxFillDepth, so a view that holds its own type ends.
+// MaxFillDepth, so a view that holds its own type ends. What a prefab holds beyond blank objects (child
+// lists, tags, a field left as the code expects) the host supplies through Engine.Prefab, called with
+// each script so created or instantiated from a template before its still-null fields are filled.
 using System;
 using System.Collections;
 using System.Collections.Generic;
@@ -31,6 +33,8 @@ namespace UnityEngine {
 
         /// <summary>Raised on the main thread at the start of each frame.</summary>
         public static event Action Frame;
+        /// <summary>For the host: sets up a script as its prefab would before the blank fill (see the top).</summary>
+        public static Action<MonoBehaviour> Prefab;
         /// <summary>Set by Application.Quit.</summary>
         public static bool QuitRequested { get; internal set; }
 
@@ -374,6 +378,7 @@ namespace UnityEngine {
             if (b.GetType().Assembly == typeof(Engine).Assembly || sFillDepth >= MaxFillDepth) return;
             sFillDepth++;
             try {
+                Prefab?.Invoke(b);
                 for (var t = b.GetType(); t != typeof(MonoBehaviour); t = t.BaseType) {
                     foreach (var f in t.GetFields(Declared)) {
                         if (!f.IsDefined(typeof(SerializeField)) || f.GetValue(b) != null) continue;

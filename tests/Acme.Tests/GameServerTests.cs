@@ -27,7 +27,7 @@ namespace Acme.Tests
         static readonly GameServerHost Host = GameServerHost.Start(HttpPort, GamePort);
         static int sAccounts;
 
-        static int FreePort()
+        internal static int FreePort()
         {
             var l = new TcpListener(IPAddress.Loopback, 0);
             l.Start();

@@ -1,7 +1,5 @@
 using System;
 using System.Diagnostics;
-using System.Net;
-using System.Net.Sockets;
 using System.Threading;
 using Acme.Blocks;
 using Acme.GameServer;
@@ -12,15 +10,14 @@ using Xunit;
 
 namespace Acme.Tests
 {
-    [Collection("Engine")]
     public class HostTests
     {
         [Fact]
         public void RunsFromDSceneThroughLoginAndServerChoiceToTheDash()
         {
-            int httpPort = FreePort();
+            int httpPort = GameServerTests.FreePort();
             Environment.SetEnvironmentVariable("ACME_U8_URL", "http://127.0.0.1:" + httpPort);
-            using var server = GameServerHost.Start(httpPort, FreePort());
+            using var server = GameServerHost.Start(httpPort, GameServerTests.FreePort());
             // A new player: no saved login that logs in by itself.
             PlayerPrefs.DeleteKey(typeof(SelfLoginEntity).FullName);
             PlayerPrefs.DeleteKey("LastLoginRst");
@@ -48,15 +45,6 @@ namespace Acme.Tests
                 Assert.True(clock.Elapsed < TimeSpan.FromSeconds(30), Host.Screen());
                 Engine.Tick(1f / 30);
             }
-        }
-
-        static int FreePort()
-        {
-            var listener = new TcpListener(IPAddress.Loopback, 0);
-            listener.Start();
-            int port = ((IPEndPoint)listener.LocalEndpoint).Port;
-            listener.Stop();
-            return port;
         }
     }
 }
