@@ -38,6 +38,10 @@ public static class Prefabs {
         },
         [typeof(DashTabScript_Bag)] = tab =>
             Set(tab, "mOutScrollView_1", With(tab, typeof(OutScrollViewScript), typeof(BagViewScript))),
+        // The friend page lists the friends.
+        [typeof(FriendPageScript)] = page => With(page, typeof(FriendListViewScript)),
+        // The mail page lists the mails.
+        [typeof(MailPageScript)] = page => With(page, typeof(MailListViewScript)),
         // The bar shows and hides by its animator.
         [typeof(MainBarView)] = bar => bar.gameObject.AddComponent<Animator>(),
         // The card's attribute list is tinted by its own image.
