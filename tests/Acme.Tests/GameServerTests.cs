@@ -168,6 +168,20 @@ namespace Acme.Tests
             Assert.Equal(drawn.CardFrag.Cnt, Cnt(drawn.CardFrag.Tid));
         }
 
+        // The bag view reads an emptied stack back from the pool, so a sold stack stays there at 0.
+        [Fact]
+        public void SellFragments_PaysTheirPrice_AndTheEmptiedStackStaysInThePool()
+        {
+            NewAccount();
+            var frag = ItemSvc.Instance.ItemPool.GetItemList<Acme.Blocks.ItemEntity>(ItemType.CardFrag).First(x => x.Cnt > 0);
+            int coins = Cnt(CertainItemTid.Coin), cnt = frag.Cnt;
+            SC_Item_SellItem sold = null;
+            ItemSvc.Instance.ReqSellItem(frag.Eid, cnt, x => sold = x);
+            Pump(() => sold != null && ItemSvc.Instance.ItemPool.GetItem(frag.Eid)?.Cnt == 0);
+            Assert.Equal(frag.GetItemInfo().SellPrice * cnt, sold.GainCoinCnt);
+            Assert.Equal(coins + sold.GainCoinCnt, Cnt(CertainItemTid.Coin));
+        }
+
         [Fact]
         public void MailAndFriendApplication_ReachTheOtherAccount()
         {
