@@ -3,6 +3,7 @@
 // script created or instantiated from a template (Engine.Prefab) before it fills the fields still null
 // with blank objects; what is set here is kept. Keyed by the script's own type.
 using System;
+using System.Collections;
 using System.Collections.Generic;
 using System.Reflection;
 using UnityEngine;
@@ -44,6 +45,17 @@ public static class Prefabs {
         [typeof(CardAttListViewScript)] = list => list.gameObject.AddComponent<Image>(),
         // A scroll view scrolls its own ScrollRect.
         [typeof(OutScrollViewScript)] = view => view.gameObject.AddComponent<ScrollRect>(),
+        // The box and the toast are prefabs, kept out of the layer's active children; the box's
+        // animation (2 s) ends by calling DeleteSelfScript.OnDeleteSelf.
+        [typeof(ToastLayerScript)] = layer => {
+            var prefabs = Child(layer, "Prefabs");
+            prefabs.SetActive(false);
+            var box = Child(prefabs.transform, "ToastBox");
+            box.AddComponent<DeleteSelfScript>();
+            box.AddComponent<ClipEnd>().Event = nameof(DeleteSelfScript.OnDeleteSelf);
+            Set(layer, "mToastBoxPrefab", box.AddComponent<ToastBoxScript>());
+            Set(layer, "mDefaultToastElemPrefab", Child(prefabs.transform, "DefaultToastElem").AddComponent<DefaultToastElemScript>());
+        },
     };
 
     /// <summary>Engine.Prefab: sets up the script as its prefab would.</summary>
@@ -77,5 +89,16 @@ public static class Prefabs {
             var f = t.GetField(name, BindingFlags.DeclaredOnly | BindingFlags.Instance | BindingFlags.Public | BindingFlags.NonPublic);
             if (f != null) return f;
         }
+    }
+}
+
+/// <summary>Stands in for an animation clip that a prefab plays when it shows: at the clip's end its event calls Event on the object's scripts.</summary>
+public class ClipEnd : MonoBehaviour {
+    public float Length = 2;
+    public string Event;
+
+    IEnumerator Start() {
+        yield return new WaitForSeconds(Length);
+        SendMessage(Event);
     }
 }
