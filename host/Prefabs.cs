@@ -5,7 +5,9 @@
 using System;
 using System.Collections;
 using System.Collections.Generic;
+using System.Linq;
 using System.Reflection;
+using Acme.Protoes;
 using UnityEngine;
 using UnityEngine.UI;
 
@@ -32,10 +34,12 @@ public static class Prefabs {
             }
             Set(foot, "mDefaultSelectedTab", foot.GetComponentInChildren<FootTabBtn>());
         },
-        // What the card, rune and bag tabs show, in their scroll views.
+        // What the card, rune and bag tabs show, in their scroll views; the king, whose spells the
+        // runes are, above his rune case.
         [typeof(DashTabScript_Card_Rune)] = tab => {
             Set(tab, "mOutScrollView_Card", With(tab, typeof(OutScrollViewScript), typeof(CardCaseTitleViewScript), typeof(CardCaseViewScript), typeof(SubTab4CardScript)));
-            Set(tab, "mOutScrollView_Rune", With(tab, typeof(OutScrollViewScript), typeof(RuneCaseViewScript), typeof(MyRuneCollViewScript), typeof(NoOwnRuneCollViewScript)));
+            Set(tab, "mOutScrollView_Rune", With(tab, typeof(OutScrollViewScript), typeof(KingCardInfoViewScript), typeof(RuneCaseViewScript), typeof(MyRuneCollViewScript), typeof(NoOwnRuneCollViewScript)));
+            Set(tab, "mTabGroup", Tabs(tab, "Card", "Skill"));
         },
         [typeof(DashTabScript_Bag)] = tab =>
             Set(tab, "mOutScrollView_1", With(tab, typeof(OutScrollViewScript), typeof(BagViewScript))),
@@ -45,6 +49,12 @@ public static class Prefabs {
         [typeof(CardAttListViewScript)] = list => list.gameObject.AddComponent<Image>(),
         // A scroll view scrolls its own ScrollRect.
         [typeof(OutScrollViewScript)] = view => view.gameObject.AddComponent<ScrollRect>(),
+        // A tab group's default tab is its first button, as the group takes it when none is set.
+        [typeof(TabGroupScript)] = group => Set(group, "mDefaultSelectedTab", group.GetComponentInChildren<TabButtonScript>()),
+        // A tab per ranking, tagged with its ERankType, the cup ranking first.
+        [typeof(RankPageScript)] = page => Set(page, "mTabGroup", Tabs(page, new[] {
+            ERankType.ERankType_Cup, ERankType.ERankType_Like, ERankType.ERankType_Strength, ERankType.ERankType_PlayerLevel, ERankType.ERankType_MaxKill
+        }.Select(type => ((int)type).ToString()).ToArray())),
         // The box and the toast are prefabs, kept out of the layer's active children; the box's
         // animation (2 s) ends by calling DeleteSelfScript.OnDeleteSelf.
         [typeof(ToastLayerScript)] = layer => {
@@ -74,6 +84,13 @@ public static class Prefabs {
         var c = Child(parent, type.Name).AddComponent(type);
         foreach (var child in children) With(c, child);
         return c;
+    }
+
+    // A tab group over a tab button per tag, the buttons made first: the group takes its children when it wakes.
+    static TabGroupScript Tabs(Component parent, params string[] tags) {
+        var group = Child(parent, "TabGroup");
+        foreach (var tag in tags) Child(group.transform, "Tab_" + tag).AddComponent<TabButtonScript>().Tag = tag;
+        return group.AddComponent<TabGroupScript>();
     }
 
     // A serialized field of the script's class or a base class, private ones too.

@@ -31,12 +31,14 @@ public class DashTabScript_PK : DashTabBaseScript
 
         Singleton<PlayerSvc>.Instance.Player.CupChangedEvent += OnPlayer_CupChanged;
         Singleton<PlayerSvc>.Instance.Player.PlayerLvChangedEvent += OnPlayer_PlayerLvChanged;
+        Singleton<AnnouncementSvc>.Instance.GetAnnouncementEvent += OnAnnouncementSvc_GetAnnouncement;
     }
 
     protected override void OnDestroy()
     {
         Singleton<PlayerSvc>.Instance.Player.CupChangedEvent -= OnPlayer_CupChanged;
         Singleton<PlayerSvc>.Instance.Player.PlayerLvChangedEvent -= OnPlayer_PlayerLvChanged;
+        Singleton<AnnouncementSvc>.Instance.GetAnnouncementEvent -= OnAnnouncementSvc_GetAnnouncement;
 
         base.OnDestroy();
     }
@@ -191,9 +193,6 @@ public class DashTabScript_PK : DashTabBaseScript
     #endregion
     #region ProtoReturn
 
-    /// <summary>
-    /// No announcement event is subscribed to in this class.
-    /// </summary>
     private void OnAnnouncementSvc_GetAnnouncement(AnnouncementEntity announcement)
     {
         if (!string.IsNullOrEmpty(announcement.Content))

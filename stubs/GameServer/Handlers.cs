@@ -137,7 +137,7 @@ namespace Acme.GameServer
             On<CS_Misc_GetServerTime>((s, r) => new SC_Misc_GetServerTime { Ticks = Now });
             OnPlayer<CS_Player_GetAllData>((p, r) => { PushAll(p); return new SC_Player_GetAllData(); });
             OnPlayer<CS_Player_GetPlayer>((p, r) => World.Find(r.PlayerId) is Player x
-                ? new SC_Player_GetPlayer { PlayerData = x.Data(), IsSelf = x == p } : new SC_Player_GetPlayer { ErrCode = E("Player_NotFindPlayer") });
+                ? new SC_Player_GetPlayer { PlayerData = x.Data() } : new SC_Player_GetPlayer { ErrCode = E("Player_NotFindPlayer") });
             OnPlayer<CS_Player_SearchPlayer>((p, r) => World.Players.FirstOrDefault(x => x.PlayerId == r.PlayerId || x.NickName == r.PlayerId) is Player x
                 ? new SC_Player_SearchPlayer { PlayerData = x.Data() } : new SC_Player_SearchPlayer { ErrCode = E("Player_NotFindPlayer") });
             OnPlayer<CS_Player_ModiNickName>((p, r) =>

@@ -141,6 +141,16 @@ namespace Acme.Tests
             Assert.Equal(0, Cnt(CertainItemTid.NickNameCard));
         }
 
+        // IsSelf marks the push of the own data at login; a detail page asking for its own id gets a reply too.
+        [Fact]
+        public void PlayerDetail_OfTheOwnId_IsAnsweredToThePage()
+        {
+            NewAccount();
+            var id = PlayerSvc.Instance.Player.PlayerId;
+            var got = Wait<SC_Player_GetPlayer>(cb => PlayerSvc.Instance.GetPlayerEvent += cb, () => PlayerSvc.Instance.ReqGetPlayer(id));
+            Assert.Equal(id, got.PlayerData.PlayerId);
+        }
+
         [Fact]
         public void ComposeCard_TakesTheFragments_AndTheCardIsInTheBag()
         {
