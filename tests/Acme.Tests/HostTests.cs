@@ -31,6 +31,9 @@ namespace Acme.Tests
             Host.Do("tap AnnouncementPageScript.OnBackPage");
             RunUntil(() => Host.Screen().Contains("tap ServerElemScript"));
             Host.Do("tap SelectServerPageScript.OnEnterBtnClicked");
+            // It comes up over the dash too, once.
+            RunUntil(() => Host.TopPage is AnnouncementPageScript);
+            Host.Do("tap AnnouncementPageScript.OnBackPage");
             RunUntil(() => Host.TopPage is DashPageScript);
 
             UnityEngine.Object.Destroy(AppEnv.Instance.transform.root.gameObject);
