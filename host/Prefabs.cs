@@ -50,7 +50,7 @@ public static class Prefabs {
         // A scroll view scrolls its own ScrollRect.
         [typeof(OutScrollViewScript)] = view => view.gameObject.AddComponent<ScrollRect>(),
         // A tab group's default tab is its first button, as the group takes it when none is set.
-        [typeof(TabGroupScript)] = group => Set(group, "mDefaultSelectedTab", group.GetComponentInChildren<TabButtonScript>()),
+        [typeof(TabGroupScript)] = group => Set(group, "mDefaultSelectedTab", group.GetComponentInChildren<TabButtonScript>(true)),
         // A tab per ranking, tagged with its ERankType, the cup ranking first.
         [typeof(RankPageScript)] = page => Set(page, "mTabGroup", Tabs(page, new[] {
             ERankType.ERankType_Cup, ERankType.ERankType_Like, ERankType.ERankType_Strength, ERankType.ERankType_PlayerLevel, ERankType.ERankType_MaxKill
