@@ -3,8 +3,11 @@
 // script created or instantiated from a template (Engine.Prefab) before it fills the fields still null
 // with blank objects; what is set here is kept. Keyed by the script's own type.
 using System;
+using System.Collections;
 using System.Collections.Generic;
+using System.Linq;
 using System.Reflection;
+using Acme.Protoes;
 using UnityEngine;
 using UnityEngine.UI;
 
@@ -31,10 +34,12 @@ public static class Prefabs {
             }
             Set(foot, "mDefaultSelectedTab", foot.GetComponentInChildren<FootTabBtn>());
         },
-        // What the card, rune and bag tabs show, in their scroll views.
+        // What the card, rune and bag tabs show, in their scroll views; the king, whose spells the
+        // runes are, above his rune case.
         [typeof(DashTabScript_Card_Rune)] = tab => {
             Set(tab, "mOutScrollView_Card", With(tab, typeof(OutScrollViewScript), typeof(CardCaseTitleViewScript), typeof(CardCaseViewScript), typeof(SubTab4CardScript)));
-            Set(tab, "mOutScrollView_Rune", With(tab, typeof(OutScrollViewScript), typeof(RuneCaseViewScript), typeof(MyRuneCollViewScript), typeof(NoOwnRuneCollViewScript)));
+            Set(tab, "mOutScrollView_Rune", With(tab, typeof(OutScrollViewScript), typeof(KingCardInfoViewScript), typeof(RuneCaseViewScript), typeof(MyRuneCollViewScript), typeof(NoOwnRuneCollViewScript)));
+            Set(tab, "mTabGroup", Tabs(tab, "Card", "Skill"));
         },
         [typeof(DashTabScript_Bag)] = tab =>
             Set(tab, "mOutScrollView_1", With(tab, typeof(OutScrollViewScript), typeof(BagViewScript))),
@@ -48,6 +53,23 @@ public static class Prefabs {
         [typeof(CardAttListViewScript)] = list => list.gameObject.AddComponent<Image>(),
         // A scroll view scrolls its own ScrollRect.
         [typeof(OutScrollViewScript)] = view => view.gameObject.AddComponent<ScrollRect>(),
+        // A tab group's default tab is its first button, as the group takes it when none is set.
+        [typeof(TabGroupScript)] = group => Set(group, "mDefaultSelectedTab", group.GetComponentInChildren<TabButtonScript>(true)),
+        // A tab per ranking, tagged with its ERankType, the cup ranking first.
+        [typeof(RankPageScript)] = page => Set(page, "mTabGroup", Tabs(page, new[] {
+            ERankType.ERankType_Cup, ERankType.ERankType_Like, ERankType.ERankType_Strength, ERankType.ERankType_PlayerLevel, ERankType.ERankType_MaxKill
+        }.Select(type => ((int)type).ToString()).ToArray())),
+        // The box and the toast are prefabs, kept out of the layer's active children; the box's
+        // animation (2 s) ends by calling DeleteSelfScript.OnDeleteSelf.
+        [typeof(ToastLayerScript)] = layer => {
+            var prefabs = Child(layer, "Prefabs");
+            prefabs.SetActive(false);
+            var box = Child(prefabs.transform, "ToastBox");
+            box.AddComponent<DeleteSelfScript>();
+            box.AddComponent<ClipEnd>().Event = nameof(DeleteSelfScript.OnDeleteSelf);
+            Set(layer, "mToastBoxPrefab", box.AddComponent<ToastBoxScript>());
+            Set(layer, "mDefaultToastElemPrefab", Child(prefabs.transform, "DefaultToastElem").AddComponent<DefaultToastElemScript>());
+        },
     };
 
     /// <summary>Engine.Prefab: sets up the script as its prefab would.</summary>
@@ -68,6 +90,13 @@ public static class Prefabs {
         return c;
     }
 
+    // A tab group over a tab button per tag, the buttons made first: the group takes its children when it wakes.
+    static TabGroupScript Tabs(Component parent, params string[] tags) {
+        var group = Child(parent, "TabGroup");
+        foreach (var tag in tags) Child(group.transform, "Tab_" + tag).AddComponent<TabButtonScript>().Tag = tag;
+        return group.AddComponent<TabGroupScript>();
+    }
+
     // A serialized field of the script's class or a base class, private ones too.
     static object Field(object script, string name) => FieldOf(script, name).GetValue(script);
 
@@ -81,5 +110,16 @@ public static class Prefabs {
             var f = t.GetField(name, BindingFlags.DeclaredOnly | BindingFlags.Instance | BindingFlags.Public | BindingFlags.NonPublic);
             if (f != null) return f;
         }
+    }
+}
+
+/// <summary>Stands in for an animation clip that a prefab plays when it shows: at the clip's end its event calls Event on the object's scripts.</summary>
+public class ClipEnd : MonoBehaviour {
+    public float Length = 2;
+    public string Event;
+
+    IEnumerator Start() {
+        yield return new WaitForSeconds(Length);
+        SendMessage(Event);
     }
 }
