@@ -149,6 +149,7 @@ namespace Acme.Tests
             var rst = Wait<SC_Card_CompCard>(cb => CardSvc.Instance.CompCardEvent += cb, () => CardSvc.Instance.ReqCompCard(card.Tid));
             Assert.Equal(card.Tid, ItemSvc.Instance.ItemPool.GetItem(rst.CardEid).Tid);
             Assert.Equal(0, Cnt(card.CompNeeds[0].Tid));
+            Assert.NotNull(ItemSvc.Instance.ItemPool.GetItem(card.CompNeeds[0].Tid)); // the emptied stack stays for the bag view
         }
 
         [Fact]
