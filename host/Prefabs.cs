@@ -42,8 +42,31 @@ public static class Prefabs {
         [typeof(MainBarView)] = bar => bar.gameObject.AddComponent<Animator>(),
         // The card's attribute list is tinted by its own image.
         [typeof(CardAttListViewScript)] = list => list.gameObject.AddComponent<Image>(),
+        // Each stat label in a row of its own, which the page hides and shows by the label's parent.
+        [typeof(CardDetailPageScript)] = page => Rows(page, "mLbl_Att_Sword", "mLbl_Att_Bow", "mLbl_Att_Magic", "mLbl_Att_Rd", "mLbl_PhyDef", "mLbl_MagicDef"),
+        [typeof(CardUpgradeEffPageScript)] = page =>
+            Rows(page, "mLbl_Hp", "mLbl_Speed", "mLbl_Att_Sword", "mLbl_Att_Bow", "mLbl_Att_Magic", "mLbl_Att_Rd", "mLbl_Def_Phy", "mLbl_Def_Magic"),
+        [typeof(CardUpgradePageScript)] = page =>
+            Rows(page, "mLbl_Hp_2", "mLbl_Speed_2", "mLbl_Att_Sword_2", "mLbl_Att_Bow_2", "mLbl_Att_Magic_2", "mLbl_PhyDef_2", "mLbl_MagicDef_2"),
+        // Card and rune tabs, tagged as the page switches them, each showing the case, the owned
+        // cards or runes out of it and, in a node of its own, the ones not owned.
+        [typeof(CasePreEditorPageScript)] = page => {
+            var tabs = Child(page, "TabGroup");
+            foreach (var tag in new[] { "Card", "Skill" }) Child(tabs.transform, tag).AddComponent<TabButtonScript>().Tag = tag;
+            Set(page, "mTabGroup", tabs.AddComponent<TabGroupScript>());
+            var card = Set(page, "mTabContent_Card", Child(page, "TabContent_Card")).transform;
+            var rune = Set(page, "mTabContent_Rune", Child(page, "TabContent_Rune")).transform;
+            With(card, typeof(CardCaseViewScript));
+            With(card, typeof(MyCollViewScript));
+            Set(page, "mCard_NotOwner_Content", With(card, typeof(NoOwnCollViewScript)).gameObject);
+            With(rune, typeof(RuneCaseViewScript));
+            With(rune, typeof(MyRuneCollViewScript));
+            Set(page, "mRune_NotOwner_Content", With(rune, typeof(NoOwnRuneCollViewScript)).gameObject);
+        },
         // A scroll view scrolls its own ScrollRect.
         [typeof(OutScrollViewScript)] = view => view.gameObject.AddComponent<ScrollRect>(),
+        // A tab group set up with its buttons selects the first at the start.
+        [typeof(TabGroupScript)] = group => Set(group, "mDefaultSelectedTab", group.GetComponentInChildren<TabButtonScript>()),
     };
 
     /// <summary>Engine.Prefab: sets up the script as its prefab would.</summary>
@@ -55,6 +78,11 @@ public static class Prefabs {
         var go = new GameObject(name);
         go.transform.SetParent(parent.transform, false);
         return go;
+    }
+
+    // Each label a Text in a row (a child) of its own.
+    static void Rows(Component script, params string[] labels) {
+        foreach (var label in labels) Set(script, label, Child(Child(script, label + "Row").transform, label).AddComponent<Text>());
     }
 
     // A child holding the component, with a child holding each of the others.
