@@ -332,15 +332,16 @@ namespace Acme.GameServer
         }
 
         /// <summary>
-        /// A new player: some of each currency and ticket, the king, every common card, the free
-        /// runes, a box, the fragments one uncommon card needs, six cases holding the first cards
-        /// and runes, and a welcome mail with an attachment.
+        /// A new player: some of each currency and ticket, the exp of level 1 but for the first card
+        /// upgrade's award, the king, every common card, the free runes, a box, the fragments one
+        /// uncommon card needs and those the first card's upgrade and the first card skill's upgrade
+        /// need, six cases holding the first cards and runes, and a welcome mail with an attachment.
         /// </summary>
         public static Player CreatePlayer(Account account, int headId, string nickName)
         {
             var p = account.Player = new Player { Account = account, PlayerId = (10000 + account.Uid).ToString(), HeadId = headId, NickName = nickName };
             foreach (var tc in new[] { (Tids.Coin, 5000), (Tids.Diamond, 200), (Tids.NickNameCard, 1), (Tids.KKRegisterTicket, 1), (Tids.TavernTicket, 3),
-                (Tids.EVERankTicket, 5), (Tids.LotteryLow, 3), (Tids.LotteryHigh, 1), (Tids.Heart, 5), (Tids.KingCard, 1) })
+                (Tids.EVERankTicket, 5), (Tids.LotteryLow, 3), (Tids.LotteryHigh, 1), (Tids.Heart, 5), (Tids.KingCard, 1), (Tids.Exp, 80) })
                 p.Give(tc.Item1, tc.Item2);
             var cards = Cfg.Items(Tids.MonsterCard).Where(x => Cfg.Int(x["Quality"]) == 1 && Cfg.Int(x["Cat"]) == 0)
                 .SelectMany(x => p.Give(Cfg.Int(x["Tid"]), 1)).ToList();
@@ -348,6 +349,9 @@ namespace Acme.GameServer
                 .SelectMany(x => p.Give(Cfg.Int(x["Tid"]), 1)).ToList();
             p.Give(Cfg.Int(Cfg.Items(Tids.Box).FirstOrDefault()?["Tid"]), 1);
             p.Give(Cfg.Tcs(Cfg.Items(Tids.MonsterCard).FirstOrDefault(x => Cfg.Int(x["Quality"]) == 2)?["CompNeeds"]));
+            p.Give(Cfg.Tcs(Cfg.CardLv(cards[0].Tid, 1)?["UpgradeNeeds"]).Where(x => x.Tid != Tids.Coin));
+            int skillId = cards.Select(x => Cfg.Int(Cfg.CardLv(x.Tid, 1)?["OpenCabaIds"]?.FirstOrDefault())).FirstOrDefault(x => x > 0);
+            p.Give(Cfg.Int(Cfg.Row("SkillCfg", "Id", skillId)?["FragId"]), Cfg.Int(Cfg.SkillLv(skillId, 1)?["UpgradeNeed_Frag"]));
             var lv = Cfg.PlayerLv(1);
             foreach (var name in new[] { "Main", "KK", "JJ", "EVERank_Att", "EVERank_Def", "Hook" })
             {
