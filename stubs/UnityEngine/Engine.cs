@@ -310,12 +310,18 @@ namespace UnityEngine {
                 if (pair.Key is Component c) CopyFields(c, (Component)pair.Value, map);
             }
             // Only a template's copy is filled; the copy of a filled object has its fields already.
-            foreach (var pair in map.ToList()) {
-                if (pair.Key is MonoBehaviour b) {
-                    if (b.mFilled) ((MonoBehaviour)pair.Value).mFilled = true;
-                    else Fill((MonoBehaviour)pair.Value);
+            // What the fill adds wakes with the rest of the copy, after it is whole, parents first.
+            bool loading = sLoading;
+            sLoading = true;
+            try {
+                foreach (var pair in map.ToList()) {
+                    if (pair.Key is MonoBehaviour b) {
+                        if (b.mFilled) ((MonoBehaviour)pair.Value).mFilled = true;
+                        else Fill((MonoBehaviour)pair.Value);
+                    }
                 }
             }
+            finally { sLoading = loading; }
             if (clone.activeInHierarchy) Walk(clone, true);
             return map[original];
         }
