@@ -38,10 +38,30 @@ public static class Prefabs {
         },
         [typeof(DashTabScript_Bag)] = tab =>
             Set(tab, "mOutScrollView_1", With(tab, typeof(OutScrollViewScript), typeof(BagViewScript))),
+        // Each lock label sits in its own lock overlay, which is shown and hidden.
+        [typeof(DashTabScript_PK)] = tab => {
+            foreach (var name in new[] { "mLbl_LockLv_Arena", "mLbl_LockLv_Tavern", "mLbl_LockLv_EVE" })
+                Set(tab, name, Child(Child(tab, name + "_Lock").transform, name).AddComponent<Text>());
+        },
         // The bar shows and hides by its animator.
         [typeof(MainBarView)] = bar => bar.gameObject.AddComponent<Animator>(),
+        // The battle page's whole field holds its two sides and the drop area for runes that take
+        // no single target (the runes' drag messages go to the whole field).
+        [typeof(BattlePageScript)] = page => {
+            var field = Child(page, "GlobalBattleField");
+            Set(page, "mBattleField4Opp", Child(field.transform, "BattleField4Opp").AddComponent<BattleField4OppViewScript>());
+            Set(page, "mBattleField4Self", Child(field.transform, "BattleField4Self").AddComponent<BattleField4SelfViewScript>());
+            Child(field.transform, "GlobalDropArea").AddComponent<GlobalDropAreaScript>();
+            Set(page, "mGlobalBattleField", field.AddComponent<BattleFieldViewScript>());
+        },
+        [typeof(BattleFieldViewScript)] = field => {
+            Set(field, "mBattle4OppView", field.GetComponentInChildren<BattleField4OppViewScript>());
+            Set(field, "mBattle4SelfView", field.GetComponentInChildren<BattleField4SelfViewScript>());
+        },
         // The card's attribute list is tinted by its own image.
         [typeof(CardAttListViewScript)] = list => list.gameObject.AddComponent<Image>(),
+        // A hand card's triggers go to the animator on its root.
+        [typeof(HandCardViewScript)] = view => Set(view, "mRoot", (RectTransform)Child(view, "Root").transform).gameObject.AddComponent<Animator>(),
         // A scroll view scrolls its own ScrollRect.
         [typeof(OutScrollViewScript)] = view => view.gameObject.AddComponent<ScrollRect>(),
     };
