@@ -106,6 +106,8 @@ namespace Acme.GameServer
                 var lvRow = Cfg.RuneLv(tid, lv);
                 data.RuneList.Add(new G_Fight_RuneData { Tid = tid, Lv = lv, CabaId = Cfg.Int(lvRow?["CabalaRef"]?["CabaId"]), ToCDTime = Cfg.Int(lvRow?["StartCD"]) * 10 });
                 team.RuneDataList.Add(new G_RuneData { RuneTid = tid });
+                // The king casts the rune: it holds the rune's skill with the level's parameters.
+                data.ChaList[0].CabalaDataList.Add(Caba(Cfg.Int(lvRow?["CabalaRef"]?["CabaId"]), lv, lvRow?["CabalaRef"] as JObject ?? new JObject()));
             }
             Sides.Add(side);
             return side;

@@ -332,9 +332,9 @@ namespace Acme.GameServer
         }
 
         /// <summary>
-        /// A new player: some of each currency and ticket, the king, every common card, the free
-        /// runes, a box, the fragments one uncommon card needs, six cases holding the first cards
-        /// and runes, and a welcome mail with an attachment.
+        /// A new player: some of each currency and ticket, the king, every common and uncommon card
+        /// (the arena wants six in the case), the free runes, a box, the fragments one uncommon card
+        /// needs, six cases holding the first cards and runes, and a welcome mail with an attachment.
         /// </summary>
         public static Player CreatePlayer(Account account, int headId, string nickName)
         {
@@ -342,7 +342,7 @@ namespace Acme.GameServer
             foreach (var tc in new[] { (Tids.Coin, 5000), (Tids.Diamond, 200), (Tids.NickNameCard, 1), (Tids.KKRegisterTicket, 1), (Tids.TavernTicket, 3),
                 (Tids.EVERankTicket, 5), (Tids.LotteryLow, 3), (Tids.LotteryHigh, 1), (Tids.Heart, 5), (Tids.KingCard, 1) })
                 p.Give(tc.Item1, tc.Item2);
-            var cards = Cfg.Items(Tids.MonsterCard).Where(x => Cfg.Int(x["Quality"]) == 1 && Cfg.Int(x["Cat"]) == 0)
+            var cards = Cfg.Items(Tids.MonsterCard).Where(x => Cfg.Int(x["Quality"]) <= 2 && Cfg.Int(x["Cat"]) == 0)
                 .SelectMany(x => p.Give(Cfg.Int(x["Tid"]), 1)).ToList();
             var runes = Cfg.Items(Tids.Rune).Where(x => Cfg.Int(x["UnlockPlayerLv"]) <= 1 && Cfg.Int(x["UnlockDiamondCnt"]) == 0)
                 .SelectMany(x => p.Give(Cfg.Int(x["Tid"]), 1)).ToList();
@@ -361,6 +361,8 @@ namespace Acme.GameServer
             p.Mails.Add(mail);
             p.NewDay();
             Ladder.Add(p.PlayerId);
+            // The place on the EVE ladder comes with its score item, from 0 (the EVE page reads it).
+            p.Changed(p.Bag[0x09000010] = new Item { Eid = 0x09000010, Tid = 0x09000010 });
             p.Flush();
             return p;
         }

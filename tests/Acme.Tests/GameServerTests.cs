@@ -210,6 +210,10 @@ namespace Acme.Tests
                 () => LobbySvc.Instance.ReqEnterLobby(Lobby_LobbyPattern.Arena, string.Empty));
             var self = FightSvc.Instance.Game.SelfSummoner.SeatId;
             Assert.True(gg.FResultList.Single(x => x.SeaterId == self).OverState > 0);
+            // The arena wants six cards in the case, and the king casts the case's rune.
+            Assert.Equal(6, CardCaseSvc.Instance.MainCase.CardDict.Count(x => x.Value > 0));
+            var summoner = FightSvc.Instance.Game.SelfSummoner;
+            Assert.NotNull(summoner.KingCha.GetChaCabalaById(summoner.RuneList.Single().CabaId));
             Assert.Equal(gg.AddiCup, Cnt(CertainItemTid.Cup));
             var ach = Wait<SC_Activity_PrizeAch>(cb => ActivitySvc.Instance.PrizeAchEvent += cb, () => ActivitySvc.Instance.ReqPrizeAch());
             Assert.Equal(AchStatus.Received, ActivitySvc.Instance.GetStatus(ach.AchId));
@@ -226,6 +230,7 @@ namespace Acme.Tests
         public void EveChallenge_ClimbsTheLadder_AndRanksListThePlayer()
         {
             NewAccount();
+            Assert.NotNull(ItemSvc.Instance.ItemPool.GetItem(CertainAchItemTid.EVE_Score));
             SC_EVERank_GetOppList opps = null;
             EVERankSvc.Instance.ReqGetOppList(x => opps = x);
             Pump(() => opps != null);
