@@ -277,8 +277,9 @@ public class BattlePageScript : PageBaseScript
         base.BackFromPage(pageId, arg);
 
         // Coming back from any result page, the upgrade check gets first turn. This page only
-        // closes when there is no MSceneScript or it reports no upgrade.
-        if (pageId.StartsWith("BattleSettle4"))
+        // closes when there is no MSceneScript or it reports no upgrade, which is so once the
+        // upgrade page is closed.
+        if (pageId.StartsWith("BattleSettle4") || pageId == typeof(PlayerUpgradePageScript).Name)
         {
             //检测是否有练度并弹出
             var curScene = SceneBaseScript.GetCurScene<MSceneScript>();

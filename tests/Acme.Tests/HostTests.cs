@@ -10,14 +10,39 @@ using Xunit;
 
 namespace Acme.Tests
 {
+    [Collection("SocketSvc")]
     public class HostTests
     {
         [Fact]
         public void RunsFromDSceneThroughLoginAndServerChoiceToTheDash()
         {
+            using var server = ToTheDash();
+            Quit();
+        }
+
+        [Fact]
+        public void ArenaWinThatRaisesTheLevel_EndsBackOnTheArenaPage()
+        {
+            using var server = ToTheDash();
+            World.FightSeconds = 1;
+            RunUntil(() => Host.Screen().Contains("tap DashTabScript_PK"));
+            Host.Do("tap DashTabScript_PK.OnArenaBtnClicked");
+            Host.Do("tap ArenaBattlePageScript.OnBattleBtnClicked");
+            RunUntil(() => Host.TopPage is BattleSettle4ArenaPageScript);
+            Host.Do("tap BattleSettle4ArenaPageScript.OnOKBtnClicked");
+            RunUntil(() => Host.TopPage is PlayerUpgradePageScript);
+            Host.Do("tap PlayerUpgradePageScript.OnCloseBtnClicked");
+            RunUntil(() => Host.TopPage is FuncOpenPageScript);
+            Host.Do("tap FuncOpenPageScript.OnCloseBtnClicked");
+            RunUntil(() => Host.TopPage is ArenaBattlePageScript);
+            Quit();
+        }
+
+        static GameServerHost ToTheDash()
+        {
             int httpPort = GameServerTests.FreePort();
             Environment.SetEnvironmentVariable("ACME_U8_URL", "http://127.0.0.1:" + httpPort);
-            using var server = GameServerHost.Start(httpPort, GameServerTests.FreePort());
+            var server = GameServerHost.Start(httpPort, GameServerTests.FreePort());
             // A new player: no saved login that logs in by itself.
             PlayerPrefs.DeleteKey(typeof(SelfLoginEntity).FullName);
             PlayerPrefs.DeleteKey("LastLoginRst");
@@ -32,7 +57,11 @@ namespace Acme.Tests
             RunUntil(() => Host.Screen().Contains("tap ServerElemScript"));
             Host.Do("tap SelectServerPageScript.OnEnterBtnClicked");
             RunUntil(() => Host.TopPage is DashPageScript);
+            return server;
+        }
 
+        static void Quit()
+        {
             UnityEngine.Object.Destroy(AppEnv.Instance.transform.root.gameObject);
             UnityEngine.Object.Destroy(SceneBaseScript.S_CurScene.gameObject);
             Engine.Tick(0.1f);
