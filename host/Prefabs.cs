@@ -43,14 +43,34 @@ public static class Prefabs {
         },
         [typeof(DashTabScript_Bag)] = tab =>
             Set(tab, "mOutScrollView_1", With(tab, typeof(OutScrollViewScript), typeof(BagViewScript))),
+        // Each lock label sits in its own lock overlay, which is shown and hidden.
+        [typeof(DashTabScript_PK)] = tab => {
+            foreach (var name in new[] { "mLbl_LockLv_Arena", "mLbl_LockLv_Tavern", "mLbl_LockLv_EVE" })
+                Set(tab, name, Child(Child(tab, name + "_Lock").transform, name).AddComponent<Text>());
+        },
         // The friend page lists the friends.
         [typeof(FriendPageScript)] = page => With(page, typeof(FriendListViewScript)),
         // The mail page lists the mails.
         [typeof(MailPageScript)] = page => With(page, typeof(MailListViewScript)),
         // The bar shows and hides by its animator.
         [typeof(MainBarView)] = bar => bar.gameObject.AddComponent<Animator>(),
+        // The battle page's whole field holds its two sides and the drop area for runes that take
+        // no single target (the runes' drag messages go to the whole field).
+        [typeof(BattlePageScript)] = page => {
+            var field = Child(page, "GlobalBattleField");
+            Set(page, "mBattleField4Opp", Child(field.transform, "BattleField4Opp").AddComponent<BattleField4OppViewScript>());
+            Set(page, "mBattleField4Self", Child(field.transform, "BattleField4Self").AddComponent<BattleField4SelfViewScript>());
+            Child(field.transform, "GlobalDropArea").AddComponent<GlobalDropAreaScript>();
+            Set(page, "mGlobalBattleField", field.AddComponent<BattleFieldViewScript>());
+        },
+        [typeof(BattleFieldViewScript)] = field => {
+            Set(field, "mBattle4OppView", field.GetComponentInChildren<BattleField4OppViewScript>());
+            Set(field, "mBattle4SelfView", field.GetComponentInChildren<BattleField4SelfViewScript>());
+        },
         // The card's attribute list is tinted by its own image.
         [typeof(CardAttListViewScript)] = list => list.gameObject.AddComponent<Image>(),
+        // A hand card's triggers go to the animator on its root.
+        [typeof(HandCardViewScript)] = view => Set(view, "mRoot", (RectTransform)Child(view, "Root").transform).gameObject.AddComponent<Animator>(),
         // Each stat label in a row of its own, which the page hides and shows by the label's parent.
         [typeof(CardDetailPageScript)] = page => Rows(page, "mLbl_Att_Sword", "mLbl_Att_Bow", "mLbl_Att_Magic", "mLbl_Att_Rd", "mLbl_PhyDef", "mLbl_MagicDef"),
         [typeof(CardUpgradeEffPageScript)] = page =>
