@@ -36,14 +36,30 @@ public static class Prefabs {
             Set(tab, "mOutScrollView_Card", With(tab, typeof(OutScrollViewScript), typeof(CardCaseTitleViewScript), typeof(CardCaseViewScript), typeof(SubTab4CardScript)));
             Set(tab, "mOutScrollView_Rune", With(tab, typeof(OutScrollViewScript), typeof(RuneCaseViewScript), typeof(MyRuneCollViewScript), typeof(NoOwnRuneCollViewScript)));
         },
+        // Beside the KK entry, the JJ panel: its sign-up, count and countdown.
+        [typeof(DashTabScript_Activity)] = tab => With(tab, typeof(DashTabScript_ActivityClone)),
         [typeof(DashTabScript_Bag)] = tab =>
             Set(tab, "mOutScrollView_1", With(tab, typeof(OutScrollViewScript), typeof(BagViewScript))),
         // The bar shows and hides by its animator.
         [typeof(MainBarView)] = bar => bar.gameObject.AddComponent<Animator>(),
         // The card's attribute list is tinted by its own image.
         [typeof(CardAttListViewScript)] = list => list.gameObject.AddComponent<Image>(),
+        // The registration needs (ticket or coins) show and hide together.
+        [typeof(KKActivityPageScript)] = page => {
+            var needs = Set(page, "mNode_RegisterNeeds", Child(page, "Node_RegisterNeeds"));
+            foreach (var name in new[] { "mLbl_KKRegisterTicket", "mLbl_KKRegisterCoin" }) Set(page, name, Child(needs.transform, name).AddComponent<Text>());
+        },
+        // A tab button per sub-tab, tagged as the page switches them; the check-in tab holds the
+        // check-in calendar and the daily quest, the other the win-count awards.
+        [typeof(OperatingPageScript)] = page => {
+            Set(page, "mTabGroup", Tabs(page, "Checkin", "WinCntAwards"));
+            Set(page, "mTab_Checin", With(page, typeof(RectTransform), typeof(CheckinListViewScript), typeof(DailyQuestViewScript)));
+            Set(page, "mTab_WinCntAwards", With(page, typeof(WinCntAwardsTabScript)).transform);
+        },
         // A scroll view scrolls its own ScrollRect.
         [typeof(OutScrollViewScript)] = view => view.gameObject.AddComponent<ScrollRect>(),
+        // A tab group's default tab is its first button, as the group takes it when none is set.
+        [typeof(TabGroupScript)] = group => Set(group, "mDefaultSelectedTab", group.GetComponentInChildren<TabButtonScript>(true)),
     };
 
     /// <summary>Engine.Prefab: sets up the script as its prefab would.</summary>
@@ -62,6 +78,13 @@ public static class Prefabs {
         var c = Child(parent, type.Name).AddComponent(type);
         foreach (var child in children) With(c, child);
         return c;
+    }
+
+    // A tab group over a tab button per tag, the buttons made first: the group takes its children when it wakes.
+    static TabGroupScript Tabs(Component parent, params string[] tags) {
+        var group = Child(parent, "TabGroup");
+        foreach (var tag in tags) Child(group.transform, "Tab_" + tag).AddComponent<TabButtonScript>().Tag = tag;
+        return group.AddComponent<TabGroupScript>();
     }
 
     // A serialized field of the script's class or a base class, private ones too.
