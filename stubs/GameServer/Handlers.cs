@@ -610,7 +610,7 @@ namespace Acme.GameServer
             {
                 if (p.Quest.ManualRefreshTimes <= 0 || p.Quest.RemainQuestCnt <= 0) return new SC_Activity_MatualRefreshDailyQuest { ErrCode = E("Activity_ManualRefreshTimesIsNotEnough") };
                 p.Quest.ManualRefreshTimes--;
-                p.Quest.CurQuestId = Player.NewQuestId();
+                p.Quest.CurQuestId = Player.NewQuestId(p.Quest.CurQuestId);
                 p.Quest.CurProgressCnt = 0;
                 p.Push(CMD_Activity.CMD_SC_Activity_GetDailyQuest, p.Quest);
                 return new SC_Activity_MatualRefreshDailyQuest();
@@ -688,20 +688,21 @@ namespace Acme.GameServer
             return new G_RankElem { PlayerData = data, Ranking = World.Ladder.IndexOf(id) + 1, Val = p?.Cnt(0x09000010) ?? 0, Power = p?.Power("EVERank_Def") ?? 0 };
         }
 
+        /// <summary>
+        /// Settles the current stage's ProductsPerMinute for the whole minutes since the last settle
+        /// into ProductItems: the client shows them plus its own count from LastSettleTime_ProductItems on.
+        /// </summary>
         static SC_Hook_GetHookData HookData(Player p)
         {
-            p.Hook.ProductItems.Clear();
-            p.Hook.ProductItems.AddRange(HookProducts(p));
+            int minutes = (int)new TimeSpan(Now - p.Hook.LastSettleTime_ProductItems).TotalMinutes;
+            foreach (var tc in Cfg.Tcs(Cfg.Row("HookCfg", "Id", p.Hook.CurHookId)?["ProductsPerMinute"]))
+            {
+                var have = p.Hook.ProductItems.FirstOrDefault(x => x.Tid == tc.Tid);
+                if (have == null) p.Hook.ProductItems.Add(have = new TC { Tid = tc.Tid });
+                have.Cnt += tc.Cnt * minutes;
+            }
+            p.Hook.LastSettleTime_ProductItems += TimeSpan.FromMinutes(minutes).Ticks;
             return new SC_Hook_GetHookData { HookData = p.Hook };
-        }
-
-        /// <summary>
-        /// The current stage's ProductsPerMinute for the whole minutes since the last pickup.
-        /// </summary>
-        static List<TC> HookProducts(Player p)
-        {
-            var minutes = (int)new TimeSpan(Now - p.Hook.LastSettleTime_ProductItems).TotalMinutes;
-            return Cfg.Tcs(Cfg.Row("HookCfg", "Id", p.Hook.CurHookId)?["ProductsPerMinute"]).Select(x => new TC { Tid = x.Tid, Cnt = x.Cnt * minutes }).ToList();
         }
 
         static Tarvern_Quest NewTavernQuest(Player p) =>
@@ -714,16 +715,37 @@ namespace Acme.GameServer
             return q != null;
         }
 
-        static SC_Tavern_GetQuestList TavernQuests(Player p)
-        {
-            foreach (var q in p.Tavern.Quests) q.IsFinished = q.ToTime > 0 && q.ToTime <= Now;
-            return new SC_Tavern_GetQuestList { QuestList = { p.Tavern.Quests } };
-        }
+        // A quest whose award is picked up leaves the list, so none is ever IsFinished (the client
+        // hides those, taking their award as picked up).
+        static SC_Tavern_GetQuestList TavernQuests(Player p) => new SC_Tavern_GetQuestList { QuestList = { p.Tavern.Quests } };
 
         static SC_JJ_GetJJData JJData(Player p) => new SC_JJ_GetJJData
         {
-            NextMatchTime = DateTime.Today.AddHours(DateTime.Now.Hour + 1).Ticks, IsSign = p.JJSigned, SignCnt = World.Players.Count(x => x.JJSigned),
+            NextMatchTime = World.JJMatchTime.Ticks, IsSign = p.JJSigned, SignCnt = World.Players.Count(x => x.JJSigned),
         };
+
+        /// <summary>
+        /// At the match time the signed players online enter one room, waiting for its first round
+        /// (the client plays no JJ battle), and the sign-ups end; the next match is an hour later.
+        /// The room's data follows the call to enter it on the next tick, once its page is up.
+        /// </summary>
+        public static void JJMatch()
+        {
+            if (DateTime.Now < World.JJMatchTime) return;
+            World.JJMatchTime = DateTime.Today.AddHours(DateTime.Now.Hour + 1);
+            var signed = World.Players.Where(x => x.JJSigned).ToList();
+            signed.ForEach(x => x.JJSigned = false);
+            var players = signed.Where(x => x.Session != null).ToList();
+            var room = new SC_JJ_GetJJRoomData { MyJJRoomId = Guid.NewGuid().ToString("N"), CurWaitingSeaterCnt = players.Count, MaxWaitingSeaterCnt = players.Count };
+            var list = new SC_JJ_GetJJRoomPlayerList { CurSeg = 1, MaxSeg = 1, JJPlayerList = { players.Select((x, i) => new JJ_JJPlayerData
+                { CommonPlayer = new CommonPlayerData { PlayerId = x.PlayerId, HeadId = x.HeadId, NickName = x.NickName }, JJStatus = JJ_JJStatus.JJ_Waiting, Ranking = i + 1 }) } };
+            foreach (var p in World.Players.Where(x => x.Session != null)) p.Push(CMD_JJ.CMD_SC_JJ_GetJJData, JJData(p));
+            foreach (var p in players)
+            {
+                p.Push(CMD_JJ.CMD_SC_JJ_NotiClientEnterJJRoom, new SC_JJ_NotiClientEnterJJRoom());
+                World.Defer(() => { p.Push(CMD_JJ.CMD_SC_JJ_GetJJRoomData, room); p.Push(CMD_JJ.CMD_SC_JJ_GetJJRoomPlayerList, list); });
+            }
+        }
 
         static void Modes()
         {
@@ -792,9 +814,9 @@ namespace Acme.GameServer
             OnPlayer<CS_Hook_GetHookData>((p, r) => HookData(p));
             OnPlayer<CS_Hook_PickupProductItems>((p, r) =>
             {
-                var items = HookProducts(p);
+                var items = HookData(p).HookData.ProductItems.ToList();
                 p.Give(items);
-                p.Hook.LastSettleTime_ProductItems = Now;
+                p.Hook.ProductItems.Clear();
                 p.Push(CMD_Hook.CMD_SC_Hook_GetHookData, HookData(p));
                 return new SC_Hook_PickupProductItems { ProductItems = { items } };
             });
@@ -826,8 +848,9 @@ namespace Acme.GameServer
             OnPlayer<CS_Hook_ChangeCurHookId>((p, r) =>
             {
                 if (Cfg.Row("HookCfg", "Id", r.HookId) == null || r.HookId > p.Hook.MyMaxHookId) return new SC_Hook_ChangeCurHookId { ErrCode = E("Player_StatusIsNotRight") };
+                HookData(p); // the old stage's products so far
                 p.Hook.CurHookId = r.HookId;
-                p.Hook.LastSettleTime_ProductItems = p.Hook.LastSettleTime_DropItems = Now;
+                p.Hook.LastSettleTime_DropItems = Now;
                 p.Push(CMD_Hook.CMD_SC_Hook_GetHookData, HookData(p));
                 return new SC_Hook_ChangeCurHookId();
             });
@@ -846,11 +869,12 @@ namespace Acme.GameServer
             OnPlayer<CS_Tavern_GetQuestList>((p, r) => TavernQuests(p));
             OnPlayer<CS_Tavern_GetQuest>((p, r) => TavernQuests(p).QuestList.FirstOrDefault() is Tarvern_Quest q
                 ? new SC_Tavern_GetQuest { Quest = q } : new SC_Tavern_GetQuest { ErrCode = E("Item_ItemNotExist") });
-            // Free once an hour, else a tavern ticket: the quests not locked or running are replaced.
+            // Free once an hour, else 5 diamonds a quest not locked (TavernEntity.GetRefreshCost):
+            // the quests not locked or running are replaced.
             OnPlayer<CS_Tavern_Refresh>((p, r) =>
             {
                 bool free = Now >= p.Tavern.Data.NextFreeRefreshTime;
-                if (!free && !p.Take(Tids.TavernTicket, 1)) return new SC_Tavern_Refresh { ErrCode = E("Item_ItemIsNotEnough") };
+                if (!free && !p.Take(Tids.Diamond, 5 * p.Tavern.Quests.Count(x => !x.IsLocked))) return new SC_Tavern_Refresh { ErrCode = E("Item_CurrencyIsNotEnough") };
                 if (free) p.Tavern.Data.NextFreeRefreshTime = DateTime.Now.AddHours(1).Ticks;
                 var quests = p.Tavern.Quests;
                 for (int i = 0; i < quests.Count; i++)
@@ -861,8 +885,10 @@ namespace Acme.GameServer
             });
             OnPlayer<CS_Tavern_LockQuest>((p, r) => Lock(p, r.Id, true) ? new SC_Tavern_LockQuest { Id = r.Id } : new SC_Tavern_LockQuest { ErrCode = E("Item_ItemNotExist"), Id = r.Id });
             OnPlayer<CS_Tavern_UnlockQuest>((p, r) => Lock(p, r.Id, false) ? new SC_Tavern_UnlockQuest { Id = r.Id } : new SC_Tavern_UnlockQuest { ErrCode = E("Item_ItemNotExist"), Id = r.Id });
+            // For a tavern ticket.
             OnPlayer<CS_Tavern_CreateNewQuest>((p, r) =>
             {
+                if (!p.Take(Tids.TavernTicket, 1)) return new SC_Tavern_CreateNewQuest { ErrCode = E("Item_ItemIsNotEnough") };
                 var q = NewTavernQuest(p);
                 p.Tavern.Quests.Add(q);
                 return new SC_Tavern_CreateNewQuest { Quest = q };
@@ -889,10 +915,14 @@ namespace Acme.GameServer
                 p.Push(CMD_Tavern.CMD_SC_Tavern_GetQuest, new SC_Tavern_GetQuest { Quest = q });
                 return new SC_Tavern_CancelExecuteQuest();
             });
+            // Done, or early for the diamonds TavernQuestViewScript.CostDiamondForFinish asks: none
+            // for the last 20 minutes, else one for each 15 minutes beyond them, at least one.
             OnPlayer<CS_Tavern_PickupAward>((p, r) =>
             {
-                var q = p.Tavern.Quests.FirstOrDefault(x => x.Id == r.Id && x.ToTime > 0 && x.ToTime <= Now);
+                var q = p.Tavern.Quests.FirstOrDefault(x => x.Id == r.Id && x.ToTime > 0);
                 if (q == null) return new SC_Tavern_PickupAward { ErrCode = E("Item_ItemNotExist"), Id = r.Id };
+                int left = (int)new TimeSpan(Math.Max(0, q.ToTime - Now)).TotalMinutes;
+                if (left > 20 && !p.Take(Tids.Diamond, Math.Max(1, (left - 20) / 15))) return new SC_Tavern_PickupAward { ErrCode = E("Item_CurrencyIsNotEnough"), Id = r.Id };
                 var award = Cfg.Tcs(new JArray(Cfg.Row("TavernQuestCfg", "Id", q.QuestId)?["Award"] ?? new JObject())).First();
                 p.Give(award.Tid, award.Cnt);
                 p.Tavern.Quests.Remove(q);

@@ -274,7 +274,10 @@ namespace Acme.GameServer
             if (Cnt(Tids.FoodTicket) == 0) Give(Tids.FoodTicket, 1);
         }
 
-        public static int NewQuestId() => Cfg.Int(Cfg.Pick(Cfg.Table("DailyQuestCfg").ToList())?["Id"]);
+        /// <summary>
+        /// A daily quest other than the one given up (so a refresh changes it).
+        /// </summary>
+        public static int NewQuestId(int other = 0) => Cfg.Int(Cfg.Pick(Cfg.Table("DailyQuestCfg").Where(x => Cfg.Int(x["Id"]) != other).ToList())?["Id"]);
 
         /// <summary>
         /// Counts one step of the daily quest whose QuestFuncDescription.FuncName is func.
@@ -305,6 +308,10 @@ namespace Acme.GameServer
         public static string CdKey = Environment.GetEnvironmentVariable("ACME_CDKEY") ?? "ACME-CDKEY";
         public static int FightSeconds = int.TryParse(Environment.GetEnvironmentVariable("ACME_FIGHT_SECONDS"), out var s) ? s : 60;
         public static long OrderSerial;
+        /// <summary>
+        /// The next JJ match, on the hour.
+        /// </summary>
+        public static DateTime JJMatchTime = DateTime.Today.AddHours(DateTime.Now.Hour + 1);
 
         public static IEnumerable<Player> Players => Accounts.Select(x => x.Player).Where(x => x != null);
 
@@ -326,6 +333,7 @@ namespace Acme.GameServer
                 mDeferred.Clear();
                 work.ForEach(x => x());
                 Battle.Match();
+                Handlers.JJMatch();
                 foreach (var battle in Battles.ToList()) battle.Tick();
                 foreach (var p in Players) p.Flush();
             }

@@ -223,6 +223,63 @@ namespace Acme.Tests
         }
 
         [Fact]
+        public void HookProducts_AreShownAsTheyArePickedUp()
+        {
+            NewAccount();
+            var hook = HookSvc.Instance.Hook;
+            HookSvc.Instance.ReqInit();
+            Pump(() => hook.CurHookId != 0);
+            lock (World.Sync) World.Find(PlayerSvc.Instance.Player.PlayerId).Hook.LastSettleTime_ProductItems -= TimeSpan.FromMinutes(10).Ticks;
+            Wait<SC_Hook_GetHookData>(cb => HookSvc.Instance.GetHookDataEvent += cb, () => HookSvc.Instance.ReqGetHookData());
+            hook.SettleHook_ProductItems();
+            int shown = hook.GetTotalProductItems()[CertainItemTid.Exp];
+            var picked = Wait<SC_Hook_PickupProductItems>(cb => HookSvc.Instance.PickupProductItemsEvent += cb, () => HookSvc.Instance.ReqPickupProductItems());
+            Assert.Equal(10 * hook.Info.ProductsPerMinute.Single(x => x.Tid == CertainItemTid.Exp).Cnt, shown);
+            Assert.Equal(shown, picked.ProductItems.Single(x => x.Tid == CertainItemTid.Exp).Cnt);
+        }
+
+        [Fact]
+        public void DailyQuestRefresh_GivesAnotherQuest()
+        {
+            NewAccount();
+            int quest = ActivitySvc.Instance.DailyQuest.CurQuestId;
+            Wait<SC_Activity_MatualRefreshDailyQuest>(cb => ActivitySvc.Instance.MatualRefreshDailyQuestEvent += cb, () => ActivitySvc.Instance.ReqMatualRefreshDailyQuest());
+            Assert.NotEqual(quest, ActivitySvc.Instance.DailyQuest.CurQuestId);
+        }
+
+        [Fact]
+        public void TavernQuest_IsCancelledByItsId_AndItsAwardPickedUpEarlyForDiamonds()
+        {
+            NewAccount();
+            var quest = TavernSvc.Instance.Tavern.QuestElemList.Last();
+            var workers = new System.Collections.Generic.List<long> { ItemSvc.Instance.ItemPool.GetItemList<Acme.Blocks.CardItemEntity>(ItemType.MonsterCard).First().Eid };
+            Wait<SC_Tavern_ExecuteQuest>(cb => TavernSvc.Instance.ExecuteQuestEvent += cb, () => TavernSvc.Instance.ReqExecuteQuest(quest.Id, workers));
+            Pump(() => quest.ToTime > 0);
+            Assert.Equal(0, Wait<SC_Tavern_CancelExecuteQuest>(cb => TavernSvc.Instance.CancelExecuteQuestEvent += cb, () => TavernSvc.Instance.ReqCancelExecuteQuest(quest.Id)).ErrCode);
+            Pump(() => quest.ToTime == 0);
+
+            TavernSvc.Instance.ReqExecuteQuest(quest.Id, workers);
+            Pump(() => quest.ToTime > 0);
+            int diamonds = Cnt(CertainItemTid.Currency);
+            var award = Wait<SC_Tavern_PickupAward>(cb => TavernSvc.Instance.PickupAwardEvent += cb, () => TavernSvc.Instance.ReqPickupAward(quest.Id)).Award;
+            Assert.Null(TavernSvc.Instance.Tavern.GetElem(quest.Id));
+            int cost = Math.Max(1, (quest.Info.Duration_Minutes - 1 - 20) / 15);
+            Assert.Equal(diamonds - cost + (award.Tid == CertainItemTid.Currency ? award.Cnt : 0), Cnt(CertainItemTid.Currency));
+        }
+
+        [Fact]
+        public void JJSignedPlayer_EntersTheRoomAtTheMatchTime()
+        {
+            NewAccount();
+            Wait<SC_JJ_SignJJ>(cb => JJSvc.Instance.SignJJEvent += cb, () => JJSvc.Instance.ReqSignJJ());
+            bool entered = false;
+            JJSvc.Instance.NotiClientEnterJJRoomEvent += () => entered = true;
+            World.JJMatchTime = DateTime.Now;
+            Pump(() => entered && JJSvc.Instance.JJRoom.GetJJPlayer(PlayerSvc.Instance.Player.PlayerId) != null);
+            Assert.False(JJSvc.Instance.JJData.IsSign);
+        }
+
+        [Fact]
         public void EveChallenge_ClimbsTheLadder_AndRanksListThePlayer()
         {
             NewAccount();

@@ -268,7 +268,10 @@ namespace Acme.Svc
 		public event Action<SC_Tavern_CancelExecuteQuest> CancelExecuteQuestEvent;	
 		public void ReqCancelExecuteQuest(int questId)
 		{
-		    var protoData = new CS_Tavern_CancelExecuteQuest();
+		    var protoData = new CS_Tavern_CancelExecuteQuest()
+			{
+				Id = questId
+			};
 			
 			NetSvc.SocketSvcInstance.SendProtoData(CMD_Tavern.CMD_CS_Tavern_CancelExecuteQuest, protoData);
 		}
