@@ -58,6 +58,12 @@ public static class Prefabs {
         },
         // A scroll view scrolls its own ScrollRect.
         [typeof(OutScrollViewScript)] = view => view.gameObject.AddComponent<ScrollRect>(),
+        // A timer button that ticks the quests' countdowns each second.
+        [typeof(TavernPageScript)] = page => {
+            var timer = Child(page, "TimeDown");
+            timer.AddComponent<Button>().onClick.AddListener(((TavernPageScript)page).OnTimeDown);
+            timer.AddComponent<TimeDownViewScript>();
+        },
         // A tab group's default tab is its first button, as the group takes it when none is set.
         [typeof(TabGroupScript)] = group => Set(group, "mDefaultSelectedTab", group.GetComponentInChildren<TabButtonScript>(true)),
     };
