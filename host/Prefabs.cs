@@ -41,6 +41,8 @@ public static class Prefabs {
             Set(tab, "mOutScrollView_Rune", With(tab, typeof(OutScrollViewScript), typeof(KingCardInfoViewScript), typeof(RuneCaseViewScript), typeof(MyRuneCollViewScript), typeof(NoOwnRuneCollViewScript)));
             Set(tab, "mTabGroup", Tabs(tab, "Card", "Skill"));
         },
+        // Beside the KK entry, the JJ panel: its sign-up, count and countdown.
+        [typeof(DashTabScript_Activity)] = tab => With(tab, typeof(DashTabScript_ActivityClone)),
         [typeof(DashTabScript_Bag)] = tab =>
             Set(tab, "mOutScrollView_1", With(tab, typeof(OutScrollViewScript), typeof(BagViewScript))),
         // Each lock label sits in its own lock overlay, which is shown and hidden.
@@ -108,6 +110,24 @@ public static class Prefabs {
             box.AddComponent<ClipEnd>().Event = nameof(DeleteSelfScript.OnDeleteSelf);
             Set(layer, "mToastBoxPrefab", box.AddComponent<ToastBoxScript>());
             Set(layer, "mDefaultToastElemPrefab", Child(prefabs.transform, "DefaultToastElem").AddComponent<DefaultToastElemScript>());
+        },
+        // The registration needs (ticket or coins) show and hide together.
+        [typeof(KKActivityPageScript)] = page => {
+            var needs = Set(page, "mNode_RegisterNeeds", Child(page, "Node_RegisterNeeds"));
+            foreach (var name in new[] { "mLbl_KKRegisterTicket", "mLbl_KKRegisterCoin" }) Set(page, name, Child(needs.transform, name).AddComponent<Text>());
+        },
+        // A tab button per sub-tab, tagged as the page switches them; the check-in tab holds the
+        // check-in calendar and the daily quest, the other the win-count awards.
+        [typeof(OperatingPageScript)] = page => {
+            Set(page, "mTabGroup", Tabs(page, "Checkin", "WinCntAwards"));
+            Set(page, "mTab_Checin", With(page, typeof(RectTransform), typeof(CheckinListViewScript), typeof(DailyQuestViewScript)));
+            Set(page, "mTab_WinCntAwards", With(page, typeof(WinCntAwardsTabScript)).transform);
+        },
+        // A timer button that ticks the quests' countdowns each second.
+        [typeof(TavernPageScript)] = page => {
+            var timer = Child(page, "TimeDown");
+            timer.AddComponent<Button>().onClick.AddListener(((TavernPageScript)page).OnTimeDown);
+            timer.AddComponent<TimeDownViewScript>();
         },
     };
 
