@@ -172,10 +172,12 @@ namespace Acme.Tests
             Assert.Equal(coins - goods.GetPrice(), Cnt(CertainItemTid.Coin));
             Assert.Equal(owned + goods.ItemCnt, Cnt(goods.ItemTid));
 
+            var frags = ItemSvc.Instance.ItemPool.GetItemList<Acme.Blocks.ItemEntity>(ItemType.CardFrag).ToDictionary(x => x.Tid, x => x.Cnt);
             SC_CardLottery_Lottery_Low drawn = null;
             CardLotterySvc.Instance.ReqLottery_Low(x => drawn = x);
             Pump(() => drawn != null);
-            Assert.Equal(drawn.CardFrag.Cnt, Cnt(drawn.CardFrag.Tid));
+            frags.TryGetValue(drawn.CardFrag.Tid, out int had);
+            Assert.Equal(had + drawn.CardFrag.Cnt, Cnt(drawn.CardFrag.Tid));
         }
 
         // The bag view reads an emptied stack back from the pool, so a sold stack stays there at 0.
