@@ -12,7 +12,7 @@ namespace Acme.Tests
         [Fact]
         public void RaisedErrCodeIsToastedWithTheConfigText_AndAnUnknownCodeWithItsNumber()
         {
-            CfgRepo.Instance.LoadRepo(new CfgRepo.CfgRepoCfg { CfgReader = name => ResourcesSvc.Instance.GetCfg(name) });
+            TestRun.LoadShippedCfg();
             var go = new GameObject("AppEnv");
             var appEnv = go.AddComponent<AppEnv>();
             Engine.Tick(0.1f);

@@ -1,5 +1,4 @@
 using System;
-using System.Buffers.Binary;
 using System.Collections.Generic;
 using System.Linq;
 using System.Net;
@@ -29,14 +28,14 @@ namespace Acme.Tests
 
         public BattleTests()
         {
-            CfgRepo.Instance.LoadRepo(new CfgRepo.CfgRepoCfg { CfgReader = name => ResourcesSvc.Instance.GetCfg(name) });
+            TestRun.LoadShippedCfg();
             _ = FightSvc.Instance;
             _ = FRecSvc.Instance;
             mListener.Start();
             NetSvc.SocketSvcInstance.EstablishSocket("127.0.0.1", ((IPEndPoint)mListener.LocalEndpoint).Port);
             NetSvc.SocketSvcInstance.ConnectAsync(null, 5);
             mPeer = mListener.AcceptTcpClient();
-            Pump(() => NetSvc.SocketSvcInstance.IsConnected);
+            TestRun.Pump(() => NetSvc.SocketSvcInstance.IsConnected);
         }
 
         public void Dispose()
@@ -46,24 +45,10 @@ namespace Acme.Tests
             mListener.Stop();
         }
 
-        static void Pump(Func<bool> done)
-        {
-            for (var end = DateTime.Now.AddSeconds(10); !done() && DateTime.Now < end; System.Threading.Thread.Sleep(5))
-            {
-                Engine.Tick(0.1f);
-            }
-            Assert.True(done());
-        }
-
         void Push(Enum cmdId, IExtensible pb, Func<bool> handled)
         {
-            byte[] body = AcmeNetPacker.SerializeProto(pb);
-            var frame = new byte[8 + body.Length];
-            BinaryPrimitives.WriteInt32BigEndian(frame, 4 + body.Length);
-            BinaryPrimitives.WriteInt32BigEndian(frame.AsSpan(4), Convert.ToInt32(cmdId));
-            body.CopyTo(frame, 8);
-            mPeer.GetStream().Write(frame);
-            Pump(handled);
+            TestRun.Send(mPeer.GetStream(), cmdId, pb);
+            TestRun.Pump(handled);
         }
 
         static G_Fight_CabalaData Caba(string className, string para, float val)

@@ -1,6 +1,5 @@
 using Acme.Configs.CardMagic;
 using Acme.Configs.CardMagic.Mgr;
-using Acme.Svc;
 using Xunit;
 
 namespace Acme.Tests
@@ -10,7 +9,7 @@ namespace Acme.Tests
         [Fact]
         public void ShippedTables_LoadThroughResourcesSvc_AndAnswerTheLookupsScreensMakeAtStart()
         {
-            CfgRepo.Instance.LoadRepo(new CfgRepo.CfgRepoCfg { CfgReader = name => ResourcesSvc.Instance.GetCfg(name) });
+            TestRun.LoadShippedCfg();
 
             foreach (var key in new[] { "Pub_OK", "Pub_Cancel", "Pub_LoadServerList", "Pub_LoginSuccess", "Pub_Server_New" })
                 Assert.NotEmpty(LangCfgCollection.Instance.GetLangByKey(key).GetContent("zh"));

@@ -3,7 +3,6 @@ using System.Threading;
 using Acme.Configs.CardMagic;
 using Acme.Configs.CardMagic.Mgr;
 using Acme.Server.Common.ScheduleTask;
-using Acme.Svc;
 using Xunit;
 
 namespace Acme.Tests
@@ -12,17 +11,10 @@ namespace Acme.Tests
     {
         const int CoinTid = 0x01000004, CardTid = 0x02000010, FragTid = 0x05000010;
 
-        // The shipped tables through the game's own reader, as CheckVersionPageScript loads them.
-        static CfgRepo LoadedRepo()
-        {
-            CfgRepo.Instance.LoadRepo(new CfgRepo.CfgRepoCfg { CfgReader = name => ResourcesSvc.Instance.GetCfg(name) });
-            return CfgRepo.Instance;
-        }
-
         [Fact]
         public void LoadRepo_LoadsTables_AndLookupsReturnRows()
         {
-            LoadedRepo();
+            TestRun.LoadShippedCfg();
             var items = ItemCfgCollection.Instance;
             Assert.Equal(ItemType.Res, items.GetItemInfo(CoinTid).ItemType);
             var card = Assert.IsType<MonsterCardItemInfo>(items.GetItemInfo(CardTid));
@@ -38,7 +30,8 @@ namespace Acme.Tests
         [Fact]
         public void DuplicateId_FailsTheLoad()
         {
-            var repo = LoadedRepo();
+            TestRun.LoadShippedCfg();
+            var repo = CfgRepo.Instance;
             var lvs = new PlayerLvCfgCollection();
             lvs.LoadCollection(repo, "PlayerLvCfg");
             Assert.Throws<ArgumentException>(() => lvs.LoadCollection(repo, "PlayerLvCfg"));

@@ -41,7 +41,7 @@ namespace Acme.Tests
         // (so shows no pages) is enough.
         public GameServerTests()
         {
-            CfgRepo.Instance.LoadRepo(new CfgRepo.CfgRepoCfg { CfgReader = name => ResourcesSvc.Instance.GetCfg(name) });
+            TestRun.LoadShippedCfg();
             mAppEnv = new GameObject("AppEnv").AddComponent<AppEnv>();
             mAppEnv.enabled = false;
             SysSvc.Instance.PkgInfo.U8Url = "http://127.0.0.1:" + HttpPort;
@@ -54,23 +54,13 @@ namespace Acme.Tests
             Engine.Tick(0.1f);
         }
 
-        // Runs frames (Loom hands the socket's messages to the handlers there) until done() holds.
-        static void Pump(Func<bool> done)
-        {
-            for (var end = DateTime.Now.AddSeconds(10); !done() && DateTime.Now < end; Thread.Sleep(5))
-            {
-                Engine.Tick(0.1f);
-            }
-            Assert.True(done());
-        }
-
         // Runs a service's HTTP coroutine, waiting for each WWW it yields.
         static void Run(IEnumerator coroutine)
         {
             while (coroutine.MoveNext())
             {
                 var www = coroutine.Current as WWW;
-                Pump(() => www == null || www.isDone);
+                TestRun.Pump(() => www == null || www.isDone);
             }
         }
 
@@ -79,7 +69,7 @@ namespace Acme.Tests
             T got = null;
             subscribe(x => got = x);
             request();
-            Pump(() => got != null);
+            TestRun.Pump(() => got != null);
             return got;
         }
 
@@ -106,16 +96,16 @@ namespace Acme.Tests
             string alias = null;
             NetSvc.SocketSvcInstance.EstablishSocket(server.Ip, server.Port);
             NetSvc.SocketSvcInstance.ConnectAsync((s, a) => alias = a, 5);
-            Pump(() => alias != null);
+            TestRun.Pump(() => alias != null);
             SC_User_ValidateToken validated = null;
             UserSvc.Instance.ReqValidateToken(x => validated = x);
-            Pump(() => validated != null);
+            TestRun.Pump(() => validated != null);
             bool finished = false;
             Action onFinished = () => finished = true;
             PlayerSvc.Instance.GetAllDataFinishedEvent += onFinished;
             if (validated.PlayerInfoList.Count == 0) PlayerSvc.Instance.ReqCreatePlayer(0, "", x => { });
             else PlayerSvc.Instance.ReqSelectPlayer(validated.PlayerInfoList[0].PlayerId, x => { });
-            Pump(() => finished);
+            TestRun.Pump(() => finished);
             PlayerSvc.Instance.GetAllDataFinishedEvent -= onFinished;
             return data;
         }
@@ -175,7 +165,7 @@ namespace Acme.Tests
             var frags = ItemSvc.Instance.ItemPool.GetItemList<Acme.Blocks.ItemEntity>(ItemType.CardFrag).ToDictionary(x => x.Tid, x => x.Cnt);
             SC_CardLottery_Lottery_Low drawn = null;
             CardLotterySvc.Instance.ReqLottery_Low(x => drawn = x);
-            Pump(() => drawn != null);
+            TestRun.Pump(() => drawn != null);
             frags.TryGetValue(drawn.CardFrag.Tid, out int had);
             Assert.Equal(had + drawn.CardFrag.Cnt, Cnt(drawn.CardFrag.Tid));
         }
@@ -189,7 +179,7 @@ namespace Acme.Tests
             int coins = Cnt(CertainItemTid.Coin), cnt = frag.Cnt;
             SC_Item_SellItem sold = null;
             ItemSvc.Instance.ReqSellItem(frag.Eid, cnt, x => sold = x);
-            Pump(() => sold != null && ItemSvc.Instance.ItemPool.GetItem(frag.Eid)?.Cnt == 0);
+            TestRun.Pump(() => sold != null && ItemSvc.Instance.ItemPool.GetItem(frag.Eid)?.Cnt == 0);
             Assert.Equal(frag.GetItemInfo().SellPrice * cnt, sold.GainCoinCnt);
             Assert.Equal(coins + sold.GainCoinCnt, Cnt(CertainItemTid.Coin));
         }
@@ -208,7 +198,7 @@ namespace Acme.Tests
             Assert.Contains(MailSvc.Instance.MailPool.GetMailList(), x => x.Content == "hello" && x.SenderId == aliceId);
             Assert.Equal(Friend_FriendGroup.Applying, FriendSvc.Instance.FriendPool.GetFriend(aliceId).Group);
             Wait<SC_Friend_ApproveApply>(cb => FriendSvc.Instance.ApplyApproveApplyCbEvent += cb, () => FriendSvc.Instance.ReqApproveApply(aliceId));
-            Pump(() => FriendSvc.Instance.FriendPool.GetFriend(aliceId).Group == Friend_FriendGroup.Approved);
+            TestRun.Pump(() => FriendSvc.Instance.FriendPool.GetFriend(aliceId).Group == Friend_FriendGroup.Approved);
         }
 
         [Fact]
@@ -220,11 +210,11 @@ namespace Acme.Tests
             Assert.Equal(1, Cnt(CertainItemTid.Checkin));
 
             HookSvc.Instance.ReqInit();
-            Pump(() => HookSvc.Instance.Hook.CurHookId != 0);
+            TestRun.Pump(() => HookSvc.Instance.Hook.CurHookId != 0);
 
             int diamonds = Cnt(CertainItemTid.Currency);
             Assert.Equal(0, Wait<SC_Activity_UseCDKey>(cb => ActivitySvc.Instance.UseCDKeyEvent += cb, () => ActivitySvc.Instance.ReqUseCDKey(World.CdKey)).ErrCode);
-            Pump(() => Cnt(CertainItemTid.Currency) > diamonds);
+            TestRun.Pump(() => Cnt(CertainItemTid.Currency) > diamonds);
         }
 
         [Fact]
@@ -245,7 +235,7 @@ namespace Acme.Tests
             Assert.Equal(AchStatus.Received, ActivitySvc.Instance.GetStatus(ach.AchId));
 
             HookSvc.Instance.ReqInit();
-            Pump(() => HookSvc.Instance.Hook.CurHookId != 0);
+            TestRun.Pump(() => HookSvc.Instance.Hook.CurHookId != 0);
             FightSvc.Instance.EndInitEvent += FightSvc.Instance.ReqSurrender;
             var lost = Wait<SC_Lobby_FightGG_Hook>(cb => FightSvc.Instance.FightGG4HookEvent += cb, () => HookSvc.Instance.ReqChallenge(true));
             FightSvc.Instance.EndInitEvent -= FightSvc.Instance.ReqSurrender;
@@ -258,7 +248,7 @@ namespace Acme.Tests
             NewAccount();
             var hook = HookSvc.Instance.Hook;
             HookSvc.Instance.ReqInit();
-            Pump(() => hook.CurHookId != 0);
+            TestRun.Pump(() => hook.CurHookId != 0);
             lock (World.Sync) World.Find(PlayerSvc.Instance.Player.PlayerId).Hook.LastSettleTime_ProductItems -= TimeSpan.FromMinutes(10).Ticks;
             Wait<SC_Hook_GetHookData>(cb => HookSvc.Instance.GetHookDataEvent += cb, () => HookSvc.Instance.ReqGetHookData());
             hook.SettleHook_ProductItems();
@@ -284,12 +274,12 @@ namespace Acme.Tests
             var quest = TavernSvc.Instance.Tavern.QuestElemList.Last();
             var workers = new System.Collections.Generic.List<long> { ItemSvc.Instance.ItemPool.GetItemList<Acme.Blocks.CardItemEntity>(ItemType.MonsterCard).First().Eid };
             Wait<SC_Tavern_ExecuteQuest>(cb => TavernSvc.Instance.ExecuteQuestEvent += cb, () => TavernSvc.Instance.ReqExecuteQuest(quest.Id, workers));
-            Pump(() => quest.ToTime > 0);
+            TestRun.Pump(() => quest.ToTime > 0);
             Assert.Equal(0, Wait<SC_Tavern_CancelExecuteQuest>(cb => TavernSvc.Instance.CancelExecuteQuestEvent += cb, () => TavernSvc.Instance.ReqCancelExecuteQuest(quest.Id)).ErrCode);
-            Pump(() => quest.ToTime == 0);
+            TestRun.Pump(() => quest.ToTime == 0);
 
             TavernSvc.Instance.ReqExecuteQuest(quest.Id, workers);
-            Pump(() => quest.ToTime > 0);
+            TestRun.Pump(() => quest.ToTime > 0);
             int diamonds = Cnt(CertainItemTid.Currency);
             var award = Wait<SC_Tavern_PickupAward>(cb => TavernSvc.Instance.PickupAwardEvent += cb, () => TavernSvc.Instance.ReqPickupAward(quest.Id)).Award;
             Assert.Null(TavernSvc.Instance.Tavern.GetElem(quest.Id));
@@ -305,7 +295,7 @@ namespace Acme.Tests
             bool entered = false;
             JJSvc.Instance.NotiClientEnterJJRoomEvent += () => entered = true;
             World.JJMatchTime = DateTime.Now;
-            Pump(() => entered && JJSvc.Instance.JJRoom.GetJJPlayer(PlayerSvc.Instance.Player.PlayerId) != null);
+            TestRun.Pump(() => entered && JJSvc.Instance.JJRoom.GetJJPlayer(PlayerSvc.Instance.Player.PlayerId) != null);
             Assert.False(JJSvc.Instance.JJData.IsSign);
         }
 
@@ -316,14 +306,14 @@ namespace Acme.Tests
             Assert.NotNull(ItemSvc.Instance.ItemPool.GetItem(CertainAchItemTid.EVE_Score));
             SC_EVERank_GetOppList opps = null;
             EVERankSvc.Instance.ReqGetOppList(x => opps = x);
-            Pump(() => opps != null);
+            TestRun.Pump(() => opps != null);
             var opp = opps.OppList.First();
             var rec = Wait<SC_EVERank_ChallengeOpp>(cb => EVERankSvc.Instance.RespChallengeOppEvent += cb, () => EVERankSvc.Instance.ReqChallengeOpp(opp.PlayerData.PlayerId));
             Assert.Equal(2, rec.BattleRec.SummonerDataList.Count);
-            Pump(() => EVERankSvc.Instance.EVERank.Ranking == opp.Ranking);
+            TestRun.Pump(() => EVERankSvc.Instance.EVERank.Ranking == opp.Ranking);
 
             RankSvc.Instance.ReqGetRankList(ERankType.ERankType_PlayerLevel);
-            Pump(() => RankSvc.Instance.GetMyRankElem(ERankType.ERankType_PlayerLevel) != null);
+            TestRun.Pump(() => RankSvc.Instance.GetMyRankElem(ERankType.ERankType_PlayerLevel) != null);
         }
     }
 }
