@@ -299,6 +299,13 @@ public class BattlePageScript : PageBaseScript
         }
     }
 
+    public override void ExitPage()
+    {
+        // The replay speed is not kept past the battle, as DashPageScript.ExitPage does for its own.
+        Time.timeScale = 1f;
+        base.ExitPage();
+    }
+
     public void OnPlaySpeedBtnClicked()
     {
         //1倍速, 2倍速, 3倍速

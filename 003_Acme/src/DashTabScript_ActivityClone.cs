@@ -108,6 +108,7 @@ public class DashTabScript_ActivityClone : DashTabBaseScript
     }
     public void OnEnterJJRoom()
     {
+        PageMgr.Instance.ShowPage<JJRoomPageScript>();
     }
     #endregion
     #region ProtoReturn

@@ -26,6 +26,8 @@ public class JJRoomPageScript : PageBaseScript
 	public override void EnterPage(Transform parent, object arg)
 	{
 		base.EnterPage(parent, arg);
+		RefreshUI_Common();
+		RefreshUI_InitPlayerList();
 	}
 
 	/// <summary>

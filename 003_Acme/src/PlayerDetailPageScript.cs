@@ -191,18 +191,16 @@ public class PlayerDetailPageScript : PageBaseScript
     }
 
     /// <summary>
-    /// A successful rename also closes the child page on top, returning here.
+    /// A successful rename redraws the name; the rename page has already closed, returning here.
     /// </summary>
     private void OnPlayerSvc_ModiNickName(string newName)
     {
         mLbl_NickName.text = newName;
-        OnBackPage();
     }
 
     private void OnPlayerSvc_ModiHeadId(int newHeadId)
     {
         mImg_Head.sprite = Singleton<ResourcesSvc>.Instance.GetImg_PlayerHead(newHeadId);
-        OnBackPage();
     }
 
     private void OnApplyFriendCb(Acme.Protoes.SC_Friend_ApplyFriend pb)

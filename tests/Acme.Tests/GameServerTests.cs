@@ -170,6 +170,29 @@ namespace Acme.Tests
             Assert.Equal(had + drawn.CardFrag.Cnt, Cnt(drawn.CardFrag.Tid));
         }
 
+        // A KK good shows its price at the server's discount, and buying it takes that price.
+        [Fact]
+        public void KKGoods_CostThePriceTheStoreShows()
+        {
+            NewAccount();
+            Wait<SC_Store_GetKKGoodsList>(cb => StoreSvc.Instance.GetKKGoodsListEvent += cb, () => StoreSvc.Instance.ReqGetKKGoodsList());
+            int tickets = Cnt(CertainItemTid.KKTicket) + 100, goodsId;
+            lock (World.Sync)
+            {
+                var p = World.Find(PlayerSvc.Instance.Player.PlayerId);
+                p.KKGoods.GoodsList[0].Discount = 80;
+                goodsId = p.KKGoods.GoodsList[0].GoodsId;
+                p.Give(CertainItemTid.KKTicket, 100);
+            }
+            Wait<SC_Store_GetKKGoodsList>(cb => StoreSvc.Instance.GetKKGoodsListEvent += cb, () => StoreSvc.Instance.ReqGetKKGoodsList());
+            TestRun.Pump(() => Cnt(CertainItemTid.KKTicket) == tickets);
+            var goods = StoreSvc.Instance.GetKKGoodsList().Single(x => x.Info.GoodsId == goodsId);
+            int shown = goods.GetTotalPrice_Yuan(SysSvc.Instance.PkgInfo.U8MoneyUnit);
+            Assert.Equal(goods.Info.GetPrice() * 80 / 100, shown);
+            Assert.Equal(0, Wait<SC_Store_Buy>(cb => StoreSvc.Instance.BuyEvent += cb, () => StoreSvc.Instance.ReqBuy(goods.Info)).ErrCode);
+            TestRun.Pump(() => Cnt(CertainItemTid.KKTicket) == tickets - shown);
+        }
+
         // The bag view reads an emptied stack back from the pool, so a sold stack stays there at 0.
         [Fact]
         public void SellFragments_PaysTheirPrice_AndTheEmptiedStackStaysInThePool()

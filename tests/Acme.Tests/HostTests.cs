@@ -1,5 +1,6 @@
 using System;
 using System.Diagnostics;
+using System.Text.RegularExpressions;
 using System.Threading;
 using Acme.Blocks;
 using Acme.GameServer;
@@ -24,6 +25,87 @@ namespace Acme.Tests
         public void ArenaWinThatRaisesTheLevel_EndsBackOnTheArenaPage()
         {
             using var server = ToTheDash();
+            WinArena();
+            Quit();
+        }
+
+        // The EVE page shows the attack case's power as the card tab does; a replay watched at 2x
+        // leaves the clock at its rate, so the next live battle keeps pace with the server.
+        [Fact]
+        public void EveChallengeAtDoubleSpeed_ShowsTheCasePower_AndLeavesTheClockAtItsRate()
+        {
+            using var server = ToTheDash();
+            for (int win = 0; win < 2; win++) // the page opens at level 3
+            {
+                WinArena();
+                Host.Do("tap ArenaBattlePageScript.OnBackPage");
+            }
+            RunUntil(() => Host.TopPage is DashPageScript);
+            var power = Regex.Match(Host.Screen(), @"CardCaseTitleViewScript/mLbl_CaseStrength: \D*(\d+)").Groups[1].Value;
+            Host.Do("tap DashTabScript_PK.OnEVERankBtnClicked");
+            RunUntil(() => Host.Screen().Contains("tap EVERankPageScript"));
+            Assert.Contains("EVERankPageScript/mLbl_Power: 卡强: " + power + "\n", Host.Screen());
+            Host.Do("tap EVERankPageScript.OnPKBtnClicked");
+            RunUntil(() => Host.Screen().Contains("tap EVERankSelectElemViewScript"));
+            Host.Do("tap EVERankSelectElemViewScript.OnPKBtnClicked");
+            RunUntil(() => Host.TopPage is BattlePageScript);
+            Host.Do("tap BattlePageScript.OnPlaySpeedBtnClicked");
+            RunUntil(() => Host.TopPage is BattleSettle4EvEPageScript);
+            Host.Do("tap BattleSettle4EvEPageScript.OnOKBtnClicked");
+            RunUntil(() => Host.TopPage is EVERankPageScript);
+            Assert.Equal(1f, Time.timeScale);
+            Quit();
+        }
+
+        // Called into the JJ room, the player leaves its page and comes back by the activity tab's button.
+        [Fact]
+        public void JJRoom_IsEnteredAgainFromTheActivityTab_WithItsRoundAndPlayers()
+        {
+            using var server = ToTheDash();
+            RunUntil(() => JJSvc.Instance.JJData.NextMatchTime > 0);
+            RunUntil(() => Host.Screen().Contains("tap DashTabScript_ActivityClone"));
+            Host.Do("tap DashTabScript_ActivityClone.OnSignBtnClicked");
+            RunUntil(() => JJSvc.Instance.JJData.IsSign);
+            World.JJMatchTime = DateTime.Now;
+            RunUntil(() => Host.Screen().Contains("JJPlayerElemViewScript/mLbl_NickName"));
+            Host.Do("tap JJRoomPageScript.OnBackPage");
+            RunUntil(() => Host.TopPage is DashPageScript);
+            Host.Do("tap DashTabScript_ActivityClone.OnEnterJJRoom");
+            RunUntil(() => Host.TopPage is JJRoomPageScript);
+            Engine.Tick(1f / 30);
+            var screen = Host.Screen();
+            Assert.Contains("JJPlayerElemViewScript/mLbl_NickName: " + PlayerSvc.Instance.Player.NickName + "\n", screen);
+            Assert.Contains("JJRoomPageScript/mLbl_Round: ", screen);
+            Quit();
+        }
+
+        // A rename and a head pick return to the player's detail page, which shows the new name.
+        [Fact]
+        public void RenameAndHeadPick_ReturnToThePlayerDetailPage()
+        {
+            using var server = ToTheDash();
+            Host.Do("tap MainBarView.OnPlayerInfoClicked");
+            RunUntil(() => Host.TopPage is PlayerDetailPageScript);
+            Host.Do("tap PlayerDetailPageScript.OnModiNickNameBtnClicked");
+            RunUntil(() => Host.TopPage is ModiNickNamePageScript);
+            var name = "renamed" + Environment.ProcessId;
+            Host.Do("type ModiNickNamePageScript/mInput_NickName " + name);
+            Host.Do("tap ModiNickNamePageScript.OnOKBtnClicked");
+            RunUntil(() => PlayerSvc.Instance.Player.NickName == name);
+            Engine.Tick(1f / 30);
+            Assert.Contains("PlayerDetailPageScript/mLbl_NickName: " + name + "\n", Host.Screen());
+            Host.Do("tap PlayerDetailPageScript.OnHeadClicked");
+            RunUntil(() => Host.TopPage is ModiHeadIdPageScript);
+            Host.Do("tap HeadIdViewScript#5.OnBtnClicked");
+            RunUntil(() => PlayerSvc.Instance.Player.HeadId == 5);
+            Engine.Tick(1f / 30);
+            Assert.IsType<PlayerDetailPageScript>(Host.TopPage);
+            Quit();
+        }
+
+        // From the dash: an arena win, its level-up pages, back on the arena page.
+        static void WinArena()
+        {
             World.FightSeconds = 1;
             RunUntil(() => Host.Screen().Contains("tap DashTabScript_PK"));
             Host.Do("tap DashTabScript_PK.OnArenaBtnClicked");
@@ -35,7 +117,6 @@ namespace Acme.Tests
             RunUntil(() => Host.TopPage is FuncOpenPageScript);
             Host.Do("tap FuncOpenPageScript.OnCloseBtnClicked");
             RunUntil(() => Host.TopPage is ArenaBattlePageScript);
-            Quit();
         }
 
         static GameServerHost ToTheDash()

@@ -325,7 +325,7 @@ namespace Acme.Blocks
         /// <returns></returns>
         public int GetTeamPower()
         {
-            return 0;
+            return Singleton<CardCaseSvc>.Instance.CalcCaseStrength(GetCaseData());
         }
 
         /// <summary>

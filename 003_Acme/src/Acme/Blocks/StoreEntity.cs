@@ -90,7 +90,7 @@ namespace Acme.Blocks
 
         public override int GetTotalPrice(string moneyUnit)
         {
-            return this.mInfo.GetPrice(moneyUnit);
+            return this.mInfo.GetPrice(moneyUnit) * this.mDiscount / 100;
         }
     }
 }
