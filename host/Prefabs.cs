@@ -69,6 +69,8 @@ public static class Prefabs {
             Set(field, "mBattle4OppView", field.GetComponentInChildren<BattleField4OppViewScript>());
             Set(field, "mBattle4SelfView", field.GetComponentInChildren<BattleField4SelfViewScript>());
         },
+        // A buff's gain plays on the animator beside it.
+        [typeof(ChaCabalaDispViewScript)] = view => view.gameObject.AddComponent<Animator>(),
         // The card's attribute list is tinted by its own image.
         [typeof(CardAttListViewScript)] = list => list.gameObject.AddComponent<Image>(),
         // A hand card's triggers go to the animator on its root.

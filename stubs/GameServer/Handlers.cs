@@ -596,19 +596,20 @@ namespace Acme.GameServer
             OnPlayer<CS_Activity_FinishDailyQuest>((p, r) =>
             {
                 var row = Cfg.Row("DailyQuestCfg", "Id", p.Quest.CurQuestId);
-                if (row == null || p.Quest.RemainQuestCnt <= 0) return new SC_Activity_FinishDailyQuest { ErrCode = E("Activity_DailyQuestIsEmpty") };
+                if (row == null) return new SC_Activity_FinishDailyQuest { ErrCode = E("Activity_DailyQuestIsEmpty") };
                 if (p.Quest.CurProgressCnt < Cfg.Int(row["QuestFuncDescription"]?["NeedCnt"])) return new SC_Activity_FinishDailyQuest { ErrCode = E("Activity_DailyQuestIsNotFinished") };
                 var reply = new SC_Activity_FinishDailyQuest { Awards = { Cfg.Tcs(row["Awards"]) } };
                 p.Give(reply.Awards);
-                p.Quest.RemainQuestCnt--;
+                // RemainQuestCnt counts the quests after the current one, as the client shows it.
                 p.Quest.CurQuestId = p.Quest.RemainQuestCnt > 0 ? Player.NewQuestId() : 0;
+                p.Quest.RemainQuestCnt = Math.Max(0, p.Quest.RemainQuestCnt - 1);
                 p.Quest.CurProgressCnt = 0;
                 p.Push(CMD_Activity.CMD_SC_Activity_GetDailyQuest, p.Quest);
                 return reply;
             });
             OnPlayer<CS_Activity_MatualRefreshDailyQuest>((p, r) =>
             {
-                if (p.Quest.ManualRefreshTimes <= 0 || p.Quest.RemainQuestCnt <= 0) return new SC_Activity_MatualRefreshDailyQuest { ErrCode = E("Activity_ManualRefreshTimesIsNotEnough") };
+                if (p.Quest.ManualRefreshTimes <= 0 || p.Quest.CurQuestId <= 0) return new SC_Activity_MatualRefreshDailyQuest { ErrCode = E("Activity_ManualRefreshTimesIsNotEnough") };
                 p.Quest.ManualRefreshTimes--;
                 p.Quest.CurQuestId = Player.NewQuestId(p.Quest.CurQuestId);
                 p.Quest.CurProgressCnt = 0;

@@ -263,7 +263,7 @@ namespace Acme.GameServer
         {
             if (Day == DateTime.Today) return;
             Day = DateTime.Today;
-            Quest = new SC_Activity_GetDailyQuest { RemainQuestCnt = 3, ManualRefreshTimes = 3, CurQuestId = NewQuestId() };
+            Quest = new SC_Activity_GetDailyQuest { RemainQuestCnt = 2, ManualRefreshTimes = 3, CurQuestId = NewQuestId() };
             Tavern.Data.TodayWorkedCnt = 0;
             Bought.Clear();
             int today = Cnt(Tids.TodayWinCnt);
