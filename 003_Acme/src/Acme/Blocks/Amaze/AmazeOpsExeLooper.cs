@@ -43,7 +43,12 @@ namespace Acme.Blocks.Amaze
             while (true)
             {
                 mOpDuration -= deltaTime;
-                if (mOpDuration > 0) return;
+                if (mOpDuration > 0)
+                {
+                    if (opList.Count > 0)
+                        InsertToCacheOpList(opList);
+                    return;
+                }
 
                 FillFromCache(opList);
                 if (opList.Count == 0)
