@@ -92,7 +92,7 @@ namespace Acme.Blocks
             G_CardData g_CardData = new G_CardData()
             {
                 CardEid = tid,// eid
-                CardLevel = 1,
+                CardLevel = lv,
             };
 
             MonsterCardLvInfo lvInfo = Singleton<MonsterCardLvCfgCollection>.Instance.GetLvInfo(tid, lv);
