@@ -83,6 +83,10 @@ namespace Acme.Blocks
         {
             TidCnt fragNeed =  this.GetNeedFrag();
             // Only non-null when the config lists a card-fragment need.
+            if (fragNeed == null)
+            {
+                return 0;
+            }
             return Singleton<ItemSvc>.Instance.ItemPool.GetItemCntByTid(fragNeed.Tid);
         }
     }
