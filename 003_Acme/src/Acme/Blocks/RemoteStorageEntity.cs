@@ -105,13 +105,13 @@ namespace Acme.Blocks
         }
 
         /// <summary>
-        /// Resets every value to "0", including the card slot count whose initial default is "5".
+        /// Resets every value to "0", except the card slot count, which returns to its default "5".
         /// </summary>
         public void Sweep()
         {
             foreach (var kv in this.mDataDict)
             {
-                kv.Value.Val = "0";
+                kv.Value.Val = kv.Key == KEY_卡槽已开个数 ? "5" : "0";
             }
         }
 
@@ -126,7 +126,7 @@ namespace Acme.Blocks
 
         public void Deserialize(SC_RemoteStorage_GetList rawData)
         {
-            // Clears values first so flags missing from the server reply read as "0".
+            // Clears values first so flags missing from the server reply read as their defaults.
             this.Sweep();
             foreach (var elem in rawData.ElemList)
             {
