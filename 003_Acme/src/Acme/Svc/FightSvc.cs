@@ -350,7 +350,7 @@ namespace Acme.Svc
             NetSvc.SocketSvcInstance.SendProtoData(CMD_Fight.CMD_CF_Fight_SacrificeCha, protoData);
         }
         /// <summary>
-        /// There is no hang-up check here. Even after an error, the sacrifice time is still
+        /// There is no hang-up check here. On success, the sacrifice time is
         /// compared with the local battle clock. A deadline that is already at or behind local time
         /// means the client has fallen too far behind the server, so it hangs up and closes the
         /// socket instead of showing an expired countdown.
@@ -361,8 +361,7 @@ namespace Acme.Svc
             {
                 Singleton<SysEventSvc>.Instance.RaiseErrEvent(protoData.ErrCode);
             }
-
-            if(mGame.GSpeedTime < protoData.SacrificeTime)
+            else if(mGame.GSpeedTime < protoData.SacrificeTime)
             {
                 ChaEntity cha = mGame.GetCha(protoData.ChaId, protoData.SeaterId);
                 if (cha != null)
@@ -427,8 +426,7 @@ namespace Acme.Svc
             {
                 Singleton<SysEventSvc>.Instance.RaiseErrEvent(protoData.ErrCode);
             }
-
-            if(mGame.GSpeedTime < protoData.SacrificeTime)
+            else if(mGame.GSpeedTime < protoData.SacrificeTime)
             {
                 SummonerEntity summoner = mGame.GetSummoner(protoData.SeaterId);
                 if(summoner != null)
