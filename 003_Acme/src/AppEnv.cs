@@ -66,6 +66,7 @@ public class AppEnv : DontDestroyScript
         if(AppEnv.instance != null && AppEnv.instance != this)
         {
             Destroy(this.gameObject);
+            return;
         }
         else
         {
@@ -101,7 +102,7 @@ public class AppEnv : DontDestroyScript
         JJSvc.Instance.JJAnnouceEvent -= OnJJSvc_JJAnnouce;
         JJSvc.Instance.NotiClientEnterJJRoomEvent -= OnJJSvc_NotiClientEnterJJRoom;
 
-        if(NetSvc.SocketSvcInstance.IsConnected)
+        if(AppEnv.instance == this && NetSvc.SocketSvcInstance.IsConnected)
         {
             NetSvc.SocketSvcInstance.Close();
         }
