@@ -131,8 +131,8 @@ public class BattleSettle4EvEPageScript : PageBaseScript
         // score gain.
         var overRarAwards = rst_opp.ReasonAwardsList.FirstOrDefault(x => x.Reason == "normal");
 
-        var awarded_1 = selfRarAwards.Awards.FirstOrDefault(x => x.Tid == CertainAchItemTid.EVE_Score);
-        var awarded_2 = overRarAwards.Awards.FirstOrDefault(x => x.Tid == CertainAchItemTid.EVE_Score);
+        var awarded_1 = selfRarAwards?.Awards.FirstOrDefault(x => x.Tid == CertainAchItemTid.EVE_Score);
+        var awarded_2 = overRarAwards?.Awards.FirstOrDefault(x => x.Tid == CertainAchItemTid.EVE_Score);
 
         // Format is total score then the gain in red, e.g. "350 (25)"; with no EVE_Score award the
         // gain shows "0".
