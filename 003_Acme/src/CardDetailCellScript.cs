@@ -79,6 +79,7 @@ public class CardDetailCellScript : TalreRia.CtlCompBaseScript {
 
 	private void RefreshBaseInfo() { 
 		if (mCardItemInfo.ItemType == ItemType.MonsterCard) {
+			mCardInfoNode.SetActive(true);
 			MonsterCardLvInfo curLv = mCardLvInfo as MonsterCardLvInfo;
 			// Always null here, so the next-level suffixes below are never added.
 			MonsterCardLvInfo nextLv = null;
@@ -161,6 +162,12 @@ public class CardDetailCellScript : TalreRia.CtlCompBaseScript {
 
 	private void RefreshCabalaList() {
 		int row = 0;
+		for (int i = mScrollContent.childCount - 1; i >= 0; i--) {
+			Transform child = mScrollContent.GetChild(i);
+			if (child.GetComponent<CabalaTitleViewScript>() != null || child.GetComponent<CabalaDescViewScript>() != null) {
+				GameObject.Destroy(child.gameObject);
+			}
+		}
 		List<CabalaRefData> cabalaRefInfoList = mCardLvInfo.BaseCabalaRefDict.Values.ToList();
 		// Sorted by ascending CabalaId, so the list order stays the same each time.
 		cabalaRefInfoList.Sort((x, y) => x.CabalaId - y.CabalaId);
