@@ -200,9 +200,8 @@ public class CardUpgradePageScript : PageBaseScript
         strText = curVal.ToString();
 
         CabalaRefData preRef = preLv.GetBaseCabalaRefInfo(cabalaId);
-        // Unlike the effect page, preRef is not null-checked, so a stat first added at the next
-        // level throws here.
-        float preVal = preRef.GetPara("Val").GetTotalVal();
+        // A stat first added at the next level counts as zero at the current one.
+        float preVal = preRef == null ? 0f : preRef.GetPara("Val").GetTotalVal();
 
         if (showEx)
         {
