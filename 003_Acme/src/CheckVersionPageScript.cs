@@ -35,6 +35,10 @@ public class CheckVersionPageScript : PageBaseScript
 
     [SerializeField]
     private ProgressViewScript mProgressView;
+
+    private bool mCfgLoadFailed;
+
+    private bool mDownloadFailed;
     #endregion Data
 
     #region Func
@@ -80,12 +84,14 @@ public class CheckVersionPageScript : PageBaseScript
         if (rst == null)
         {
             mLbl_Content.text = "网络不通畅，请检查网络";
+            mBtn_RecheckVersion.gameObject.SetActive(true);
             return;
         }
 
         if (!Acme.Server.Common.Err.ErrInfo.CheckIsSucc(rst.ErrCode))
         {
             mLbl_Content.text = rst.ErrMsg;
+            mBtn_RecheckVersion.gameObject.SetActive(true);
             return;
         }
 
@@ -145,6 +151,11 @@ public class CheckVersionPageScript : PageBaseScript
         {
             ReadLocalCfgToCache();
 
+            if (mCfgLoadFailed)
+            {
+                return;
+            }
+
             OnCfgLoaded();
         }));
     }
@@ -155,6 +166,7 @@ public class CheckVersionPageScript : PageBaseScript
     private void ReadLocalCfgToCache()
     {
         mLbl_Content.text = "正在读取资源...";
+        mCfgLoadFailed = false;
 
         try
         {
@@ -167,9 +179,12 @@ public class CheckVersionPageScript : PageBaseScript
                 }
             });
         }
-        catch (Exception)
+        catch (Exception e)
         {
+            Debug.LogException(e);
             mLbl_Content.text = "读取资源出错...";
+            mCfgLoadFailed = true;
+            mBtn_RecheckVersion.gameObject.SetActive(true);
         }
 
     }
@@ -226,6 +241,7 @@ public class CheckVersionPageScript : PageBaseScript
         {
             Debug.Log(getData.error);
             mLbl_Content.text = "获取配置出现问题....";
+            mBtn_RecheckVersion.gameObject.SetActive(true);
             yield break;
         }
 
@@ -258,6 +274,14 @@ public class CheckVersionPageScript : PageBaseScript
             yield return StartCoroutine(DownUpdFiles(curManifest, needFileList));
             #endregion
 
+            if (mDownloadFailed)
+            {
+                mLbl_Content.text = "更新资源出现问题....";
+                mProgressView.gameObject.SetActive(false);
+                mBtn_RecheckVersion.gameObject.SetActive(true);
+                yield break;
+            }
+
             // 将热更文件使用的版本号改为最新版
             curManifest.VersionCode = updVersion;
             ResourcesSvc.Instance.WriteManifest(curManifest);
@@ -277,6 +301,7 @@ public class CheckVersionPageScript : PageBaseScript
     private IEnumerator DownUpdFiles(ResourcesSvc.UpdManifest manifest, List<string> needList)
     {
         UnityEngine.Debug.Log("开始下载热更文件+++++");
+        mDownloadFailed = false;
         foreach (var fileName in needList)
         {
             if (manifest.FileNames.Contains(fileName))
@@ -285,6 +310,11 @@ public class CheckVersionPageScript : PageBaseScript
             }
 
             yield return StartCoroutine(DownAndUnZip(fileName));
+
+            if (mDownloadFailed)
+            {
+                yield break;
+            }
 
             manifest.FileNames.Add(fileName);
 
@@ -306,6 +336,13 @@ public class CheckVersionPageScript : PageBaseScript
         }
 
         yield return www;
+
+        if (!string.IsNullOrEmpty(www.error))
+        {
+            UnityEngine.Debug.Log(www.error);
+            mDownloadFailed = true;
+            yield break;
+        }
 
         if (www.isDone)
         {
