@@ -90,6 +90,12 @@ public class HookDropItemsPageScript : PageBaseScript {
 
     private void OnHookSvc_PickupDropItems(SC_Hook_PickupDropItems pbdata)
     {
+        if(!ErrInfo.CheckIsSucc(pbdata.ErrCode))
+        {
+            Singleton<SysEventSvc>.Instance.RaiseErrEvent(pbdata.ErrCode);
+            return;
+        }
+
         AppEnv.Instance.ShowToast("领取成功");
         OnBackPage();
     }

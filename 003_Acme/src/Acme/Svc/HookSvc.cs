@@ -109,7 +109,8 @@ namespace Acme.Svc
         void RespPickupDropItems(SocketSvc session, string cmdId, SC_Hook_PickupDropItems protoData)
         {
             //SC_Hook_PickupDropItems存在的意义：客户端申请完成这个清空状态的动作
-            this.Hook.DropItems.Clear();
+            if (Acme.Server.Common.Err.ErrInfo.CheckIsSucc(protoData.ErrCode))
+                this.Hook.DropItems.Clear();
 
             if (PickupDropItemsEvent != null)
                 PickupDropItemsEvent(protoData);
