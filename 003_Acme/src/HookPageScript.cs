@@ -267,6 +267,12 @@ public class HookPageScript : PageBaseScript {
 
     private void OnHookSvc_PickupProductItems(SC_Hook_PickupProductItems pbdata)
     {
+        if (!ErrInfo.CheckIsSucc(pbdata.ErrCode))
+        {
+            Singleton<SysEventSvc>.Instance.RaiseErrEvent(pbdata.ErrCode);
+            return;
+        }
+
         AppEnv.Instance.ShowToast("领取成功");
         RefreshUI();
         foreach (var tcData in pbdata.ProductItems)         //以便检查是否要播放领取动画
