@@ -33,7 +33,9 @@ public partial class ItemBaseViewScript : ElemBaseViewScript
     protected override void Awake() {
         base.Awake();
 
-        mImg_NewFlag.gameObject.SetActive(false);
+        if (null != mImg_NewFlag) {
+            mImg_NewFlag.gameObject.SetActive(false);
+        }
     }
 
     public virtual void SetData(Acme.Blocks.ItemEntity item) {
