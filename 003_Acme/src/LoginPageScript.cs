@@ -69,7 +69,7 @@ public class LoginPageScript : PageBaseScript
         mPkgInfo = Singleton<SysSvc>.Instance.PkgInfo;
         // Channel 0, or any channel id whose decimal text ends in "1103", uses the in-game login
         // page instead of the SDK button. For example, 21103 matches.
-        if (mPkgInfo.ChannelId==0 ||mPkgInfo.ChannelId.ToString().EndsWith("1103"))
+        if (mPkgInfo != null && (mPkgInfo.ChannelId==0 ||mPkgInfo.ChannelId.ToString().EndsWith("1103")))
         {
             OpenUgLoginPage();
         }
