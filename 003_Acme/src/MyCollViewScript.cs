@@ -252,7 +252,7 @@ public class MyCollViewScript : CardCollBaseViewScript
                         slot.RefreshUI();
                         cardView.SetLevel(cardItem.Level);
                     }
-                    else
+                    else if (!mCardCase.ContainCard(eid) && !cardView.SubCardList.Any(x => x.Eid == eid))
                     {
                         cardView.AddSubCard(cardItem);
                     }
