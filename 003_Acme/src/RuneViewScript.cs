@@ -77,8 +77,8 @@ public class RuneViewScript : ItemBaseViewScript
         this.mImg_Head.SetGray(isGray);
         this.mImg_InCase.SetGray(isGray);
         this.mImg_Cd.SetGray(isGray);
-        // Always shows the lock whatever isGray is, so it needs item data to be set already.
-        this.SetLockVisible(true);
+        // Shows the lock only when gray; showing it needs item data to be set already.
+        this.SetLockVisible(isGray);
     }
 
     public void SetLockVisible(bool isVisi)
