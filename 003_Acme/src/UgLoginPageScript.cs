@@ -51,8 +51,6 @@ public class UgLoginPageScript : PageBaseScript
 
         mBtn_WXLogin.gameObject.SetActive(SysSvc.Instance.Display_WXLoginBtn);
         mBtn_YKLogin.gameObject.SetActive(SysSvc.Instance.Display_YKLoginBtn);
-        mBtn_YKLogin.gameObject.SetActive(true);
-        mBtn_WXLogin.gameObject.SetActive(true);
 
         PagePara_UgLoginPage para = arg as PagePara_UgLoginPage;
         if (para != null && para.AutoLogin)

@@ -55,7 +55,7 @@ namespace Acme.GameServer
                     return new JObject
                     {
                         ["ErrCode"] = 0, ["ErrMsg"] = "", ["NeedUpdate"] = false, ["NewVersionCode"] = int.TryParse(q["verCode"], out var v) ? v : 0,
-                        ["NewVersion"] = q["version"] ?? "", ["DownloadUrl"] = "", ["VersionDesc"] = "", ["AppEnvVars"] = "{}",
+                        ["NewVersion"] = q["version"] ?? "", ["DownloadUrl"] = "", ["VersionDesc"] = "", ["AppEnvVars"] = "{\"Display_YKLoginBtn\":true,\"Display_WXLoginBtn\":true}",
                         ["MgtUrl"] = string.Format("http://127.0.0.1:{0}", httpPort),
                     };
                 case "/user/register":
