@@ -82,10 +82,10 @@ public class PageScrollScript : RectTransformBaseScript
         // 初始化上下翻动
         if (mIsVertical) {
             mMaxPageIdx = Mathf.Max(mScrollContent.childCount - 1, 0);
-            // Vertical starts at the last index with rate 1. Rates are measured from the top, so
-            // this matches the horizontal start at index 0.
-            CurPageIdx = mMaxPageIdx;
-            mTarRate = 1f;
+            // Vertical starts at index 0 with rate 0, the top page, so this matches the horizontal
+            // start at index 0.
+            CurPageIdx = 0;
+            mTarRate = 0f;
         }
         else {
             mMaxPageIdx = Mathf.Max(mScrollContent.childCount - 1, 0);
@@ -94,7 +94,7 @@ public class PageScrollScript : RectTransformBaseScript
         }
 
 
-        mScrollRect.verticalNormalizedPosition = mTarRate;
+        mScrollRect.verticalNormalizedPosition = mIsVertical ? (1f - mTarRate) : mTarRate;
 
         StartCoroutine(DelayToReCalc());
     }
@@ -103,6 +103,7 @@ public class PageScrollScript : RectTransformBaseScript
     IEnumerator DelayToReCalc() {
         // Waits for layout so the child count and content size are final before the first snap.
         yield return new WaitForEndOfFrame();
+        mMaxPageIdx = Mathf.Max(mScrollContent.childCount - 1, 0);
         if (mDefaultIdx >= 0) {
             CurPageIdx = Math.Min(mDefaultIdx, mMaxPageIdx);
         }
