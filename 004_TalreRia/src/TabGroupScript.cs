@@ -30,10 +30,11 @@ public class TabGroupScript : TalreRia.RectTransformBaseScript
     }
 
     /// <summary>
-    /// This does not call SetTabGroup, so the button's own clicks still go to its previous group.
+    /// This calls SetTabGroup, so the button's own clicks go to this group.
     /// </summary>
     public void AddTabBtn(TabButtonScript tabBtn)
     {
+        tabBtn.SetTabGroup(this);
         mTabBtnList.Add(tabBtn);
     }
 
