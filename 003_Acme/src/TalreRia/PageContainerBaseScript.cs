@@ -114,14 +114,12 @@ namespace TalreRia
 
             //退出当前界面
             var pageCur = this.GetCurPage();
-            // If the current id has no active instance, pageCur is null here and the BackFromPage
-            // call further down would throw.
             if (null != pageCur)
             {
                 pageCur.ExitPage();
             }
 
-            PopPageId();
+            string strCurPageId = PopPageId();
 
             //找到前一个界面并返回
             //先获取一下，为退出前的state赋值
@@ -134,7 +132,7 @@ namespace TalreRia
             }
             else
             {
-                pagePre.BackFromPage(pageCur.GetCtlCompId(), arg);
+                pagePre.BackFromPage(strCurPageId, arg);
             }
             return true;
         }

@@ -117,16 +117,16 @@ namespace TalreRia {
             if (null != _curPage) {
                 _curPage.ExitPage();
             }
-            PopPageId();
+            string _exitedPageId = PopPageId();
 
             PageBaseScript _page;
             // A freshly created previous page gets EnterPage. A surviving one gets BackFromPage
-            // with the exited page's id, and that branch expects a current page.
+            // with the exited page's id.
             if (GetOrCreatePage(_prePageId, out _page)) {
                 _page.EnterPage(SceneBaseScript.S_CurScene.PagesRoot, arg);
             }
             else { //页面还在，会调用它的返回函数BackFromPage
-                _page.BackFromPage(_curPage.GetCtlCompId(), arg);
+                _page.BackFromPage(_exitedPageId, arg);
             }
             return true;
         }
