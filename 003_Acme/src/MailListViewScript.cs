@@ -129,6 +129,10 @@ public class MailListViewScript : ElemCollBaseViewScript<MailSlotViewScript, Mai
     }
 
     private void OnMailSvc_ExtractAll(SC_Mail_ExtractAll pbdata) {
+        if(!Acme.Server.Common.Err.ErrInfo.CheckIsSucc(pbdata.ErrCode)) {
+            Singleton<SysEventSvc>.Instance.RaiseErrEvent(pbdata.ErrCode);
+            return;
+        }
 
         // The success toast shows before rows refresh, even when the reply lists no mail ids.
         AppEnv.Instance.ShowToastByLangKey("Pub_CollectSuccess");
