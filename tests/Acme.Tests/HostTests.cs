@@ -67,7 +67,8 @@ namespace Acme.Tests
             Host.Do("tap DashTabScript_ActivityClone.OnSignBtnClicked");
             RunUntil(() => JJSvc.Instance.JJData.IsSign);
             World.JJMatchTime = DateTime.Now;
-            RunUntil(() => Host.Screen().Contains("JJPlayerElemViewScript/mLbl_NickName"));
+            // This match's room, not one an earlier test's match left in the service.
+            RunUntil(() => Host.TopPage is JJRoomPageScript && JJSvc.Instance.JJRoom.GetJJPlayer(PlayerSvc.Instance.Player.PlayerId) != null);
             Host.Do("tap JJRoomPageScript.OnBackPage");
             RunUntil(() => Host.TopPage is DashPageScript);
             Host.Do("tap DashTabScript_ActivityClone.OnEnterJJRoom");
