@@ -9,6 +9,7 @@ using Acme.Configs.CardMagic.Mgr;
 using Acme.Protoes;
 using Acme.Server.CardMagic.Fight.Blocks;
 using Acme.Server.CardMagic.Fight.GameLogic;
+using Acme.Server.CardMagic.GameErr;
 using Acme.Svc;
 using ProtoBuf;
 using UnityEngine;
@@ -155,6 +156,19 @@ namespace Acme.Tests
             Assert.Equal(45, game.GSpeedTime);
 
             Assert.Equal(field, PlayLive());
+        }
+
+        // A sacrifice the server refuses is that error alone: the connection stays up.
+        [Fact]
+        public void RefusedSacrificesKeepTheConnection()
+        {
+            PlayLive();
+            bool cha = false, card = false;
+            FightSvc.Instance.SacrificeChaEvent += pb => cha = true;
+            FightSvc.Instance.SacrificeCardEvent += pb => card = true;
+            Push(CMD_Fight.CMD_FC_Fight_SacrificeCha, new FC_Fight_SacrificeCha { ErrCode = GameErrCode.Fight_CantFindCha, SeaterId = 1, ChaId = 11 }, () => cha);
+            Push(CMD_Fight.CMD_FC_Fight_SacrificeCard, new FC_Fight_SacrificeCard { ErrCode = GameErrCode.Fight_FeeIsNotEnough, SeaterId = 1, CardAutoId = 12 }, () => card);
+            Assert.True(NetSvc.SocketSvcInstance.IsConnected);
         }
 
         [Fact]

@@ -1,5 +1,6 @@
 using System;
 using System.Diagnostics;
+using System.Reflection;
 using System.Text.RegularExpressions;
 using System.Threading;
 using Acme.Blocks;
@@ -8,6 +9,7 @@ using Acme.Svc;
 using TalreRia;
 using UnityEngine;
 using UnityEngine.SceneManagement;
+using UnityEngine.UI;
 using Xunit;
 
 namespace Acme.Tests
@@ -18,6 +20,22 @@ namespace Acme.Tests
         public void RunsFromDSceneThroughLoginAndServerChoiceToTheDash()
         {
             using var server = ToTheDash();
+            Quit();
+        }
+
+        // Before the platform server is up, the version check offers its retry, which goes on to
+        // the login once the server answers.
+        [Fact]
+        public void AFailedVersionCheck_IsRetriedFromItsButton()
+        {
+            int httpPort = GameServerTests.FreePort();
+            StartTheGame(httpPort);
+            RunUntil(() => Host.Screen().Contains("CheckVersionPageScript/mLbl_Content: 网络不通畅"));
+            var retry = (Button)typeof(CheckVersionPageScript).GetField("mBtn_RecheckVersion", BindingFlags.NonPublic | BindingFlags.Instance).GetValue(Host.TopPage);
+            Assert.True(retry.gameObject.activeSelf);
+            using var server = GameServerHost.Start(httpPort, GameServerTests.FreePort());
+            Host.Do("tap CheckVersionPageScript.OnReCheckVersionBtnClicked");
+            RunUntil(() => Host.TopPage is UgLoginPageScript);
             Quit();
         }
 
@@ -123,14 +141,8 @@ namespace Acme.Tests
         static GameServerHost ToTheDash()
         {
             int httpPort = GameServerTests.FreePort();
-            Environment.SetEnvironmentVariable("ACME_U8_URL", "http://127.0.0.1:" + httpPort);
             var server = GameServerHost.Start(httpPort, GameServerTests.FreePort());
-            // A new player: no saved login that logs in by itself.
-            PlayerPrefs.DeleteKey(typeof(SelfLoginEntity).FullName);
-            PlayerPrefs.DeleteKey("LastLoginRst");
-
-            Host.RegisterScenes();
-            SceneManager.LoadScene("DScene");
+            StartTheGame(httpPort);
             RunUntil(() => Host.TopPage is UgLoginPageScript);
             Host.Do("tap UgLoginPageScript.OnAutoRegisterClicked");
             // The server's announcement comes up over the server list.
@@ -147,6 +159,18 @@ namespace Acme.Tests
             }
             RunUntil(() => Host.TopPage is DashPageScript);
             return server;
+        }
+
+        // For a new player: no saved login that logs in by itself. The scene loads at the end of a
+        // frame, which also ends the pages a test before left in PageMgr.
+        static void StartTheGame(int httpPort)
+        {
+            Environment.SetEnvironmentVariable("ACME_U8_URL", "http://127.0.0.1:" + httpPort);
+            PlayerPrefs.DeleteKey(typeof(SelfLoginEntity).FullName);
+            PlayerPrefs.DeleteKey("LastLoginRst");
+            Host.RegisterScenes();
+            SceneManager.LoadScene("DScene");
+            Engine.Tick(1f / 30);
         }
 
         static void Quit()
