@@ -298,15 +298,15 @@ namespace Acme.Configs.CardMagic
         /// </summary>
         public bool RemoveExElemsBySrc(string src)
         {
-            bool flag = false;
+            bool removed = false;
 			foreach (var kv in mParas) {
 				CabaExSrcVal exVal = kv.Value.GetEx(src);
 				if (exVal != null){
 					kv.Value.RemoveEx(src);
-					flag = true;
+					removed = true;
 				}
 			}
-			return flag;
+			return removed;
         }
     }
 

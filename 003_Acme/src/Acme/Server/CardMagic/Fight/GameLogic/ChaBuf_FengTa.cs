@@ -16,26 +16,24 @@ namespace Acme.Server.CardMagic.Fight.GameLogic
         public override void OnAddToCha()
         {
             base.OnAddToCha();
-            ChaCabala_Speed speedCabala = Cha.SpeedCabala;
-            CabaValOrgExObj val = speedCabala.CabalaRef.GetPara("Val");
-            if (val != null)
+            CabaValOrgExObj speedVal = Cha.SpeedCabala.CabalaRef.GetPara("Val");
+            if (speedVal != null)
             {
-                float num = val.GetTotalVal();
+                float speed = speedVal.GetTotalVal();
                 // A zero or negative speed value is left untouched.
-                if (num > 0f)
+                if (speed > 0f)
                 {
                     // The extra is the remaining share of speed, e.g. speed 10 and VarPer 20 gives
                     // an extra of 8.
                     float per = GetTotalVal("VarPer");
-                    float num2 = num * ((100f - per) / 100f);
-                    CabaExSrcVal val2 = new CabaExSrcVal
+                    CabaExSrcVal extra = new CabaExSrcVal
                     {
                         Src = Cha.Id.ToString(),
-                        Val = num2
+                        Val = speed * ((100f - per) / 100f)
                     };
                     // Keyed by the owner's id, so adding this buff again overwrites the same entry
                     // instead of stacking.
-                    val.SetEx(val2.Src, val2);
+                    speedVal.SetEx(extra.Src, extra);
                 }
             }
         }
