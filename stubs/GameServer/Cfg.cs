@@ -1,5 +1,5 @@
 // Stands in for the game server and the platform server (not part of this repository): the config
-// tables they read, taken from the client's shipped 003_Acme/Resources/CfgJson, not a second copy.
+// tables they read, taken from the client's shipped Acme/Resources/CfgJson, not a second copy.
 using System;
 using System.Collections.Generic;
 using System.IO;
@@ -23,10 +23,10 @@ namespace Acme.GameServer
             var dir = Environment.GetEnvironmentVariable("ACME_CFG_DIR");
             for (var d = new DirectoryInfo(AppContext.BaseDirectory); dir == null && d != null; d = d.Parent)
             {
-                var path = Path.Combine(d.FullName, "003_Acme", "Resources", "CfgJson");
+                var path = Path.Combine(d.FullName, "Acme", "Resources", "CfgJson");
                 if (Directory.Exists(path)) dir = path;
             }
-            return dir ?? throw new DirectoryNotFoundException("003_Acme/Resources/CfgJson not found above " + AppContext.BaseDirectory + "; set ACME_CFG_DIR");
+            return dir ?? throw new DirectoryNotFoundException("Acme/Resources/CfgJson not found above " + AppContext.BaseDirectory + "; set ACME_CFG_DIR");
         }
 
         /// <summary>

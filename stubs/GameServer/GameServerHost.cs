@@ -1,7 +1,7 @@
 // Stands in for the game server and the platform server (not part of this repository): the
 // program, its two listeners on 127.0.0.1 (HTTP on ACME_HTTP_PORT, default 9193; the game's TCP
 // socket on ACME_GAME_PORT, default 7001) and the game socket's wire: a frame is an int32
-// big-endian length of the rest, an int32 big-endian command id (002's CMD_* values) and the
+// big-endian length of the rest, an int32 big-endian command id (Acme.Protoes' CMD_* values) and the
 // protobuf body; a reply's id is the request's plus 0x5A0000 (CS to SC) or 0x870000 (CF to FC).
 using System;
 using System.Buffers.Binary;

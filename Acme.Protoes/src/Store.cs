@@ -24,7 +24,7 @@ namespace Acme.Protoes
     }
     
     /// <summary>
-    /// Field numbers as 001's PbSerializer writes them: there is no field 2.
+    /// Field numbers as the precompiled PbSerializer writes them: there is no field 2.
     /// </summary>
     [global::System.Serializable, global::ProtoBuf.ProtoContract(Name=@"SC_Store_GetOrderId")]
     public class SC_Store_GetOrderId : global::ProtoBuf.IExtensible

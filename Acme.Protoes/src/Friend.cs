@@ -1,8 +1,8 @@
 namespace Acme.Protoes
 {
     /// <summary>
-    /// The nine CS_Friend_ requests here have the field numbers and types that 001's PbSerializer
-    /// writes; like CS_Friend_GetFriend, their strings are written only when not null.
+    /// The nine CS_Friend_ requests here have the field numbers and types that the precompiled
+    /// PbSerializer writes; like CS_Friend_GetFriend, their strings are written only when not null.
     /// </summary>
     [global::System.Serializable, global::ProtoBuf.ProtoContract(Name=@"CS_Friend_ApplyFriend")]
     public class CS_Friend_ApplyFriend : global::ProtoBuf.IExtensible

@@ -62,7 +62,7 @@ namespace Acme.Protoes
     }
     
     /// <summary>
-    /// Field numbers as 001's PbSerializer writes them; the two lists are fields 11 and 12.
+    /// Field numbers as the precompiled PbSerializer writes them; the two lists are fields 11 and 12.
     /// </summary>
     [global::System.Serializable, global::ProtoBuf.ProtoContract(Name=@"Hook_HookData")]
     public class Hook_HookData : global::ProtoBuf.IExtensible

@@ -1,8 +1,8 @@
 namespace Acme.Protoes
 {
     /// <summary>
-    /// Spelt "Tarvern" as 001 names it. Field numbers as 001's PbSerializer writes them; the ids
-    /// in WorkCardEidList are not packed.
+    /// Spelt "Tarvern" as the precompiled PbSerializer names it, whose field numbers these are; the
+    /// ids in WorkCardEidList are not packed.
     /// </summary>
     [global::System.Serializable, global::ProtoBuf.ProtoContract(Name=@"Tarvern_Quest")]
     public class Tarvern_Quest : global::ProtoBuf.IExtensible
