@@ -292,7 +292,7 @@ public class ChaViewScript : ElemBaseViewScript
         mChaCabalaListView.SetData(cha);
 
         // 生命值
-        StartCoroutine(RefreshUI_Hp((int)cha.Hp, cha.MaxHp));
+        StartCoroutine(RefreshUI_Hp(cha.Hp, cha.MaxHp));
 
         // 伤害信息列表
         mChaAttListView.SetData(cha);

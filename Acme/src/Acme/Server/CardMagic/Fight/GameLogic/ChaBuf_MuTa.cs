@@ -27,14 +27,14 @@ namespace Acme.Server.CardMagic.Fight.GameLogic
         public int GetVal_Cure(int hp)
         {
             float per = GetTotalVal("VarPer_Cure");
-            int newVal = (int)((float)hp * (per / 100f));
+            int newVal = (int)(hp * (per / 100f));
             return hp + newVal;
         }
 
         public int GetVal_BeCure(int hp)
         {
             float per = GetTotalVal("VarPer_BeCure");
-            int newVal = (int)((float)hp * (per / 100f));
+            int newVal = (int)(hp * (per / 100f));
             return hp + newVal;
         }
     }
