@@ -36,8 +36,6 @@ public class CheckVersionPageScript : PageBaseScript
     [SerializeField]
     private ProgressViewScript mProgressView;
 
-    private bool mCfgLoadFailed;
-
     private bool mDownloadFailed;
     #endregion Data
 
@@ -149,24 +147,19 @@ public class CheckVersionPageScript : PageBaseScript
     {
         yield return StartCoroutine(UpdResource(() =>
         {
-            ReadLocalCfgToCache();
-
-            if (mCfgLoadFailed)
+            if (ReadLocalCfgToCache())
             {
-                return;
+                OnCfgLoaded();
             }
-
-            OnCfgLoaded();
         }));
     }
 
     /// <summary>
     /// 读取本地热更新配置到内存
     /// </summary>
-    private void ReadLocalCfgToCache()
+    private bool ReadLocalCfgToCache()
     {
         mLbl_Content.text = "正在读取资源...";
-        mCfgLoadFailed = false;
 
         try
         {
@@ -178,13 +171,14 @@ public class CheckVersionPageScript : PageBaseScript
                     return ResourcesSvc.Instance.GetCfg(filename);
                 }
             });
+            return true;
         }
         catch (Exception e)
         {
             Debug.LogException(e);
             mLbl_Content.text = "读取资源出错...";
-            mCfgLoadFailed = true;
             mBtn_RecheckVersion.gameObject.SetActive(true);
+            return false;
         }
 
     }
