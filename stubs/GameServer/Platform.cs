@@ -3,10 +3,12 @@
 // server list (this stand-in's game socket), announcements and the update manifest (no files).
 using System;
 using System.Collections.Specialized;
+using System.IO;
 using System.Linq;
 using System.Net;
 using System.Text;
 using System.Threading;
+using System.Web;
 using Newtonsoft.Json;
 using Newtonsoft.Json.Linq;
 
@@ -31,7 +33,10 @@ namespace Acme.GameServer
                     JToken body = null;
                     try
                     {
-                        lock (World.Sync) body = Answer(ctx.Request.Url.AbsolutePath.ToLowerInvariant(), ctx.Request.QueryString, httpPort, gamePort);
+                        // A POST's form fields (login and register send the password so) join the query's.
+                        var q = new NameValueCollection(ctx.Request.QueryString);
+                        if (ctx.Request.HasEntityBody) q.Add(HttpUtility.ParseQueryString(new StreamReader(ctx.Request.InputStream).ReadToEnd()));
+                        lock (World.Sync) body = Answer(ctx.Request.Url.AbsolutePath.ToLowerInvariant(), q, httpPort, gamePort);
                     }
                     catch (Exception e)
                     {

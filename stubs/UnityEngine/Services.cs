@@ -5,7 +5,7 @@
 //   folder; PlayerPrefs are kept there in PlayerPrefs.json, written on every change.
 // - Resources.Load<TextAsset>(path) reads <output folder>/Resources/<path>.bytes, .txt or .json;
 //   any other asset (Sprite, AudioClip, Material) is a blank placeholder named after the path.
-// - WWW is an HTTP GET. Screen is 640 x 1136; Input reports no mouse.
+// - WWW is an HTTP GET, or a POST of its WWWForm's fields. Screen is 640 x 1136; Input reports no mouse.
 using System;
 using System.Collections.Generic;
 using System.Globalization;
@@ -86,12 +86,17 @@ namespace UnityEngine {
 
         public WWW(string url) {
             this.url = url;
-            mTask = Get();
+            mTask = Get(null);
         }
 
-        async Task Get() {
+        public WWW(string url, WWWForm form) {
+            this.url = url;
+            mTask = Get(form);
+        }
+
+        async Task Get(WWWForm form) {
             try {
-                using var response = await sClient.GetAsync(url);
+                using var response = form == null ? await sClient.GetAsync(url) : await sClient.PostAsync(url, new FormUrlEncodedContent(form.Fields));
                 mBytes = await response.Content.ReadAsByteArrayAsync();
                 if (!response.IsSuccessStatusCode) mError = (int)response.StatusCode + " " + response.ReasonPhrase;
             }
@@ -106,6 +111,11 @@ namespace UnityEngine {
         public string error => isDone ? mError : null;
         public byte[] bytes => isDone && mBytes != null ? mBytes : new byte[0];
         public string text => Encoding.UTF8.GetString(bytes);
+    }
+
+    public class WWWForm {
+        internal readonly List<KeyValuePair<string, string>> Fields = new List<KeyValuePair<string, string>>();
+        public void AddField(string fieldName, string value) { Fields.Add(new KeyValuePair<string, string>(fieldName, value)); }
     }
 
     public class TextAsset : Object {

@@ -125,6 +125,12 @@ namespace Acme.Tests
             Assert.Single(MailSvc.Instance.MailPool.GetMailList());
 
             var newName = Wait<string>(cb => PlayerSvc.Instance.ModiNickNameEvent += cb, () => PlayerSvc.Instance.ReqModiNickName("renamed" + name));
+            // The password is sent in the login's body, not in its address.
+            var relogin = AccountSvc.Instance.ReqLogin(name, "pw");
+            relogin.MoveNext();
+            var www = (WWW)relogin.Current;
+            TestRun.Pump(() => www.isDone);
+            Assert.DoesNotContain("pw", www.url);
             Login(name, false);
             Assert.Equal(newName, PlayerSvc.Instance.Player.NickName);
             Assert.Equal(0, Cnt(CertainItemTid.NickNameCard));

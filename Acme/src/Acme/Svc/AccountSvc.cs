@@ -99,10 +99,14 @@ namespace Acme.Svc
 				{ "loginpwd", pwd.Trim() },
                 { "seckey", "YOUR_SECKEY" },
 			};
-            string strPara = Singleton<HttpUti>.Instance.JoinParaDict(para);
-            loginUrl = loginUrl + "?" + strPara;
+            // The password goes in the request's body, not its address, where logs would keep it.
+            WWWForm form = new WWWForm();
+            foreach (var kvp in para)
+            {
+                form.AddField(kvp.Key, kvp.Value);
+            }
 
-            WWW www = new WWW(loginUrl);
+            WWW www = new WWW(loginUrl, form);
             yield return www;
 
             RespLogin(www);
@@ -123,10 +127,14 @@ namespace Acme.Svc
                 { "seckey", "YOUR_SECKEY" },
                 { "ChannelId", channelId.ToString() }
 			};
-            string strPara = Singleton<HttpUti>.Instance.JoinParaDict(para);
-            loginUrl = loginUrl + "?" + strPara;
+            // The password goes in the request's body, not its address, where logs would keep it.
+            WWWForm form = new WWWForm();
+            foreach (var kvp in para)
+            {
+                form.AddField(kvp.Key, kvp.Value);
+            }
 
-            WWW www = new WWW(loginUrl);
+            WWW www = new WWW(loginUrl, form);
             yield return www;
 
             RespRegister(www);
