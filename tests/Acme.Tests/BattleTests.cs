@@ -108,9 +108,10 @@ namespace Acme.Tests
                 ChaData = Cha(12, EChaPos.F_C, 60, 5, Caba("ChaCabala_Sword", "Val", 30)) };
         }
 
-        // Ticks until the game stops, pushing the echo after tick 2 when given; one line per tick
-        // with the hit points of every fighter on the field.
-        List<string> Run(FC_Fight_UseMonsterCard echo)
+        // Ticks until the game stops, pushing the echo after tick 2 when given, and after tick 40 a
+        // heartbeat with the server's clock when given; one line per tick with the hit points of
+        // every fighter on the field.
+        List<string> Run(FC_Fight_UseMonsterCard echo, int serverAt40 = 0)
         {
             var game = FightSvc.Instance.Game;
             var field = new List<string>();
@@ -125,17 +126,23 @@ namespace Acme.Tests
                     Push(CMD_Fight.CMD_FC_Fight_UseMonsterCard, echo, () => echoed);
                     echo = null;
                 }
+                if (game.GSpeedTime == 40 && serverAt40 > 0)
+                {
+                    Push(CMD_Lobby.CMD_SC_Lobby_SyncFightHeatBeat, new SC_Lobby_SyncFightHeatBeat { GSpeedTime = serverAt40, ServerTime = TimeSvc.Instance.GetCurServerTime() },
+                        () => game.GSpeedTimeOnServer >= serverAt40);
+                    serverAt40 = 0;
+                }
             }
             return field;
         }
 
-        List<string> PlayLive()
+        List<string> PlayLive(int serverAt40 = 0)
         {
             var init = new FC_Fight_Initialize { SelfSeatId = 1, GameData = GameData(Lobby_LobbyPattern.Arena) };
             init.SummonerDataList.AddRange(Sides());
             var old = FightSvc.Instance.Game;
             Push(CMD_Fight.CMD_FC_Fight_Initialize, init, () => FightSvc.Instance.Game != old);
-            return Run(Echo());
+            return Run(Echo(), serverAt40);
         }
 
         [Fact]
@@ -156,6 +163,17 @@ namespace Acme.Tests
             Assert.Equal(45, game.GSpeedTime);
 
             Assert.Equal(field, PlayLive());
+        }
+
+        // A client behind the server's clock runs the missed ticks at once, each to its end: the
+        // battle still ends at the king's death.
+        [Fact]
+        public void TicksCaughtUpToTheServerClockStopAtTheKingsDeath()
+        {
+            var field = PlayLive(60);
+
+            Assert.Equal("45 12:32 11:100 22:40", field.Last());
+            Assert.Equal(45, FightSvc.Instance.Game.GSpeedTime);
         }
 
         // A sacrifice the server refuses is that error alone: the connection stays up.

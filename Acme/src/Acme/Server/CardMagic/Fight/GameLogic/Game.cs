@@ -271,6 +271,13 @@ namespace Acme.Server.CardMagic.Fight.GameLogic
                     Singleton<FightSvc>.Instance.RespFightGG_FRec(mBattleRec);
                 }
             }
+
+            // Catch-up: while the local clock trails the server clock, the next tick runs once
+            // this one has ended, ops and stop included.
+            if (GSpeedTime < GSpeedTimeOnServer)
+            {
+                OnPassSpeedTime();
+            }
         }
 
         public void PassSpeedTime()
@@ -312,13 +319,6 @@ namespace Acme.Server.CardMagic.Fight.GameLogic
             {
                 cha.SpeedCabala.ResetSpeedTime();
                 cha.SpeedCabala.Run(null);
-            }
-
-            // Catch-up: while the local clock trails the server clock, ticks are run back to back
-            // recursively, one stack frame per tick behind.
-            if (GSpeedTime < GSpeedTimeOnServer)
-            {
-                OnPassSpeedTime();
             }
         }
 
