@@ -200,7 +200,7 @@ namespace Acme.Server.CardMagic.Fight.GameLogic
             : base(cha, refInfo)
         {
             // Subscribes at construction so the periodic cleanse counts down from the moment this
-            // skill exists; the finalizer is the only place that unsubscribes.
+            // skill exists; the handler unsubscribes once the skill is off its character.
             mCha.SpeedTimePassedEvent += OnCha_SpeedTimePassed;
         }
 
@@ -233,6 +233,14 @@ namespace Acme.Server.CardMagic.Fight.GameLogic
         }
         protected virtual void OnCha_SpeedTimePassed()
         {
+            // A skill no longer on its character stops listening here: the event holds it, so its
+            // finalizer never runs to do so.
+            if (!mCha.ChaCabalaList.Contains(this))
+            {
+                mCha.SpeedTimePassedEvent -= OnCha_SpeedTimePassed;
+                return;
+            }
+
             // Each speed tick consumes one unit; when it reaches zero or below the counter is
             // reset before Run, so the next cycle starts full even if Run queues further ticks.
             mRemainSpassTime--;

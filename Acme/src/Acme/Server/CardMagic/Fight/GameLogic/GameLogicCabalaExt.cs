@@ -154,6 +154,14 @@ namespace Acme.Server.CardMagic.Fight.GameLogic
 
         protected virtual void OnCha_SpeedTimePassed()
         {
+            // A skill no longer on its character stops listening here: the event holds it, so its
+            // finalizer never runs to do so.
+            if (!this.mCha.ChaCabalaList.Contains(this))
+            {
+                this.mCha.SpeedTimePassedEvent -= OnCha_SpeedTimePassed;
+                return;
+            }
+
             // Each speed tick passed by the owner takes one off the countdown. At zero it is
             // refilled before Run, so healing repeats every interval.
             this.mRemainSpassTime--;
