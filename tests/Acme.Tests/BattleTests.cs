@@ -176,6 +176,23 @@ namespace Acme.Tests
             Assert.Equal(45, FightSvc.Instance.Game.GSpeedTime);
         }
 
+        // A fighter's countdown sent with the battle is kept: the archer, 3 ticks from acting, shoots
+        // at tick 3, not a whole interval on.
+        [Fact]
+        public void AFightersSentCountdownIsKept()
+        {
+            var init = new FC_Fight_Initialize { SelfSeatId = 1, GameData = GameData(Lobby_LobbyPattern.Arena) };
+            init.SummonerDataList.AddRange(Sides());
+            init.SummonerDataList[1].ChaList[1].CabalaDataList[0].Extend = "{\"RemainSpeedTime\":3}";
+            var old = FightSvc.Instance.Game;
+            Push(CMD_Fight.CMD_FC_Fight_Initialize, init, () => FightSvc.Instance.Game != old);
+
+            var field = Run(null);
+
+            Assert.Equal("2 11:100 22:40 21:50", field[1]);
+            Assert.Equal("3 11:93 22:40 21:50", field[2]);
+        }
+
         // A sacrifice the server refuses is that error alone: the connection stays up.
         [Fact]
         public void RefusedSacrificesKeepTheConnection()

@@ -439,16 +439,16 @@ namespace Acme.Server.CardMagic.Fight.GameLogic
         public override void InitWithPbData(G_Fight_CabalaData cabaladata)
         {
             base.InitWithPbData(cabaladata);
+            // A saved countdown is restored over the full interval; without one the full interval stays.
+            ResetSpeedTime();
             var jo = Newtonsoft.Json.JsonConvert.DeserializeObject<Newtonsoft.Json.Linq.JObject>(cabaladata.Extend);
-            this.mRemainSpeedTime = jo.GetValue<int>("RemainSpeedTime", 0);
+            this.mRemainSpeedTime = jo.GetValue<float>("RemainSpeedTime", this.mRemainSpeedTime);
 
             CabaValOrgExObj orgex = this.mCabalaRef.GetPara("Val");
             // Removing the handler before adding it keeps exactly one subscription even if this
             // runs more than once on the same object.
             orgex.ValueChangedEvent -= this.OnSpeedValChanged;//先取消一下事件处理，再添加，确保调用OnSpeedValChanged函数的机会
             orgex.ValueChangedEvent += this.OnSpeedValChanged;
-
-            ResetSpeedTime();
         }
     }
 
