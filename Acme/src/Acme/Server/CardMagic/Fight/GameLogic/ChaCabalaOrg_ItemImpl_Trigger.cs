@@ -696,10 +696,10 @@ namespace Acme.Server.CardMagic.Fight.GameLogic
 
             Game.CacheOp(new Noti_ChaCabalaIsTriggeredOp(Cha, this, 0));
 
-            // Only own-side characters below full HP are healed.
+            // Only own-side characters below full HP are healed, not one at 0 Hp, which is dead.
             var chas = Summoner.GetChaList(x =>
             {
-                return x.Hp < x.MaxHp;
+                return x.Hp > 0 && x.Hp < x.MaxHp;
             });
 
             foreach (var chatemp in chas)

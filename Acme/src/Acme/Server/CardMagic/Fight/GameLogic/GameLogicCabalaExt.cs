@@ -118,10 +118,10 @@ namespace Acme.Server.CardMagic.Fight.GameLogic
             List<ChaEntity> allCha = this.Summoner.GetChaList(false);
             foreach (ChaEntity cha in allCha)
             {//目标选择：治疗血量最低的兵种
-                // Only wounded allies qualify. Among them the lowest absolute Hp wins, and on a
-                // tie the one earlier in the list is kept. If nobody is wounded, no heal happens,
-                // but the notification has already been sent.
-                if (cha.Hp < cha.MaxHp)
+                // Only wounded allies qualify, not one at 0 Hp, which is dead. Among them the
+                // lowest absolute Hp wins, and on a tie the one earlier in the list is kept. If
+                // nobody is wounded, no heal happens, but the notification has already been sent.
+                if (cha.Hp > 0 && cha.Hp < cha.MaxHp)
                 {
                     if (tar == null || cha.Hp < tar.Hp)
                         tar = cha;
