@@ -49,8 +49,7 @@ public class CardCondiViewScript : TalreRia.CtlCompBaseScript, IPointerDownHandl
 
     public void SetDataBySkill(int skillId)
     {
-        // Skill requirements are looked up in the race config table by skill id.
-        var info = Singleton<RaceCfgCollection>.Instance.GetCfgRow((int)skillId);
+        var info = Singleton<CabalaCfgCollection>.Instance.GetCfgRow(skillId);
 
         var str = string.Format("要求宠物带技能:[{0}]", info.Name);
 
