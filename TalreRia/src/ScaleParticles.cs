@@ -41,17 +41,14 @@ public class ScaleParticles : MonoBehaviour
         ParticleSystem[] particleSystems = gameObject.GetComponentsInChildren<ParticleSystem>();
         foreach (ParticleSystem system in particleSystems)
         {
-            // The multiplier is the magnitude of the scale vector, not ScaleSize itself. A
-            // ScaleSize of 1 gives about 1.732 (the square root of 3), so sizes still grow at
-            // scale 1.
-            system.startSize = initialSizes[count++] * gameObject.transform.localScale.magnitude;
+            system.startSize = initialSizes[count++] * ScaleSize;
  
             ParticleSystemRenderer renderer = system.GetComponent<ParticleSystemRenderer>();
             if (renderer)
             {
                 // also scales the according parameters of ParticleSystemRenderer if found any
-                renderer.lengthScale = initialSizes[count++] * gameObject.transform.localScale.magnitude;
-                renderer.velocityScale = initialSizes[count++] * gameObject.transform.localScale.magnitude;
+                renderer.lengthScale = initialSizes[count++] * ScaleSize;
+                renderer.velocityScale = initialSizes[count++] * ScaleSize;
             }
         }
     }
