@@ -126,19 +126,23 @@ namespace Acme.Svc
             NetSvc.SocketSvcInstance.SendProtoData(CMD_Hook.CMD_CS_Hook_SettleDropItems, csData);
         }
         /// <summary>
-        /// The settle reply replaces the whole local drop list: clear first, then re-add each
-        /// entry, so items dropped since the last settle don't stay behind.
+        /// A successful settle reply replaces the whole local drop list: clear first, then re-add
+        /// each entry, so items dropped since the last settle don't stay behind. An error reply
+        /// leaves the local list as it was.
         /// </summary>
         void RespSettleDropItems(SocketSvc session, string cmdId, SC_Hook_SettleDropItems protoData)
         {
-            // The settle time is stored before the list is rebuilt, so a subscriber sees the time
-            // and items from the same reply.
-            this.Hook.LastSettleTime_DropItems = protoData.LastSettleTime_DropItems;
-
-            this.Hook.DropItems.Clear();
-            foreach (var ii in protoData.DropItems)
+            if (Acme.Server.Common.Err.ErrInfo.CheckIsSucc(protoData.ErrCode))
             {
-                this.Hook.DropItems.AddTC(ii.Tid, ii.Cnt);
+                // The settle time is stored before the list is rebuilt, so a subscriber sees the
+                // time and items from the same reply.
+                this.Hook.LastSettleTime_DropItems = protoData.LastSettleTime_DropItems;
+
+                this.Hook.DropItems.Clear();
+                foreach (var ii in protoData.DropItems)
+                {
+                    this.Hook.DropItems.AddTC(ii.Tid, ii.Cnt);
+                }
             }
 
             if (SettleDropItemsEvent != null)
