@@ -84,10 +84,7 @@ namespace UnityEngine {
         byte[] mBytes;
         string mError;
 
-        public WWW(string url) {
-            this.url = url;
-            mTask = Get(null);
-        }
+        public WWW(string url) : this(url, null) { }
 
         public WWW(string url, WWWForm form) {
             this.url = url;

@@ -100,13 +100,7 @@ namespace Acme.Svc
                 { "seckey", "YOUR_SECKEY" },
 			};
             // The password goes in the request's body, not its address, where logs would keep it.
-            WWWForm form = new WWWForm();
-            foreach (var kvp in para)
-            {
-                form.AddField(kvp.Key, kvp.Value);
-            }
-
-            WWW www = new WWW(loginUrl, form);
+            WWW www = new WWW(loginUrl, Singleton<HttpUti>.Instance.ToForm(para));
             yield return www;
 
             RespLogin(www);
@@ -128,13 +122,7 @@ namespace Acme.Svc
                 { "ChannelId", channelId.ToString() }
 			};
             // The password goes in the request's body, not its address, where logs would keep it.
-            WWWForm form = new WWWForm();
-            foreach (var kvp in para)
-            {
-                form.AddField(kvp.Key, kvp.Value);
-            }
-
-            WWW www = new WWW(loginUrl, form);
+            WWW www = new WWW(loginUrl, Singleton<HttpUti>.Instance.ToForm(para));
             yield return www;
 
             RespRegister(www);
