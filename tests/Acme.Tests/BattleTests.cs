@@ -136,12 +136,18 @@ namespace Acme.Tests
             return field;
         }
 
-        List<string> PlayLive(int serverAt40 = 0)
+        // The server's push of a live arena battle between the given sides.
+        void Initialize(List<G_Fight_SummonerData> sides)
         {
             var init = new FC_Fight_Initialize { SelfSeatId = 1, GameData = GameData(Lobby_LobbyPattern.Arena) };
-            init.SummonerDataList.AddRange(Sides());
+            init.SummonerDataList.AddRange(sides);
             var old = FightSvc.Instance.Game;
             Push(CMD_Fight.CMD_FC_Fight_Initialize, init, () => FightSvc.Instance.Game != old);
+        }
+
+        List<string> PlayLive(int serverAt40 = 0)
+        {
+            Initialize(Sides());
             return Run(Echo(), serverAt40);
         }
 
@@ -181,11 +187,9 @@ namespace Acme.Tests
         [Fact]
         public void AFightersSentCountdownIsKept()
         {
-            var init = new FC_Fight_Initialize { SelfSeatId = 1, GameData = GameData(Lobby_LobbyPattern.Arena) };
-            init.SummonerDataList.AddRange(Sides());
-            init.SummonerDataList[1].ChaList[1].CabalaDataList[0].Extend = "{\"RemainSpeedTime\":3}";
-            var old = FightSvc.Instance.Game;
-            Push(CMD_Fight.CMD_FC_Fight_Initialize, init, () => FightSvc.Instance.Game != old);
+            var sides = Sides();
+            sides[1].ChaList[1].CabalaDataList[0].Extend = "{\"RemainSpeedTime\":3}";
+            Initialize(sides);
 
             var field = Run(null);
 
